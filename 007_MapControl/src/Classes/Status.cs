@@ -1,0 +1,8 @@
+namespace MapControl.Classes
+{
+    public class Status
+    {
+        public OperationStatus statusCode;
+        public object Tag;
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace GalneVan.Tools.SysRadioButton
+{
+    public class SysRadioButton : RadioButton
+    {
+    }
+}

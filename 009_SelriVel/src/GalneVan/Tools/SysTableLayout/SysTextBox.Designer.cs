@@ -1,0 +1,10 @@
+namespace GalneVan.Tools.SysTableLayout
+{
+    public class SysTextBox : System.Windows.Forms.TextBox
+    {
+        public SysTextBox()
+            : base()
+        {
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using System.Windows.Forms;
+using TORTEZA.SysMVPCommon.SysWinPanel;
+using Logger;
+using DevComponents.DotNetBar;
+using System.Globalization;
+
+namespace GalneVan.Widgets.BriroNex.Calendar
+{
+    internal enum CalendarView
+    {
+        Monthly, Weekly, Daily
+    }
+
+    internal enum CalMoveDirection
+    {
+        Left,
+        Right
+    }
+
+}

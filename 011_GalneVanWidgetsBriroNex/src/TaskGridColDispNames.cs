@@ -1,0 +1,7 @@
+using SYSLocalLibrary;
+
+namespace GalneVan.Widgets.BriroNex
+{
+    #region TASK
+    #endregion TASK
+}
