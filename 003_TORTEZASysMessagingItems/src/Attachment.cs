@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using TORTEZA.SysMessaging;
 namespace TORTEZA.SysMessagingItems
 {
     /// <summary>
@@ -48,6 +47,16 @@ namespace TORTEZA.SysMessagingItems
         private DateTime m_dtExceptionStartTime;
         private long m_lFlags;
         private bool m_bEmbedded;
+        private MetaDataProperties m_objFileMetaDataProperties;
+
+        /// <summary>
+        /// Gets or sets the metadata of the attached file.
+        /// </summary>
+        public MetaDataProperties FileMetaDataProperties
+        {
+            get { return m_objFileMetaDataProperties; }
+            set { m_objFileMetaDataProperties = value; }
+        }
 
 
         /// <summary>

@@ -1,7 +1,5 @@
 using System;
 using TORTEZA.SysMessagingItems;
-using TORTEZA.SysMessagingItems.Search;
-using TORTEZA.SysMessaging;
 
 namespace TORTEZA.SysMessagingItems
 {

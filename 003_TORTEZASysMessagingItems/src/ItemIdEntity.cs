@@ -25,7 +25,7 @@ namespace TORTEZA.SysMessagingItems
         {
             // The folder type is forced to contacts whatever the source folder carried.
             m_objFolderID = new FolderID(p_objContactID.m_objFolderID);
-            m_objFolderID.m_FolderType = FolderType.csContacts;
+            m_objFolderID.m_FolderType = FolderType.CONTACT_FOLDER;
 
             // The generic id always mirrors the contact id, so code working through the base type
             // sees the same value.
@@ -47,7 +47,7 @@ namespace TORTEZA.SysMessagingItems
             // The folder is built from the reader, mailbox and folder ids, then marked as a
             // contacts folder.
             m_objFolderID = new FolderID(p_strReaderID, p_strMailboxID, p_strFolderID);
-            m_objFolderID.m_FolderType = FolderType.csContacts;
+            m_objFolderID.m_FolderType = FolderType.CONTACT_FOLDER;
 
             m_strGenericID = strContactID = p_strContactID;
         }
@@ -140,7 +140,7 @@ namespace TORTEZA.SysMessagingItems
             m_objFolderID.m_strFolderID = p_objMailID.m_objFolderID.m_strFolderID;
 
             // The folder type is forced to mail whatever the source folder carried.
-            m_objFolderID.m_FolderType = FolderType.csMail;
+            m_objFolderID.m_FolderType = FolderType.EMAIL_FOLDER;
 
             // The generic id always mirrors the mail id.
             m_strGenericID = m_strMailID = p_objMailID.m_strMailID;
@@ -161,7 +161,7 @@ namespace TORTEZA.SysMessagingItems
             m_objFolderID = new FolderID(p_strReaderID, p_strMailboxID, p_strFolderID);
             // The folder is built from the reader, mailbox and folder ids, then marked as a mail
             // folder.
-            m_objFolderID.m_FolderType = FolderType.csMail;
+            m_objFolderID.m_FolderType = FolderType.EMAIL_FOLDER;
 
             m_strGenericID = m_strMailID = p_strMailID;
         }

@@ -25,7 +25,7 @@ namespace TORTEZA.SysMessagingItems
             // The copy makes a new FolderID from the source's folder, so the two objects do not
             // share it; the type is then forced to Journal.
             m_objFolderID = new FolderID(p_objJournalID.m_objFolderID);
-            m_objFolderID.m_FolderType = FolderID.FolderType.Journal;
+            m_objFolderID.m_FolderType = FolderType.JOURNAL_FOLDER;
             m_strGenericID = this.strJournalID = p_objJournalID.strJournalID;
         }
 
@@ -39,7 +39,7 @@ namespace TORTEZA.SysMessagingItems
         public JournalID(String p_strReaderID, String p_strMailboxID, String p_strFolderID, String p_strJournalID)
         {
             m_objFolderID = new FolderID(p_strReaderID, p_strMailboxID, p_strFolderID);
-            m_objFolderID.m_FolderType = FolderID.FolderType.Journal;
+            m_objFolderID.m_FolderType = FolderType.JOURNAL_FOLDER;
             m_strGenericID = this.strJournalID = p_strJournalID;
 
         }

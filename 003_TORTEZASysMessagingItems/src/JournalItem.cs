@@ -10,11 +10,11 @@ namespace TORTEZA.SysMessagingItems
 	{
 		#region	Fields
 		/// <summary>
-		/// As PIMAPI.JournalID
+		/// As JournalID
 		/// Observed Value:
 		///		"149444737" ,
 		/// </summary>
-		private PIMAPI.JournalID	m_Journal_ID					;
+		private JournalID	m_Journal_ID					;
 		/// <summary>
 		/// As int
 		/// Observed Values:
@@ -545,11 +545,11 @@ namespace TORTEZA.SysMessagingItems
 		#endregion
 		#region	Properties
 		/// <summary>
-		/// As PIMAPI.JournalID
+		/// As JournalID
 		/// Observed Value:
 		///		"149444737" ,
 		/// </summary>
-		public PIMAPI.JournalID	Journal_ID
+		public JournalID	Journal_ID
 		{
 			get	{	return	m_Journal_ID	;	}
 			set	{	m_Journal_ID	=	value	;	}

@@ -9,7 +9,6 @@
  * were.
  */
 using System;
-using SysLogger;
 using System.Drawing;
 using System.Collections;
 using System.Collections.Generic;
@@ -99,6 +98,7 @@ namespace TORTEZA.SysMessagingItems
 		private int m_InternetCodepage;
 		private DateTime m_LastModificationTime;
 		private string m_MD5;
+		private string m_SHA1;
 		private string m_Mileage;
 		private bool m_Modified;
 		private bool m_NoAging;
@@ -469,6 +469,16 @@ namespace TORTEZA.SysMessagingItems
 		/// MD5 Member of Mail
 		/// </summary>
 		public string MD5 { get{ return m_MD5; } set{ m_MD5 = value; } }
+
+		/// <summary>
+		/// SHA1 Member of Mail
+		/// </summary>
+		public string SHA1 { get{ return m_SHA1; } set{ m_SHA1 = value; } }
+
+		/// <summary>
+		/// Full path of the folder holding the mail
+		/// </summary>
+		public string FolderPath { get{ return m_strFolderPath; } set{ m_strFolderPath = value; } }
 
 		/// <summary>
 		/// MessageClass Member of Mail

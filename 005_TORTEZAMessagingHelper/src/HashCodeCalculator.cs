@@ -80,7 +80,7 @@ namespace TORTEZA.MessagingHelper
                                     {
                                         // A null FileName concatenates as empty, so it is skipped
                                         // without error.
-                                        strMailAttachmentsName += p_objMail.Attachments[iCount].FileName;
+                                        strMailAttachmentsName += ((Attachment)p_objMail.Attachments[iCount]).FileName;
                                     }
                                 }
                                 if (!string.IsNullOrEmpty(strMailAttachmentsName))
@@ -235,7 +235,7 @@ namespace TORTEZA.MessagingHelper
                                 {
                                     for (int iCount = 0; iCount < p_objAppointmentItem.Attachments.Count; iCount++)
                                     {
-                                        strMailAttachmentsName += p_objAppointmentItem.Attachments[iCount].FileName;
+                                        strMailAttachmentsName += ((Attachment)p_objAppointmentItem.Attachments[iCount]).FileName;
                                     }
                                 }
                                 if (!string.IsNullOrEmpty(strMailAttachmentsName))
@@ -354,7 +354,7 @@ namespace TORTEZA.MessagingHelper
                                 {
                                     for (int iCount = 0; iCount < p_objAppointmentItem.Attachments.Count; iCount++)
                                     {
-                                        strMailAttachmentsName += p_objAppointmentItem.Attachments[iCount].FileName;
+                                        strMailAttachmentsName += ((Attachment)p_objAppointmentItem.Attachments[iCount]).FileName;
                                     }
                                 }
                                 if (!string.IsNullOrEmpty(strMailAttachmentsName))
@@ -553,7 +553,7 @@ namespace TORTEZA.MessagingHelper
                     {
                         // Each name is followed by '-'. For "a.pdf" and "b.doc" this gives
                         // "a.pdf-b.doc-" before the trim.
-                        strMailAttachmentsName = strMailAttachmentsName + p_objMail.Attachments[iCount].FileName + "-";
+                        strMailAttachmentsName = strMailAttachmentsName + ((Attachment)p_objMail.Attachments[iCount]).FileName + "-";
                     }
                 }
                 // TrimEnd removes every trailing dash, including dashes that belong to the last
@@ -683,7 +683,7 @@ namespace TORTEZA.MessagingHelper
                     {
                         // The names are joined with '-', and the trailing dashes are removed right
                         // after the loop.
-                        strMailAttachmentsName = strMailAttachmentsName + p_objAppintmentItem.Attachments[iCount].FileName + "-";
+                        strMailAttachmentsName = strMailAttachmentsName + ((Attachment)p_objAppintmentItem.Attachments[iCount]).FileName + "-";
                     }
                 }
                 strMailAttachmentsName = strMailAttachmentsName.TrimEnd('-');
@@ -894,7 +894,7 @@ namespace TORTEZA.MessagingHelper
                 {
                     for (int iCount = 0; iCount < p_objAppintmentItem.Attachments.Count; iCount++)
                     {
-                        strMailAttachmentsName = strMailAttachmentsName + p_objAppintmentItem.Attachments[iCount].FileName + "-";
+                        strMailAttachmentsName = strMailAttachmentsName + ((Attachment)p_objAppintmentItem.Attachments[iCount]).FileName + "-";
                     }
                 }
                 strMailAttachmentsName = strMailAttachmentsName.TrimEnd('-');
@@ -981,7 +981,7 @@ namespace TORTEZA.MessagingHelper
                                 {
                                     for (int iCount = 0; iCount < p_objMail.Attachments.Count; iCount++)
                                     {
-                                        strMailAttachmentsName += p_objMail.Attachments[iCount].FileName;
+                                        strMailAttachmentsName += ((Attachment)p_objMail.Attachments[iCount]).FileName;
                                     }
                                 }
                                 if (!string.IsNullOrEmpty(strMailAttachmentsName))
@@ -1185,7 +1185,7 @@ namespace TORTEZA.MessagingHelper
                     for (int iCount = 0; iCount < p_objMail.Attachments.Count; iCount++)
                     {
                         // The names are joined with '-', and all trailing dashes are trimmed next.
-                        strMailAttachmentsName = strMailAttachmentsName + p_objMail.Attachments[iCount].FileName + "-";
+                        strMailAttachmentsName = strMailAttachmentsName + ((Attachment)p_objMail.Attachments[iCount]).FileName + "-";
                     }
                 }
                 strMailAttachmentsName = strMailAttachmentsName.TrimEnd('-');

@@ -91,7 +91,8 @@ namespace MapControl
         public delegate void MarkerClicked(MapControl.Classes.GMapMarkerTag pMarkerTag);
         /// <summary>
         /// Raised from a marker click with the marker's tag, after the tag's Placemark has been
-        /// filled from an address lookup. Nothing is looked up when no handler is attached.
+        /// filled from an address lookup when the lookup finds one. Nothing is looked up when no
+        /// handler is attached.
         /// </summary>
         public event MarkerClicked eMarkerClicked;
 
@@ -349,7 +350,7 @@ namespace MapControl
 
         /// <summary>
         /// Turns a slider value into a zoom level at five slider units per level. The value may
-        /// move at most one unit from LastScrollValue. It is then floored at MinZoom, capped at
+        /// move at most one unit from LastScrollValue. It is then held to MinZoom times 5 through
         /// MaxZoom times 5, and divided by 5 in integer arithmetic, so any fraction is dropped.
         /// </summary>
         public void Scroll_Zoom(int pvalue)
@@ -368,10 +369,9 @@ namespace MapControl
                     if ((pvalue - LastScrollValue) > 1)
                         pvalue = LastScrollValue + 1;
 
-                // The floor compares MinZoom directly with the slider-unit value, while the
-                // ceiling below uses MaxZoom times 5.
-                if (SysGMapControl.MinZoom > pvalue)
-                    pvalue = SysGMapControl.MinZoom;
+                // Floor and ceiling are both in slider units, MinZoom and MaxZoom times 5.
+                if (SysGMapControl.MinZoom * 5 > pvalue)
+                    pvalue = SysGMapControl.MinZoom * 5;
 
                 if (SysGMapControl.MaxZoom * 5 < pvalue)
                     pvalue = SysGMapControl.MaxZoom * 5;
@@ -510,7 +510,7 @@ namespace MapControl
                 System.Drawing.Image MapImage = SysGMapControl.ToImage();
 
                 MapImage.Save(path);
-               
+                retVal = true;
             }
             catch (Exception e)
             {
@@ -1108,29 +1108,31 @@ namespace MapControl
                     }
 
                     MarkerAdress = new List<Placemark>();
-                    // The Google provider does the lookup whatever provider draws the tiles. An
-                    // empty result makes the [0] access throw; this is logged, and the event is
-                    // not raised.
+                    // The Google provider does the lookup whatever provider draws the tiles. With
+                    // no result the event is still raised, with the tag's Placemark left as it was.
                     GoogleMapProvider.Instance.GetPlacemarks(new PointLatLng(item.Position.Lat, item.Position.Lng), out MarkerAdress);
                     
                     // The first placemark's fields are copied one by one into a SysPlacemark, so
                     // subscribers receive the address as a SysPlacemark rather than a GMap.NET
                     // Placemark.
-                    MrkAddress = new SysPlacemark();
-                    MrkAddress.Address = MarkerAdress[0].Address;
-                    MrkAddress.AdministrativeAreaName = MarkerAdress[0].AdministrativeAreaName;
-                    MrkAddress.CountryName = MarkerAdress[0].CountryName;
-                    MrkAddress.CountryNameCode = MarkerAdress[0].CountryNameCode;
-                    MrkAddress.DistrictName = MarkerAdress[0].DistrictName;
-                    MrkAddress.HouseNo = MarkerAdress[0].HouseNo;
-                    MrkAddress.LocalityName = MarkerAdress[0].LocalityName;
-                    MrkAddress.Neighborhood = MarkerAdress[0].Neighborhood;
-                    MrkAddress.PostalCodeNumber = MarkerAdress[0].PostalCodeNumber;
-                    MrkAddress.StreetNumber = MarkerAdress[0].StreetNumber;
-                    MrkAddress.SubAdministrativeAreaName = MarkerAdress[0].SubAdministrativeAreaName;
-                    MrkAddress.ThoroughfareName = MarkerAdress[0].ThoroughfareName;
+                    if (MarkerAdress != null && MarkerAdress.Count > 0)
+                    {
+                        MrkAddress = new SysPlacemark();
+                        MrkAddress.Address = MarkerAdress[0].Address;
+                        MrkAddress.AdministrativeAreaName = MarkerAdress[0].AdministrativeAreaName;
+                        MrkAddress.CountryName = MarkerAdress[0].CountryName;
+                        MrkAddress.CountryNameCode = MarkerAdress[0].CountryNameCode;
+                        MrkAddress.DistrictName = MarkerAdress[0].DistrictName;
+                        MrkAddress.HouseNo = MarkerAdress[0].HouseNo;
+                        MrkAddress.LocalityName = MarkerAdress[0].LocalityName;
+                        MrkAddress.Neighborhood = MarkerAdress[0].Neighborhood;
+                        MrkAddress.PostalCodeNumber = MarkerAdress[0].PostalCodeNumber;
+                        MrkAddress.StreetNumber = MarkerAdress[0].StreetNumber;
+                        MrkAddress.SubAdministrativeAreaName = MarkerAdress[0].SubAdministrativeAreaName;
+                        MrkAddress.ThoroughfareName = MarkerAdress[0].ThoroughfareName;
 
-                    ItemTag.Placemark = MrkAddress;
+                        ItemTag.Placemark = MrkAddress;
+                    }
 
                     eMarkerClicked(ItemTag);
                 }

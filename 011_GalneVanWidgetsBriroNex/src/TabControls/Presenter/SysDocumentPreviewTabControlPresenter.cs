@@ -70,11 +70,11 @@ namespace GalneVan.Widgets.BriroNex.TabControls.Presenter
                         {
                             switch ((this.ObjectToView as Attachment).Attachment_ID.m_objItemType)
                             {
-                                case IPMClassType.MAIL:
+                                case IPMClassType.IPM_MAIL:
                                     Mail objMail = (Mail)GetItem((this.ObjectToView as Attachment).Attachment_ID.m_objItemID);
                                     p_viewUsercontrol.LoadView(objMail);
                                     break;
-                                case IPMClassType.APPOINTMENT:
+                                case IPMClassType.IPM_APPOINTMENT:
                                     AppointmentItem objAppointment = (AppointmentItem)GetItem((this.ObjectToView as Attachment).Attachment_ID.m_objItemID);
                                     p_viewUsercontrol.LoadView(objAppointment);
                                     break;

@@ -301,7 +301,7 @@ namespace GalneVan.Widgets.BriroNex.TabPages.View
                 // IsNullOrEmpty and is submitted.
                 if (string.IsNullOrEmpty(this.m_richTextBoxComments.Text))
                 {
-                    Util.ShowAlert(MessageClass.CompanyName, MessageClass.ProductName, ResourceFetcher.UTIL_MSG.UTIL_MSG_PLEASE_ADD_COMMENTS, PrinoVex.Gadgets.Choice.OK, PrinoVex.Gadgets.IconType.Infied);
+                    Util.ShowAlert(MessageClass.CompanyName, MessageClass.ProductName, ResourceFetcher.UTIL_MSG.UTIL_MSG_PLEASE_ADD_COMMENTS, PrinoVex.Gadgets.Choice.OK, PrinoVex.Gadgets.IconType.Information);
                     // Returning here keeps OnSubmitComments from firing after the alert.
                     return;
                 }

@@ -743,7 +743,7 @@ namespace SelriVel.UI.MailPreview
             {
                 if (comboBox_Attachments.SelectedItem == null)
                 {
-                    Util.ShowAlert(NoPreviewImage.ProductName, NoPreviewImage.ApplicationName, "Please select the attachment.", Choice.OK, IconType.error);
+                    Util.ShowAlert(NoPreviewImage.ProductName, NoPreviewImage.ApplicationName, "Please select the attachment.", Choice.OK, IconType.Error);
                     return;
                 }
                 if (null != EventGetSelectedAttachmentData)

@@ -105,7 +105,7 @@ namespace RalneLio.Tools.OutlookComponent
                 // enabled and the trees are still expanded for whatever was scanned.
                 if (!m_ScanStopped)
                 {
-                    this.OutlookStyleUIObj.ShowMessage(Common.Message.SCAN_COMPLETE, PrinoVex.Gadgets.Choice.OK, PrinoVex.Gadgets.IconType.INFORMATION);
+                    this.OutlookStyleUIObj.ShowMessage(Common.Message.SCAN_COMPLETE, PrinoVex.Gadgets.Choice.OK, PrinoVex.Gadgets.IconType.Information);
                 }
 
                 OutlookStyleUIObj.EnableMenuExport = true;
@@ -256,7 +256,7 @@ namespace RalneLio.Tools.OutlookComponent
                 {
                     if (m_FilePaths.Contains(Objfile.SelectedFilePath))
                     {
-                        this.OutlookStyleUIObj.ShowMessage(Common.Message.FILE_ALREADY_ADDED, PrinoVex.Gadgets.Choice.OK, PrinoVex.Gadgets.IconType.INFORMATION);
+                        this.OutlookStyleUIObj.ShowMessage(Common.Message.FILE_ALREADY_ADDED, PrinoVex.Gadgets.Choice.OK, PrinoVex.Gadgets.IconType.Information);
                         return;
                     }
 
@@ -468,7 +468,7 @@ namespace RalneLio.Tools.OutlookComponent
                 // The demo notice is only shown. Execution carries on into the export afterwards.
                 if (Common.IsDemoVersion)
                 {
-                    this.OutlookStyleUIObj.ShowMessage(Common.Message.DEMO_VERSION, PrinoVex.Gadgets.Choice.OK, PrinoVex.Gadgets.IconType.INFORMATION);
+                    this.OutlookStyleUIObj.ShowMessage(Common.Message.DEMO_VERSION, PrinoVex.Gadgets.Choice.OK, PrinoVex.Gadgets.IconType.Information);
                 }
 
 
@@ -679,7 +679,7 @@ namespace RalneLio.Tools.OutlookComponent
 
                 if (!Stopped)
                 {
-                    this.OutlookStyleUIObj.ShowMessage(Common.Message.EXPORT_COMPLETE, PrinoVex.Gadgets.Choice.OK, PrinoVex.Gadgets.IconType.INFORMATION);
+                    this.OutlookStyleUIObj.ShowMessage(Common.Message.EXPORT_COMPLETE, PrinoVex.Gadgets.Choice.OK, PrinoVex.Gadgets.IconType.Information);
                 }
             }
             catch (Exception ex)

@@ -1,8 +1,7 @@
 using System;
 using System.Windows.Forms;
 using MailExaminer.Classes;
-using SysTools.WinForms;
-using SysTools.Gadgets;
+using PrinoVex.Gadgets;
 using System.Diagnostics;
 using Logger;
 

@@ -140,7 +140,7 @@ namespace RalneLio.Tools.OutlookComponent
             try
             {
                 // Answering No leaves the scan running and the dialog open, with no state changed.
-                if (Util.ShowAlert(Strings.Company, Strings.Product, Common.Message.ASK_SCAN_STOP, Choice.Yes_NO, IconType.Question) == DialogResult.No)
+                if (Util.ShowAlert(Strings.Company, Strings.Product, Common.Message.ASK_SCAN_STOP, Choice.YesNo, IconType.Question) == DialogResult.No)
                 {
                     return;
                 }

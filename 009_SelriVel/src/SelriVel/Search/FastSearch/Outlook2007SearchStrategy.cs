@@ -144,7 +144,7 @@ namespace SelriVel.Search.FastSearch
                 if (!m_objWrongFilteres)
                 {
                     m_objWrongFilteres = true;
-                    GalneVan.Tools.SysUtil.ShowAlert(Common.m_objFastSearchInputParams.m_strCompanyName, Common.m_objFastSearchInputParams.m_strProductNameWithVersion, Common.m_objResorceReader.GetString("MES_WRONG_SEARCH_FILTERS", Common.m_objFastSearchInputParams.m_strSelectedResourceLang), Choice.YES, IconType.INFORICON);
+                    PrinoVex.Gadgets.Util.ShowAlert(Common.m_objFastSearchInputParams.m_strCompanyName, Common.m_objFastSearchInputParams.m_strProductNameWithVersion, Common.m_objResorceReader.GetString("MES_WRONG_SEARCH_FILTERS", Common.m_objFastSearchInputParams.m_strSelectedResourceLang), PrinoVex.Gadgets.Choice.OK, PrinoVex.Gadgets.IconType.Information);
                 }
                 f_objEventArgs.SEARCH_COMPLETED = true;
                 f_objEventArgs.GENERIC_SYS_MESSEGING_ITEM = null;

@@ -64,10 +64,10 @@ namespace SelriVel.Search.FastSearch
                      m_objArrayListSearchOjects.Clear();
 
 
-                     GalneVan.Tools.SysUtil.ShowAlert(Common.m_objFastSearchInputParams.m_strCompanyName,
+                     PrinoVex.Gadgets.Util.ShowAlert(Common.m_objFastSearchInputParams.m_strCompanyName,
                                                                                        Common.m_objFastSearchInputParams.m_strProductNameWithVersion,
                                                                                        Common.m_objResorceReader.GetString("MES_SEARCH_STOPED", Common.m_objFastSearchInputParams.m_strSelectedResourceLang),
-                                                                                       GalneVan.Tools.Choice.OK, GalneVan.Tools.IconType.INFORMATION);
+                                                                                       PrinoVex.Gadgets.Choice.OK, PrinoVex.Gadgets.IconType.Information);
                  }
              }
              catch (Exception ex)

@@ -31,7 +31,7 @@ namespace SysPreviewControls.UserControls.Contacts
         Hashtable htPhNos;
 
         HighlightTokens objHighLightTokens;
-        GetHighLightTokens objGetHighlightTokens;
+        HighlightRules objGetHighlightTokens;
 
         /// <summary>
         /// Search tokens from the last AssignValues call. They are kept so that a later combo box
@@ -263,7 +263,7 @@ namespace SysPreviewControls.UserControls.Contacts
         /// </summary>
         private void InitializeControl()
         {
-            objGetHighlightTokens = new GetHighLightTokens();
+            objGetHighlightTokens = new HighlightRules();
             objHighLightTokens = new HighlightTokens();
 
             htAddress = new Hashtable();
@@ -603,14 +603,14 @@ namespace SysPreviewControls.UserControls.Contacts
         /// <summary>
         /// Each Set method fetches the tokens for one field name and redraws that box through
         /// HighLightRichTextBox. The field name strings are the lookup keys passed to
-        /// GetHighLightTokensForField.
+        /// HighlightRules.GetHighlightTokens.
         /// </summary>
         private void SetEmailAddress(Dictionary<string, HighlightTokens[]> p_HighlightTokens, string p_strEmails)
         {
             HighlightTokens[] objToken = null;
             try
             {
-                objToken = this.objGetHighlightTokens.GetHighLightTokensForField(p_HighlightTokens, "EmailAddress");
+                objToken = this.objGetHighlightTokens.GetHighlightTokens(p_HighlightTokens, "EmailAddress");
 
                 if (null != this.objHighLightTokens)
                     this.objHighLightTokens.HighLightRichTextBox(ref TBMailSummary, p_strEmails, objToken, false);
@@ -632,7 +632,7 @@ namespace SysPreviewControls.UserControls.Contacts
             HighlightTokens[] objToken = null;
             try
             {
-                objToken = this.objGetHighlightTokens.GetHighLightTokensForField(p_HighlightTokens, "BusinessAddress");
+                objToken = this.objGetHighlightTokens.GetHighlightTokens(p_HighlightTokens, "BusinessAddress");
 
                 if (null != this.objHighLightTokens)
                     this.objHighLightTokens.HighLightRichTextBox(ref TbxAddress, Convert.ToString(htAddress[this.CmBoxAddress.SelectedItem]), objToken, false);
@@ -653,7 +653,7 @@ namespace SysPreviewControls.UserControls.Contacts
             HighlightTokens[] objToken = null;
             try
             {
-                objToken = this.objGetHighlightTokens.GetHighLightTokensForField(p_HighlightTokens, "HomeAddress");
+                objToken = this.objGetHighlightTokens.GetHighlightTokens(p_HighlightTokens, "HomeAddress");
 
                 if (null != this.objHighLightTokens)
                     this.objHighLightTokens.HighLightRichTextBox(ref TbxAddress, Convert.ToString(htAddress[this.CmBoxAddress.SelectedItem]), objToken, false);
@@ -674,7 +674,7 @@ namespace SysPreviewControls.UserControls.Contacts
             HighlightTokens[] objToken = null;
             try
             {
-                objToken = this.objGetHighlightTokens.GetHighLightTokensForField(p_HighlightTokens, "Spouse");
+                objToken = this.objGetHighlightTokens.GetHighlightTokens(p_HighlightTokens, "Spouse");
 
                 if (null != this.objHighLightTokens)
                     this.objHighLightTokens.HighLightRichTextBox(ref TbxSpouse, p_strSpouse, objToken, false);
@@ -696,7 +696,7 @@ namespace SysPreviewControls.UserControls.Contacts
             HighlightTokens[] objToken = null;
             try
             {
-                objToken = this.objGetHighlightTokens.GetHighLightTokensForField(p_HighlightTokens, "Body");
+                objToken = this.objGetHighlightTokens.GetHighlightTokens(p_HighlightTokens, "Body");
 
                 if (null != this.objHighLightTokens)
                     this.objHighLightTokens.HighLightRichTextBox(ref PBMailDetails, p_strBody, objToken, false);
@@ -718,7 +718,7 @@ namespace SysPreviewControls.UserControls.Contacts
             HighlightTokens[] objToken = null;
             try
             {
-                objToken = this.objGetHighlightTokens.GetHighLightTokensForField(p_HighlightTokens, "NickName");
+                objToken = this.objGetHighlightTokens.GetHighlightTokens(p_HighlightTokens, "NickName");
 
                 if (null != this.objHighLightTokens)
                     this.objHighLightTokens.HighLightRichTextBox(ref TbxNickName, p_strNickName, objToken, false);
@@ -740,7 +740,7 @@ namespace SysPreviewControls.UserControls.Contacts
             HighlightTokens[] objToken = null;
             try
             {
-                objToken = this.objGetHighlightTokens.GetHighLightTokensForField(p_HighlightTokens, "PagerNumber");
+                objToken = this.objGetHighlightTokens.GetHighlightTokens(p_HighlightTokens, "PagerNumber");
 
                 if (null != this.objHighLightTokens)
                     this.objHighLightTokens.HighLightRichTextBox(ref TBNumbers, Convert.ToString(htPhNos[this.CmBoxNumbers.SelectedItem]), objToken, false);
@@ -761,7 +761,7 @@ namespace SysPreviewControls.UserControls.Contacts
             HighlightTokens[] objToken = null;
             try
             {
-                objToken = this.objGetHighlightTokens.GetHighLightTokensForField(p_HighlightTokens, "MobileTelephoneNumber");
+                objToken = this.objGetHighlightTokens.GetHighlightTokens(p_HighlightTokens, "MobileTelephoneNumber");
 
                 this.objHighLightTokens.HighLightRichTextBox(ref TBNumbers, Convert.ToString(htPhNos[this.CmBoxNumbers.SelectedItem]), objToken, false);
             }
@@ -782,7 +782,7 @@ namespace SysPreviewControls.UserControls.Contacts
             HighlightTokens[] objToken = null;
             try
             {
-                objToken = this.objGetHighlightTokens.GetHighLightTokensForField(p_HighlightTokens, "PrimaryTelephoneNumber");
+                objToken = this.objGetHighlightTokens.GetHighlightTokens(p_HighlightTokens, "PrimaryTelephoneNumber");
 
                 if (null != this.objHighLightTokens)
                     this.objHighLightTokens.HighLightRichTextBox(ref TBNumbers, Convert.ToString(htPhNos[this.CmBoxNumbers.SelectedItem]), objToken, false);
@@ -803,7 +803,7 @@ namespace SysPreviewControls.UserControls.Contacts
             HighlightTokens[] objToken = null;
             try
             {
-                objToken = this.objGetHighlightTokens.GetHighLightTokensForField(p_HighlightTokens, "FullName");
+                objToken = this.objGetHighlightTokens.GetHighlightTokens(p_HighlightTokens, "FullName");
 
                 if (null != this.objHighLightTokens)
                     this.objHighLightTokens.HighLightRichTextBox(ref TbxName, p_strName, objToken, false);
@@ -824,7 +824,7 @@ namespace SysPreviewControls.UserControls.Contacts
             HighlightTokens[] objToken = null;
             try
             {
-                objToken = this.objGetHighlightTokens.GetHighLightTokensForField(p_HighlightTokens, "HomeTelephoneNumber");
+                objToken = this.objGetHighlightTokens.GetHighlightTokens(p_HighlightTokens, "HomeTelephoneNumber");
 
                 if (null != this.objHighLightTokens)
                     this.objHighLightTokens.HighLightRichTextBox(ref TBNumbers, Convert.ToString(htPhNos[this.CmBoxNumbers.SelectedItem]), objToken, false);
@@ -845,7 +845,7 @@ namespace SysPreviewControls.UserControls.Contacts
             HighlightTokens[] objToken = null;
             try
             {
-                objToken = this.objGetHighlightTokens.GetHighLightTokensForField(p_HighlightTokens, "BusinessTelephoneNumber");
+                objToken = this.objGetHighlightTokens.GetHighlightTokens(p_HighlightTokens, "BusinessTelephoneNumber");
 
                 if (null != this.objHighLightTokens)
                     this.objHighLightTokens.HighLightRichTextBox(ref TBNumbers, Convert.ToString(htPhNos[this.CmBoxNumbers.SelectedItem]), objToken, false);
@@ -869,7 +869,7 @@ namespace SysPreviewControls.UserControls.Contacts
             HighlightTokens[] objToken = null;
             try
             {
-                objToken = this.objGetHighlightTokens.GetHighLightTokensForField(p_HighlightTokens, "Birthday");
+                objToken = this.objGetHighlightTokens.GetHighlightTokens(p_HighlightTokens, "Birthday");
 
                 if (null != this.objHighLightTokens)
                 {
@@ -895,7 +895,7 @@ namespace SysPreviewControls.UserControls.Contacts
             HighlightTokens[] objToken = null;
             try
             {
-                objToken = this.objGetHighlightTokens.GetHighLightTokensForField(p_HighlightTokens, "Anniversary");
+                objToken = this.objGetHighlightTokens.GetHighlightTokens(p_HighlightTokens, "Anniversary");
 
                 if (null != this.objHighLightTokens)
                 {
