@@ -127,9 +127,6 @@ namespace TORTEZA.Reader.PffReader
         public const byte LIBPFF_ENTRY_VALUE_FLAG_MATCH_ANY_VALUE_TYPE = 0x01;
         public const byte LIBPFF_ENTRY_VALUE_FLAG_IGNORE_NAME_TO_ID_MAP = 0x02;
 
-        public const byte LIBPFF_FILE_CONTENT_TYPE_PAB = (byte)'a';
-        public const byte LIBPFF_FILE_CONTENT_TYPE_PST = (byte)'p';
-        public const byte LIBPFF_FILE_CONTENT_TYPE_OST = (byte)'o';
 
         public const int SEEK_SET = 0;
 
@@ -163,9 +160,6 @@ namespace TORTEZA.Reader.PffReader
 
         [DllImport(LIBRARY_NAME, CallingConvention = CallingConvention.Cdecl)]
         public static extern int libpff_file_close(IntPtr file, ref IntPtr error);
-
-        [DllImport(LIBRARY_NAME, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int libpff_file_get_content_type(IntPtr file, out byte content_type, ref IntPtr error);
 
         [DllImport(LIBRARY_NAME, CallingConvention = CallingConvention.Cdecl)]
         public static extern int libpff_file_get_root_folder(IntPtr file, ref IntPtr root_folder, ref IntPtr error);
@@ -229,18 +223,6 @@ namespace TORTEZA.Reader.PffReader
         public static extern int libpff_message_get_entry_value_utf8_string(IntPtr message, uint entry_type, byte[] utf8_string, UIntPtr utf8_string_size, ref IntPtr error);
 
         [DllImport(LIBRARY_NAME, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int libpff_message_get_client_submit_time(IntPtr message, out ulong filetime, ref IntPtr error);
-
-        [DllImport(LIBRARY_NAME, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int libpff_message_get_delivery_time(IntPtr message, out ulong filetime, ref IntPtr error);
-
-        [DllImport(LIBRARY_NAME, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int libpff_message_get_creation_time(IntPtr message, out ulong filetime, ref IntPtr error);
-
-        [DllImport(LIBRARY_NAME, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int libpff_message_get_modification_time(IntPtr message, out ulong filetime, ref IntPtr error);
-
-        [DllImport(LIBRARY_NAME, CallingConvention = CallingConvention.Cdecl)]
         public static extern int libpff_message_get_number_of_attachments(IntPtr message, out int number_of_attachments, ref IntPtr error);
 
         [DllImport(LIBRARY_NAME, CallingConvention = CallingConvention.Cdecl)]
@@ -299,12 +281,6 @@ namespace TORTEZA.Reader.PffReader
         [DllImport(LIBRARY_NAME, CallingConvention = CallingConvention.Cdecl)]
         public static extern int libpff_record_set_free(ref IntPtr record_set, ref IntPtr error);
 
-        [DllImport(LIBRARY_NAME, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int libpff_record_set_get_number_of_entries(IntPtr record_set, out int number_of_entries, ref IntPtr error);
-
-        [DllImport(LIBRARY_NAME, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int libpff_record_set_get_entry_by_index(IntPtr record_set, int record_entry_index, ref IntPtr record_entry, ref IntPtr error);
-
         /// <summary>
         /// entry_type: the property id (e.g. 0x0037), or for a named property the number libpff
         /// maps it to through the name-to-id map (e.g. 0x820d); value_type: the MAPI type, or 0
@@ -317,16 +293,7 @@ namespace TORTEZA.Reader.PffReader
         public static extern int libpff_record_entry_free(ref IntPtr record_entry, ref IntPtr error);
 
         [DllImport(LIBRARY_NAME, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int libpff_record_entry_get_entry_type(IntPtr record_entry, out uint entry_type, ref IntPtr error);
-
-        [DllImport(LIBRARY_NAME, CallingConvention = CallingConvention.Cdecl)]
         public static extern int libpff_record_entry_get_value_type(IntPtr record_entry, out uint value_type, ref IntPtr error);
-
-        [DllImport(LIBRARY_NAME, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int libpff_record_entry_get_data_size(IntPtr record_entry, out UIntPtr data_size, ref IntPtr error);
-
-        [DllImport(LIBRARY_NAME, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int libpff_record_entry_get_data(IntPtr record_entry, byte[] data, UIntPtr data_size, ref IntPtr error);
 
         [DllImport(LIBRARY_NAME, CallingConvention = CallingConvention.Cdecl)]
         public static extern int libpff_record_entry_get_data_as_boolean(IntPtr record_entry, out byte value_boolean, ref IntPtr error);
@@ -366,12 +333,6 @@ namespace TORTEZA.Reader.PffReader
         public static extern int libpff_multi_value_get_number_of_values(IntPtr multi_value, out int number_of_values, ref IntPtr error);
 
         [DllImport(LIBRARY_NAME, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int libpff_multi_value_get_value_utf8_string_size(IntPtr multi_value, int value_index, out UIntPtr utf8_string_size, ref IntPtr error);
-
-        [DllImport(LIBRARY_NAME, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int libpff_multi_value_get_value_utf8_string(IntPtr multi_value, int value_index, byte[] utf8_string, UIntPtr utf8_string_size, ref IntPtr error);
-
-        [DllImport(LIBRARY_NAME, CallingConvention = CallingConvention.Cdecl)]
         public static extern int libpff_multi_value_get_value_binary_data_size(IntPtr multi_value, int value_index, out UIntPtr size, ref IntPtr error);
 
         [DllImport(LIBRARY_NAME, CallingConvention = CallingConvention.Cdecl)]
@@ -398,7 +359,6 @@ namespace TORTEZA.Reader.PffReader
         public const uint PT_LONG = 0x0003;
         public const uint PT_FLOAT = 0x0004;
         public const uint PT_DOUBLE = 0x0005;
-        public const uint PT_APPTIME = 0x0007;
         public const uint PT_BOOLEAN = 0x000B;
         public const uint PT_I8 = 0x0014;
         public const uint PT_STRING8 = 0x001E;
@@ -415,7 +375,6 @@ namespace TORTEZA.Reader.PffReader
 
         public const uint PR_IMPORTANCE = 0x0017;                   // 0 low, 1 normal, 2 high
         public const uint PR_MESSAGE_CLASS = 0x001A;
-        public const uint PR_PRIORITY = 0x0026;
         public const uint PR_SENSITIVITY = 0x0036;
         public const uint PR_SUBJECT = 0x0037;
         public const uint PR_CLIENT_SUBMIT_TIME = 0x0039;
@@ -439,7 +398,6 @@ namespace TORTEZA.Reader.PffReader
         public const uint PR_CREATION_TIME = 0x3007;
         public const uint PR_LAST_MODIFICATION_TIME = 0x3008;
         public const uint PR_INTERNET_CPID = 0x3FDE;                // codepage of the HTML body
-        public const uint PR_MESSAGE_CODEPAGE = 0x3FFD;
         public const uint PR_SENDER_SMTP_ADDRESS = 0x5D01;
         public const uint PR_SENT_REPRESENTING_SMTP_ADDRESS = 0x5D02;
 
@@ -458,25 +416,20 @@ namespace TORTEZA.Reader.PffReader
 
         #region Folder
 
-        public const uint PR_CONTENT_COUNT = 0x3602;
-        public const uint PR_CONTENT_UNREAD = 0x3603;
-        public const uint PR_SUBFOLDERS = 0x360A;
         public const uint PR_CONTAINER_CLASS = 0x3613;              // IPF.Note, IPF.Appointment, IPF.Contact ...
 
         #endregion
 
         #region Attachment
 
-        public const uint PR_ATTACH_SIZE = 0x0E20;
-        public const uint PR_ATTACH_DATA = 0x3701;
         public const uint PR_ATTACH_EXTENSION = 0x3703;
         public const uint PR_ATTACH_FILENAME = 0x3704;
         public const uint PR_ATTACH_METHOD = 0x3705;
         public const uint PR_ATTACH_LONG_FILENAME = 0x3707;
         public const uint PR_RENDERING_POSITION = 0x370B;
-        public const uint PR_ATTACH_MIME_TAG = 0x370E;
         public const uint PR_ATTACH_CONTENT_ID = 0x3712;
         public const uint PR_ATTACHMENT_HIDDEN = 0x7FFE;
+        public const uint PR_ATTACHMENT_CONTACTPHOTO = 0x7FFF;
 
         #endregion
 
@@ -553,12 +506,10 @@ namespace TORTEZA.Reader.PffReader
         public const uint PidLidWorkAddressPostOfficeBox = 0x804A;
         public const uint PidLidDistributionListName = 0x8053;
         public const uint PidLidDistributionListOneOffMembers = 0x8054;   // PT_MV_BINARY one-off entry ids
-        public const uint PidLidDistributionListMembers = 0x8055;         // PT_MV_BINARY entry ids
         public const uint PidLidInstantMessagingAddress = 0x8062;
         public const uint PidLidEmail1DisplayName = 0x8080;
         public const uint PidLidEmail1AddressType = 0x8082;
         public const uint PidLidEmail1EmailAddress = 0x8083;
-        public const uint PidLidEmail1OriginalDisplayName = 0x8084;
         public const uint PidLidEmail2DisplayName = 0x8090;
         public const uint PidLidEmail2EmailAddress = 0x8093;
         public const uint PidLidEmail3DisplayName = 0x80A0;
@@ -591,16 +542,12 @@ namespace TORTEZA.Reader.PffReader
         public const uint PidLidAppointmentEndWhole = 0x820E;       // UTC
         public const uint PidLidAppointmentDuration = 0x8213;       // minutes
         public const uint PidLidAppointmentSubType = 0x8215;        // all-day event
-        public const uint PidLidAppointmentRecur = 0x8216;          // PT_BINARY recurrence blob
         public const uint PidLidAppointmentStateFlags = 0x8217;     // 0x1 meeting
         public const uint PidLidResponseStatus = 0x8218;
         public const uint PidLidRecurring = 0x8223;
         public const uint PidLidRecurrenceType = 0x8231;
         public const uint PidLidRecurrencePattern = 0x8232;         // text, e.g. "every Monday"
         public const uint PidLidTimeZoneDescription = 0x8234;
-        public const uint PidLidClipStart = 0x8235;
-        public const uint PidLidClipEnd = 0x8236;
-        public const uint PidLidAllAttendeesString = 0x8238;
         public const uint PidLidToAttendeesString = 0x823B;
         public const uint PidLidCcAttendeesString = 0x823C;
 
@@ -656,21 +603,10 @@ namespace TORTEZA.Reader.PffReader
         private IntPtr m_ptrFile = IntPtr.Zero;
         private IntPtr m_ptrRootFolder = IntPtr.Zero;
         private bool m_bIsOpen;
-        private string m_strFilePath;
 
         #endregion
 
         #region Properties
-
-        public IntPtr Handle
-        {
-            get { return m_ptrFile; }
-        }
-
-        public string FilePath
-        {
-            get { return m_strFilePath; }
-        }
 
         /// <summary>
         /// The top folder of the file (libpff_file_get_root_folder); its sub folders are the
@@ -689,24 +625,6 @@ namespace TORTEZA.Reader.PffReader
                     }
                 }
                 return m_ptrRootFolder;
-            }
-        }
-
-        /// <summary>
-        /// True for an OST (offline storage) file, false for a PST.
-        /// </summary>
-        public bool IsOst
-        {
-            get
-            {
-                byte bContentType;
-                IntPtr ptrError = IntPtr.Zero;
-                if (LibPff.libpff_file_get_content_type(m_ptrFile, out bContentType, ref ptrError) != 1)
-                {
-                    PffItem.LogError(CLASS_NAME, "IsOst", ref ptrError);
-                    return false;
-                }
-                return bContentType == LibPff.LIBPFF_FILE_CONTENT_TYPE_OST;
             }
         }
 
@@ -743,7 +661,6 @@ namespace TORTEZA.Reader.PffReader
                 throw new PffException(strMessage);
             }
             m_bIsOpen = true;
-            m_strFilePath = p_strFilePath;
         }
 
         /// <summary>
@@ -1100,30 +1017,6 @@ namespace TORTEZA.Reader.PffReader
             }
         }
 
-        /// <summary>
-        /// The messages of a folder one by one, as EnumerateSubFolders.
-        /// </summary>
-        public static IEnumerable<IntPtr> EnumerateMessages(IntPtr p_ptrFolder)
-        {
-            int iCount = GetMessageCount(p_ptrFolder);
-            for (int iIndex = 0; iIndex < iCount; iIndex++)
-            {
-                IntPtr ptrMessage = GetMessage(p_ptrFolder, iIndex);
-                if (ptrMessage == IntPtr.Zero)
-                {
-                    continue;
-                }
-                try
-                {
-                    yield return ptrMessage;
-                }
-                finally
-                {
-                    Free(ref ptrMessage);
-                }
-            }
-        }
-
         #endregion
 
         #region Properties by entry type
@@ -1188,11 +1081,6 @@ namespace TORTEZA.Reader.PffReader
                 }
                 LogError(CLASS_NAME, p_strMethod, ref ptrError);
             }
-        }
-
-        public static bool HasProperty(IntPtr p_ptrItem, uint p_uiEntryType, int p_iRecordSet = 0)
-        {
-            return WithEntry(p_ptrItem, p_uiEntryType, p_iRecordSet, "HasProperty", (e, t) => { });
         }
 
         /// <summary>
@@ -1327,22 +1215,6 @@ namespace TORTEZA.Reader.PffReader
         }
 
         /// <summary>
-        /// The raw bytes of a property of any type (PT_BINARY ...), or null.
-        /// </summary>
-        public static byte[] GetBytes(IntPtr p_ptrItem, uint p_uiEntryType, int p_iRecordSet = 0)
-        {
-            byte[] arrValue = null;
-            WithEntry(p_ptrItem, p_uiEntryType, p_iRecordSet, "GetBytes", (ptrEntry, uiValueType) =>
-            {
-                arrValue = ReadSizedBuffer(
-                    (out UIntPtr s, ref IntPtr e) => LibPff.libpff_record_entry_get_data_size(ptrEntry, out s, ref e),
-                    (byte[] b, UIntPtr s, ref IntPtr e) => LibPff.libpff_record_entry_get_data(ptrEntry, b, s, ref e),
-                    "GetBytes");
-            });
-            return arrValue;
-        }
-
-        /// <summary>
         /// The values of a PT_MV_BINARY property (e.g. the members of a distribution list), or null.
         /// </summary>
         public static List<byte[]> GetBinaryValues(IntPtr p_ptrItem, uint p_uiEntryType, int p_iRecordSet = 0)
@@ -1358,26 +1230,6 @@ namespace TORTEZA.Reader.PffReader
                     (out UIntPtr s, ref IntPtr e) => LibPff.libpff_multi_value_get_value_binary_data_size(ptrMultiValue, iIndex, out s, ref e),
                     (byte[] b, UIntPtr s, ref IntPtr e) => LibPff.libpff_multi_value_get_value_binary_data(ptrMultiValue, iIndex, b, s, ref e),
                     "GetBinaryValues"));
-            });
-            return lstValues;
-        }
-
-        /// <summary>
-        /// The values of a PT_MV_UNICODE / PT_MV_STRING8 property, or null.
-        /// </summary>
-        public static List<string> GetStringValues(IntPtr p_ptrItem, uint p_uiEntryType, int p_iRecordSet = 0)
-        {
-            List<string> lstValues = null;
-            WithEntry(p_ptrItem, p_uiEntryType, p_iRecordSet, "GetStringValues", (ptrEntry, uiValueType) =>
-            {
-                if (uiValueType != MapiTags.PT_MV_UNICODE && uiValueType != MapiTags.PT_MV_STRING8)
-                {
-                    return;
-                }
-                lstValues = ReadMultiValue(ptrEntry, (ptrMultiValue, iIndex) => ReadUtf8String(
-                    (out UIntPtr s, ref IntPtr e) => LibPff.libpff_multi_value_get_value_utf8_string_size(ptrMultiValue, iIndex, out s, ref e),
-                    (byte[] b, UIntPtr s, ref IntPtr e) => LibPff.libpff_multi_value_get_value_utf8_string(ptrMultiValue, iIndex, b, s, ref e),
-                    "GetStringValues"));
             });
             return lstValues;
         }
@@ -1474,46 +1326,54 @@ namespace TORTEZA.Reader.PffReader
         }
 
         /// <summary>
-        /// The bytes of the HTML body (PR_HTML), in the message's PR_INTERNET_CPID codepage; or null.
+        /// The bytes of the HTML body (PR_HTML) without libpff's ending 0 bytes, in the message's
+        /// PR_INTERNET_CPID codepage; or null.
         /// </summary>
         public static byte[] GetHtmlBodyBytes(IntPtr p_ptrMessage)
         {
-            return ReadSizedBuffer(
+            byte[] arrHtml = ReadSizedBuffer(
                 (out UIntPtr s, ref IntPtr e) => LibPff.libpff_message_get_html_body_size(p_ptrMessage, out s, ref e),
                 (byte[] b, UIntPtr s, ref IntPtr e) => LibPff.libpff_message_get_html_body(p_ptrMessage, b, s, ref e),
                 "GetHtmlBodyBytes");
-        }
-
-        /// <summary>
-        /// The HTML body decoded with the message's PR_INTERNET_CPID (UTF-8 when it has none or
-        /// the codepage is unknown); or null.
-        /// </summary>
-        public static string GetHtmlBody(IntPtr p_ptrMessage)
-        {
-            byte[] arrHtml = GetHtmlBodyBytes(p_ptrMessage);
             if (arrHtml == null)
             {
                 return null;
-            }
-            Encoding objEncoding = Encoding.UTF8;
-            int? iCodepage = GetInt32(p_ptrMessage, MapiTags.PR_INTERNET_CPID);
-            if (iCodepage.HasValue && iCodepage.Value > 0)
-            {
-                try
-                {
-                    objEncoding = Encoding.GetEncoding(iCodepage.Value);
-                }
-                catch (Exception)
-                {
-                    objEncoding = Encoding.UTF8;
-                }
             }
             int iLength = arrHtml.Length;
             while (iLength > 0 && arrHtml[iLength - 1] == 0)
             {
                 iLength--;
             }
-            return objEncoding.GetString(arrHtml, 0, iLength);
+            if (iLength < arrHtml.Length)
+            {
+                Array.Resize(ref arrHtml, iLength);
+            }
+            return arrHtml;
+        }
+
+        /// <summary>
+        /// HTML body bytes decoded with the message's PR_INTERNET_CPID (UTF-8 when it has none or
+        /// the codepage is unknown); null for null.
+        /// </summary>
+        public static string DecodeHtmlBody(byte[] p_arrHtml, int p_iCodepage)
+        {
+            if (p_arrHtml == null)
+            {
+                return null;
+            }
+            Encoding objEncoding = Encoding.UTF8;
+            if (p_iCodepage > 0)
+            {
+                try
+                {
+                    objEncoding = Encoding.GetEncoding(p_iCodepage);
+                }
+                catch (Exception)
+                {
+                    objEncoding = Encoding.UTF8;
+                }
+            }
+            return objEncoding.GetString(p_arrHtml);
         }
 
         /// <summary>
