@@ -39,12 +39,12 @@ namespace GalneVan.Widgets.BriroNex
         /// <summary>
         ///  To show/hide preview of attachments
         /// </summary>
-        public static SelriVel.UI.MailPreview.MailControl.PreviewAttachment m_attachPreview = SelriVel.UI.MailPreview.MailControl.PreviewAttachment.HIDE;
+        public static SelriVel.UI.MailPreview.MailControl.PreviewAttachment m_attachPreview = SelriVel.UI.MailPreview.MailControl.PreviewAttachment.yes;
 
         /// <summary>
         ///  Theme of the attachments UI
         /// </summary>
-        public static SelriVel.UI.MailPreview.MailControl.AttachmentUITheme m_attachmentTheme = SelriVel.UI.MailPreview.MailControl.AttachmentUITheme.LIST;
+        public static SelriVel.UI.MailPreview.MailControl.AttachmentUITheme m_attachmentTheme = SelriVel.UI.MailPreview.MailControl.AttachmentUITheme.ListView;
         #endregion
 
         #region METHODS
@@ -144,7 +144,7 @@ namespace GalneVan.Widgets.BriroNex
                     Value = Value.TrimEnd(new char[] { '\0' });
                 
                 }
-                if (m_attachmentTheme == SelriVel.UI.MailPreview.MailControl.AttachmentUITheme.LIST)
+                if (m_attachmentTheme == SelriVel.UI.MailPreview.MailControl.AttachmentUITheme.ListView)
                 {
                     ToolStripLabel attachLabel = new ToolStripLabel();
                     if (blHighlight)
@@ -161,7 +161,7 @@ namespace GalneVan.Widgets.BriroNex
                     attachLabel.DoubleClickEnabled = true;
                     attachLabel.Dock = DockStyle.Fill;
                     AttachmentToolStrip.Items.Add(attachLabel);
-                    if (m_attachPreview == SelriVel.UI.MailPreview.MailControl.PreviewAttachment.HIDE)
+                    if (m_attachPreview == SelriVel.UI.MailPreview.MailControl.PreviewAttachment.yes)
                     {
                         attachLabel.DoubleClick += new EventHandler(Attachment_DoubleClick);
                     }

@@ -2,6 +2,8 @@ using SYSLocalLibrary;
 
 namespace GalneVan.Widgets.BriroNex
 {
+    partial class ResourceFetcher
+    {
     internal class AttachmentsGridColDispNames
     {
         #region ATTACHMENT - Grid Column Display Names
@@ -25,5 +27,6 @@ namespace GalneVan.Widgets.BriroNex
         internal static string IMPORTANCE { get { return ResourceFetcher.GetString("CS_ATTACHMENTGRIDCOLDISPNAME_IMPORTANCE"); } }
 
         #endregion ATTACHMENT - Grid Column Display Names
+    }
     }
 }

@@ -2,6 +2,8 @@ using SYSLocalLibrary;
 
 namespace GalneVan.Widgets.BriroNex
 {
+    partial class ResourceFetcher
+    {
     internal class CalendarGridColDispNames
     {
         #region CALENDAR - Grid Column Display Names
@@ -19,5 +21,6 @@ namespace GalneVan.Widgets.BriroNex
         internal static string CATEGORY { get { return ResourceFetcher.GetString("CALENDAR_DGV_CATEGORY"); } }
 
         #endregion CALENDAR - Grid Column Display Names
+    }
     }
 }

@@ -2,6 +2,8 @@ using SYSLocalLibrary;
 
 namespace GalneVan.Widgets.BriroNex
 {
+    partial class ResourceFetcher
+    {
     internal class ContactGridColDispNames
     {
         #region CONTACT - Grid Column Display Names
@@ -27,5 +29,6 @@ namespace GalneVan.Widgets.BriroNex
         internal static string MOBILEPHONE1 { get { return ResourceFetcher.GetString("CS_ContactGridColDispNames_MOBILEPHONE1"); } }
 
         #endregion CONTACT - Grid Column Display Names
+    }
     }
 }

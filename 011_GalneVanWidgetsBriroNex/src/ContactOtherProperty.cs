@@ -2,6 +2,8 @@ using SYSLocalLibrary;
 
 namespace GalneVan.Widgets.BriroNex
 {
+    partial class ResourceFetcher
+    {
     internal class ContactOtherProperty
     {
         #region CONTACTS
@@ -17,5 +19,6 @@ namespace GalneVan.Widgets.BriroNex
         internal static string CONTACT_LIST_VIEW { get { return ResourceFetcher.GetString("CONTACT_LIST_VIEW"); } }
 
         #endregion CONTACTS
+    }
     }
 }

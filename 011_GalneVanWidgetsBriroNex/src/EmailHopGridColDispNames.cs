@@ -2,6 +2,8 @@ using SYSLocalLibrary;
 
 namespace GalneVan.Widgets.BriroNex
 {
+    partial class ResourceFetcher
+    {
     internal class EmailHopGridColDispNames
     {
         #region EMAIL HOP - Grid Column Display Names
@@ -19,5 +21,6 @@ namespace GalneVan.Widgets.BriroNex
         internal static string TO { get { return ResourceFetcher.GetString("USERCONTROL_EMAILHOP_GRIDCOLDISPNAME_TO"); } }
 
         #endregion EMAIL HOP - Grid Column Display Names
+    }
     }
 }

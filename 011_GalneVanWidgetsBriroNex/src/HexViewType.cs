@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using SysHexEditor;
 using AxDSOFramer;
 using Logger;
 

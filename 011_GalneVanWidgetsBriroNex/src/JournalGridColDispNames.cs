@@ -2,6 +2,8 @@ using SYSLocalLibrary;
 
 namespace GalneVan.Widgets.BriroNex
 {
+    partial class ResourceFetcher
+    {
     internal class JournalGridColDispNames
     {
         #region JOURNAL - Grid Column Display Names
@@ -27,5 +29,6 @@ namespace GalneVan.Widgets.BriroNex
         internal static string ISATTACH { get { return ResourceFetcher.GetString("JOURNAL_DGV_ISATTACH"); } }
 
         #endregion JOURNAL - Grid Column Display Names
+    }
     }
 }

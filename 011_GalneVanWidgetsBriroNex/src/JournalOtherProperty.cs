@@ -2,6 +2,8 @@ using SYSLocalLibrary;
 
 namespace GalneVan.Widgets.BriroNex
 {
+    partial class ResourceFetcher
+    {
     internal class JournalOtherProperty
     {
         #region JOURNAL
@@ -23,5 +25,6 @@ namespace GalneVan.Widgets.BriroNex
 
         internal static string JOURNAL_HEADER_DURATION { get { return ResourceFetcher.GetString("JOURNAL_HEADER_DURATION"); } }
         #endregion JOURNAL
+    }
     }
 }

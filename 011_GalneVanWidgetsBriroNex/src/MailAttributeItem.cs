@@ -1,22 +1,21 @@
 using System;
 using System.Windows.Forms;
 
-using SysMessagingItems.EmailItems;
-using SysMessagingItems;
+using TORTEZA.SysMessagingItems;
 
 namespace GalneVan.Widgets.BriroNex
 {
     public class MailAttributeItem
     {
         private const string CLASS_NAME = "MailAttributeItem";
-        private MailMessage m_MailMessage = null;
+        private Mail m_MailMessage = null;
 
         /// <summary>
         /// Constructor.
         /// </summary>
         public MailAttributeItem(  )
         {
-            m_MailMessage = new MailMessage("", "", "", "");
+            m_MailMessage = new Mail();
         }
 
         #region private variables
@@ -25,7 +24,7 @@ namespace GalneVan.Widgets.BriroNex
         #endregion
 
         #region public properties
-        public MailMessage MailMessage
+        public Mail MailMessage
         {
             set { m_MailMessage = value; }
             get { return m_MailMessage; }

@@ -12,16 +12,10 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using GalneVan.Tools;
-using GalneVan.Tools.ExceptionDetails;
-using GalneVan.Tools.SysProductMessageManager;
 using GalneVan.Tools.SysMVPCommon;
-using TORTEZA.SysPreviewApp.ContactsWindow;
 using SelriVel.UI.MailPreview;
 using TORTEZA.SysMessagingItems;
-using TORTEZA.SysPreviewApp.ExchangeMessage;
-using GTUtility;
 
-using TORTEZA.Logger;
 
 namespace GalneVan.Widgets.BriroNex
 {

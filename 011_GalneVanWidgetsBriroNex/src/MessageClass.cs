@@ -10,7 +10,6 @@ using log4net;
 
 using TORTEZA.SysMessagingItems;
 using System.Windows.Forms;
-using TORTEZA.SysUI;
 
 using GalneVan.Widgets.BriroNex.TabControls;
 

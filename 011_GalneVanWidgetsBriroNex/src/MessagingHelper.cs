@@ -7,19 +7,10 @@ namespace GalneVan.Widgets.BriroNex
 
     using Microsoft.Win32;
 
-    using SysMessagingItems;
-    using SysMessagingItems.Attributes;
-    using SysMessagingItems.EmailItems;
-    using SysMessagingItems.Collections;
-    using SysMessagingItems.Interfaces;
-    using SysSPoolClient;
 
-    using SysLocalLibrary;
 
     using GalneVan.Tools;
-    using GalneVan.Widgets.Properties;
     using GalneVan.Tools.SysMVPCommon;
-    using GalneVan.Widgets.BriroNexMVP;
     public sealed class MessagingHelper
     {
         #region private variables

@@ -11,7 +11,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using SelriVel.UI.MailPreview;
 using GalneVan.Tools;
-using GTUtility;
 
 namespace GalneVan.Widgets.BriroNex
 {

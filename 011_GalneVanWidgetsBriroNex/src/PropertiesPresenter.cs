@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 
 using TORTEZA.SysMessagingItems;
-using SysMVPCommon;
-using SysMessaging;
-using SelriVel.UI.WindowsIntegration;
 namespace GalneVan.Widgets.BriroNex
 {
     public class CustomPropertyGridClass : System.Collections.CollectionBase, ICustomTypeDescriptor

@@ -1,10 +1,11 @@
 using System;
 using System.Reflection;
 using SYSLocalLibrary;
+using SelriVel.UI.MailPreview;
 
 namespace GalneVan.Widgets.BriroNex
 {
-    public class ResourceFetcher
+    public partial class ResourceFetcher
     {
         #region VARIABLES
 

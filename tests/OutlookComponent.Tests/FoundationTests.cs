@@ -14,6 +14,9 @@ using TORTEZA.MessagingHelper;
 using TORTEZA.SysMessagingItems;
 using Xunit;
 
+// The tests drive Windows Forms; under Mono two of them at once can hang or crash the test host.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace OutlookComponent.Tests
 {
     public class FoundationTests

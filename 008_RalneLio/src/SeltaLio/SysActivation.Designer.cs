@@ -8,7 +8,7 @@ using System.Net.Mail;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using MailExaminer.Classes;
-using RalneLio.Tools.OutlookComponent.Common;
+using static RalneLio.Tools.OutlookComponent.Common;
 using PrinoVex.Gadgets;
 using Message = RalneLio.Tools.OutlookComponent.Common.Message;
 namespace SeltaLio

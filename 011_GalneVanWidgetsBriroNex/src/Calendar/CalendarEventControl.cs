@@ -5,7 +5,6 @@
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
-using SelriVel.Common.ATab;
 using GalneVan.Tools.SysMVPCommon;
 
 namespace GalneVan.Widgets.BriroNex.Calendar

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using TORTEZA.SysMVPCommon.SysWinPanel;
 using Logger;
 using DevComponents.DotNetBar;
 using System.Globalization;

@@ -10,9 +10,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using SelriVel.DataObjects.MVPObjects;
-using GalneVan.Widgets.SysMessagingItems.MVP;
-using SelriVel.UI.MVP;
 using SelriVel.UI.MailPreview;
 using GalneVan.Tools.SysMVPCommon;
 

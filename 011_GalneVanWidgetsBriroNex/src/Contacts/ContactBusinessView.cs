@@ -12,7 +12,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using GalneVan.Tools;
 using System.Data;
-using TORTEZA.CKit;
 using DevComponents.DotNetBar;
 using System.ComponentModel;
 using SelriVel.UI.MailPreview;

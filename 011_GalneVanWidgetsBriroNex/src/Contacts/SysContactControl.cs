@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using GalneVan.Tools.SysAppLogging;
 using SelriVel.UI.MailPreview;
 using GalneVan.Tools.SysMVPCommon;
 using TORTEZA.SysMessagingItems;

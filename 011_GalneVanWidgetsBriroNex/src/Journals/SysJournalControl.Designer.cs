@@ -37,7 +37,7 @@ namespace GalneVan.Widgets.BriroNex.Journals
             this.tblMain = new System.Windows.Forms.TableLayoutPanel();
             this.pnlLoadView = new System.Windows.Forms.Panel();
             this.journalImageList = new System.Windows.Forms.ImageList(this.components);
-            this.splitContainer2 = new NonFlickerSplitContainer();
+            this.splitContainer2 = new GalneVan.Tools.NonFlickerSplitContainer();
             this.dataGridView_MailItems = new GalneVan.Tools.SysDataGridView.SysDataGridView();
             this.pblSwitchBtn.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pbxContact)).BeginInit();
@@ -205,7 +205,7 @@ namespace GalneVan.Widgets.BriroNex.Journals
         private System.Windows.Forms.TableLayoutPanel tblMain;
         private System.Windows.Forms.Panel pnlLoadView;
         private GalneVan.Tools.SysDataGridView.SysDataGridView dataGridView_MailItems;
-        private NonFlickerSplitContainer splitContainer2;
+        private GalneVan.Tools.NonFlickerSplitContainer splitContainer2;
         private System.Windows.Forms.ImageList journalImageList;
     }
 }

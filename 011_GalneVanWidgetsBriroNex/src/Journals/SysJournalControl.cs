@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using TORTEZA.SysMessagingItems;
 using GalneVan.Tools.SysDataGridView;
+using SelriVel.UI.MailPreview;
 
 namespace GalneVan.Widgets.BriroNex.Journals
 {
@@ -15,7 +16,7 @@ namespace GalneVan.Widgets.BriroNex.Journals
         String CLASS_NAME = "SysJournalControl";
         CheckBox ckBox = null;
         private JournalPresenter m_objJournalPresenter = null;
-        private DetailJournalControl m_objDetailJournal = null;
+        private SysPreviewControls.UserControls.Journal.DetailJournalView m_objDetailJournal = null;
         private ComponentResourceManager resources = null;
         #endregion Private Variables
 
@@ -184,10 +185,10 @@ namespace GalneVan.Widgets.BriroNex.Journals
 
                 if (m_objDetailJournal == null)
                 {
-                    m_objDetailJournal = new DetailJournalControl();
+                    m_objDetailJournal = new SysPreviewControls.UserControls.Journal.DetailJournalView();
                     m_objDetailJournal.Dock = DockStyle.Fill;
                     // Fire when need to be shown 
-                    m_objDetailJournal.EventGetSelectedAttachmentData += new DetailJournalControl.GetAttachmentData(m_objDetailJournal_EventGetSelectedAttachmentData);
+                    m_objDetailJournal.EventGetSelectedAttachmentData += new SysPreviewControls.UserControls.Journal.DetailJournalView.GetAttachmentData(m_objDetailJournal_EventGetSelectedAttachmentData);
 
                     splitContainer2.Panel2.Controls.Clear();
                     splitContainer2.Panel2.Controls.Add(m_objDetailJournal);

@@ -1,4 +1,3 @@
-using GalneVan.TLogger;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -9,7 +8,6 @@ using GalneVan.Widgets.BriroNex.TabControls.Presenter;
 using System.Drawing.Design;
 using GalneVan.Widgets.BriroNex.TabControls;
 using GalneVan.Widgets.BriroNex.TabPages.View;
-using GalneVan.Widgets.BriroNex.TabControls.Renderer;
 using GalneVan.Widgets.BriroNex.TabPages.Presenter;
 namespace GalneVan.Widgets.BriroNex.TabControls
 {
@@ -21,7 +19,7 @@ namespace GalneVan.Widgets.BriroNex.TabControls
     {
         #region Constant Declarations
         string CLASS_NAME = ("SysAttachmentPreviewTabControl");
-        SysPreviewTabControl.TabsVisibilityDetails m_TabsVisibility = null;
+        SysPreviewTabControl.TabsVisibilityDetails m_TabsVisibility = new SysPreviewTabControl.TabsVisibilityDetails();
         #endregion
 
         #region Constructor

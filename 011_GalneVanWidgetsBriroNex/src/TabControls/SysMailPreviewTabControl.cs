@@ -1,20 +1,9 @@
 using System;
 using System.Windows.Forms;
 using System.ComponentModel;
-using SysMessagingItems.HeaderInformation;
-using SysMessagingItems;
-using ExchPrivMsgBoxCtrl;
-using ItemTypeControls;
-using AddControl;
-using SysMessagingItems.Contacts;
-using SysMessagingItems.Mail;
-using SysMessagingItems.Calendar;
 using GalneVan.Widgets.BriroNex.TabPages.View;
-using GalneVan.Widgets.SysMessagingItemsPreview;
 using GalneVan.Widgets.BriroNex.TabControls.Presenter;
 using GalneVan.Widgets.BriroNex.TabPages.Presenter;
-using Tarro.Windows.Forms.RichTextBoxUtilities;
-using SysMVPCommon.Commons;
 namespace GalneVan.Widgets.BriroNex.TabControls
 {
 	/// <summary>
@@ -26,7 +15,7 @@ namespace GalneVan.Widgets.BriroNex.TabControls
         #region Declaration
         private string CLASS_NAME = "SysMailPreviewTabControl";
         
-        SysPreviewTabControl.TabsVisibilityDetails m_TabsVisibility = null;
+        SysPreviewTabControl.TabsVisibilityDetails m_TabsVisibility = new SysPreviewTabControl.TabsVisibilityDetails();
 
 
         private System.Windows.Forms.TabPage tabPageMessageHeaderView;

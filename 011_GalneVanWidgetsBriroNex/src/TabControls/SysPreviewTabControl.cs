@@ -24,7 +24,7 @@ using TORTEZA.SysMessagingItems;
 using Chilkat;
 using System.IO;
 using SelriVel.UI.MailPreview;
-using GalneVan.Tools.MessagingHelper;
+using static GalneVan.Widgets.BriroNex.MainUserControl;
 
 namespace GalneVan.Widgets.BriroNex.TabControls
 {
@@ -1418,9 +1418,9 @@ namespace GalneVan.Widgets.BriroNex.TabControls
             string htmlBody = "";
             try
             {
-                if (null != onGetHighlightedHtmlBody)
+                if (null != OnGetHighlightedHtmlBody)
                 {
-                    return onGetHighlightedHtmlBody(p_HtmlBody);
+                    return OnGetHighlightedHtmlBody(p_HtmlBody);
                 }
                 htmlBody=p_HtmlBody;
             }
@@ -1452,9 +1452,9 @@ namespace GalneVan.Widgets.BriroNex.TabControls
         {
             try
             {
-                if (null != onGetHighlightTokens)
+                if (null != OnGetHighlightTokens)
                 {
-                    return onGetHighlightTokens();
+                    return OnGetHighlightTokens();
                 }
             }
             catch (System.Exception err)
@@ -1520,9 +1520,9 @@ namespace GalneVan.Widgets.BriroNex.TabControls
         {
             try
             {
-                if (null != onGetComments)
+                if (null != OnGetComments)
                 {
-                    return onGetComments();
+                    return OnGetComments();
                 }
             }
             catch (System.Exception err)
@@ -1538,8 +1538,8 @@ namespace GalneVan.Widgets.BriroNex.TabControls
         {
             try
             {
-                if (null != onSubmitComments)
-                    onSubmitComments(p_commentText);
+                if (null != OnSubmitComments)
+                    OnSubmitComments(p_commentText);
             }
             catch (System.Exception err)
             {
@@ -1561,8 +1561,8 @@ namespace GalneVan.Widgets.BriroNex.TabControls
             IPDetails ipDetails = null;
             try
             {
-                if(null != onGetIPDetails)
-                ipDetails=onGetIPDetails(p_IP);
+                if(null != OnGetIPDetails)
+                ipDetails=OnGetIPDetails(p_IP);
             }
             catch (System.Exception err)
             {
@@ -1581,9 +1581,9 @@ namespace GalneVan.Widgets.BriroNex.TabControls
         {
             try
             {
-                if (null != onRequestItem)
+                if (null != OnRequestItem)
                 {
-                    return onRequestItem(p_ItemId);
+                    return OnRequestItem(p_ItemId);
                 }
             }
             catch (System.Exception err)
@@ -1604,9 +1604,9 @@ namespace GalneVan.Widgets.BriroNex.TabControls
         {
             try
             {
-                if (null != onRequestTagDescription)
+                if (null != OnRequestTagDescription)
                 {
-                    return onRequestTagDescription(TagName, p_ItemId);
+                    return OnRequestTagDescription(TagName, p_ItemId);
                 }
             }
             catch (System.Exception err)

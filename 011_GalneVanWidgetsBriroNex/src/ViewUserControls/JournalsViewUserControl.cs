@@ -5,12 +5,9 @@ namespace GalneVan.Widgets.BriroNex.ViewUserControls
     using System.Drawing;
     using System.Windows.Forms;
 
-    using SysMessagingItems;
-    using SysMessagingItems.EmailItems;
 
     using GalneVan.Tools;
     using GalneVan.Widgets.BriroNex;
-    using GalneVan.Widgets.BriroNexMVP;
     using GalneVan.Tools.SysMVPCommon;
 
     public partial class JournalsViewUserControl : MVPUserControlView

@@ -10,6 +10,7 @@ using TORTEZA;
 using SelriVel.UI.MailPreview;
 using SYSLocalLibrary;
 using TORTEZA.SysMessagingItems;
+using SHGFI = GalneVan.Widgets.BriroNex.SHGFI;
 
 namespace AttachmentPresentation
 {
@@ -18,8 +19,8 @@ namespace AttachmentPresentation
 		string strLoggerClassName;
 		public delegate byte[] GetAttachmentDataHandler(object SelectedAttachmentID);
 		public event GetAttachmentDataHandler AttachmentDataRequested;
-		public static MailControl.PreviewAttachment PreviewAttachmentSetting = MailControl.PreviewAttachment.OnDoubleClick;
-		public static MailControl.AttachmentUITheme ActiveTheme = MailControl.AttachmentUITheme.FullView;
+		public static MailControl.PreviewAttachment PreviewAttachmentSetting = MailControl.PreviewAttachment.yes;
+		public static MailControl.AttachmentUITheme ActiveTheme = MailControl.AttachmentUITheme.ListView;
 		#region Constructor
 		/// <summary>
 		/// Default Constructor
@@ -127,7 +128,7 @@ namespace AttachmentPresentation
 			return l_str;
 		}
 		/// <summary>
-		/// Items are only added under the FullView theme; any other theme adds nothing. The
+		/// Items are only added under the ListView theme; any other theme adds nothing. The
 		/// attachment ID goes in Tag, so the double-click handler can identify the item from its
 		/// sender.
 		/// </summary>
@@ -137,7 +138,7 @@ namespace AttachmentPresentation
 			try
 			{
 				if (p_strName.EndsWith("\0")) { p_strName = p_strName.TrimEnd("\0".ToCharArray()); }
-				if (ActiveTheme == MailControl.AttachmentUITheme.FullView)
+				if (ActiveTheme == MailControl.AttachmentUITheme.ListView)
 				{
 					ToolStripLabel _itemAttachments = new ToolStripLabel();
 					if (isSelected) _itemAttachments.BackColor = selectedColor;
@@ -154,8 +155,8 @@ namespace AttachmentPresentation
 					_itemAttachments.DoubleClickEnabled = true;
 					_itemAttachments.Dock = DockStyle.Fill;
 					p_ToolStripView.Items.Add(_itemAttachments);
-					// The preview handler is attached only when the setting is OnDoubleClick.
-					if (PreviewAttachmentSetting == MailControl.PreviewAttachment.OnDoubleClick)
+					// The preview handler is attached only when the setting is yes (preview on double-click).
+					if (PreviewAttachmentSetting == MailControl.PreviewAttachment.yes)
 					{
 						_itemAttachments.DoubleClick += new EventHandler(_itemAttachments_DoubleClick);
 					}
@@ -304,9 +305,8 @@ namespace AttachmentPresentation
 			//set the bitmap
 			try
 			{
-				// If the shell query failed, hIcon is still zero from the fresh struct. The
-				// exception from FromHandle is caught and null is returned, and the caller's
-				// ToBitmap then throws into its own catch.
+				// Helper.SHGetFileInfo gives a plain icon where the shell gives none, so hIcon is
+				// set and the attachment is listed with an icon.
 				res = System.Drawing.Icon.FromHandle(shinfo.hIcon);
 				return res;
 			}

@@ -1,6 +1,4 @@
 using System;
-using GalneVan.Tools.TabBar.Interface;
-using GalneVan.Tools.TabBar;
 using GalneVan.Widgets.BriroNex.TabPages.View;
 using TORTEZA.SysMessagingItems;
 using GalneVan.Widgets.BriroNex.TabPages.Presenter;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using TORTEZA.SysMessagingItems;
-using SysMVPCommon;
 using Log = Logger;
 
 namespace GalneVan.Widgets.BriroNex.TabPages.Presenter

@@ -2,14 +2,9 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using log4net;
 using GalneVan;
-using GalneVan.Tools.General;
 using GalneVan.Tools;
 using System.Xml.XPath;
 
-using E2kStore.Common;
-using SingleClick.CaseManager.Common;
-using SingleClick.CaseManager.Interface;
-using SingleClick.CaseManager.DBBusinessComponent;
 using GalneVan.Widgets.BriroNex.TabPages.View;
 
 namespace GalneVan.Widgets.BriroNex.TabPages.Presenter

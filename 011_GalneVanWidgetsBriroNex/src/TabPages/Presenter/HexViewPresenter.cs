@@ -3,7 +3,6 @@
  * string and returns it.
  */
 using System;
-using SysMVPCommon.Presenter;
 
 namespace GalneVan.Widgets.BriroNex.TabPages.Presenter
 {

@@ -55,7 +55,7 @@ namespace GalneVan.Widgets.BriroNex.TabPages.Presenter
                 objEncoding = System.Text.Encoding.GetEncoding(objMail.InternetCodepage);
             else
             {
-                if (!MetaTagCharSet.Contains("unicode") && !(MetaTagCharSet.Trim() == ""))
+                if (MetaTagCharSet.Contains("unicode") || MetaTagCharSet.Trim() == "")
                     objEncoding = System.Text.Encoding.GetEncoding("utf-8");
                 else
                     objEncoding = System.Text.Encoding.GetEncoding(MetaTagCharSet);

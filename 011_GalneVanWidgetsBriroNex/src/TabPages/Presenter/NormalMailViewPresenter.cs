@@ -105,12 +105,12 @@ namespace GalneVan.Widgets.BriroNex.TabPages.Presenter
                 if ((false == string.IsNullOrEmpty(mailItem.Body)) && (true == string.IsNullOrEmpty(strBody)))
                 {
                     strBody = mailItem.Body;
-                    viewDetails.AddBodyDetails(strBody, MailControl.BodyType.TEXT, GetToken(highlightTokens, "Body"));
+                    viewDetails.AddBodyDetails(strBody, MailControl.BodyType.NORMAL, GetToken(highlightTokens, "Body"));
                 }
                 if ((false == string.IsNullOrEmpty(mailItem.BodyPrefix)) && (true == string.IsNullOrEmpty(strBody)))
                 {
                     strBody = mailItem.BodyPrefix;
-                    viewDetails.AddBodyDetails(strBody, MailControl.BodyType.TEXT, GetToken(highlightTokens, "Body"));
+                    viewDetails.AddBodyDetails(strBody, MailControl.BodyType.NORMAL, GetToken(highlightTokens, "Body"));
                 }
                 // When there is no address the sender name is shown, but tokens are still
                 // requested for the SenderEmailAddress field.
@@ -152,7 +152,7 @@ namespace GalneVan.Widgets.BriroNex.TabPages.Presenter
                 {
                     strBody = mailItem.ReceivedDateTime.ToString();
                 }
-                viewDetails.AddHeaderDetails(MailControl.AttributeName.SENTON, strBody, m_onGetHighlightingTokesForField("SentOn", strBody));
+                viewDetails.AddHeaderDetails(MailControl.AttributeName.SENT_DATE, strBody, m_onGetHighlightingTokesForField("SentOn", strBody));
                 attachmentList = ((GenericMessageItem)mailItem).Attachments;
 
                 // The attachment step has its own try block, so a failure there is logged without

@@ -9,8 +9,6 @@
  */
 using System;
 using System.Windows.Forms;
-using SysMVPCommon.View;
-using TORTEZACommon;
 using PrinoVex.Gadgets;
 using System.ComponentModel;
 using System.Drawing;

@@ -1023,7 +1023,7 @@ namespace GalneVan.Widgets.BriroNex.TabPages.View
                 // bUseBitMap false.
                 map.SourceNode.bUseBitMap = false;
 
-                map.SourceNode.markerType = SysMarkerType.Circle;
+                map.SourceNode.markerType = SysMarkerType.blue_dot;
 
                 Marker destination = new Marker();
 
@@ -1033,7 +1033,7 @@ namespace GalneVan.Widgets.BriroNex.TabPages.View
                 {
                     destination.MarkerPoint = new Points(pDestination.Latitude, pDestination.Longitude);
                     destination.bUseBitMap = false;
-                    destination.markerType = SysMarkerType.Circle;
+                    destination.markerType = SysMarkerType.blue_dot;
 
                     Route route = new Route();
 
@@ -1135,7 +1135,7 @@ namespace GalneVan.Widgets.BriroNex.TabPages.View
                 // a failed settings read; the catch logs it and the map is built with no key. The
                 // key's label is the Name attribute of the 'Image_Hop Server' property.
                 Key.KeyName = map_Settings[Node.HopServer].node.Name;
-                Key.keyType = KeyType.Route;
+                Key.keyType = KeyType.FillColor;
                 Key.KeyColor = Color.MidnightBlue;
                 map_Params.map_KeyList.Add(Key);
             }
@@ -1185,9 +1185,9 @@ namespace GalneVan.Widgets.BriroNex.TabPages.View
             map_Params = new GMapParams();
             try
             {
-                map_Params.mapProvider = SysMapProvider.Google;
+                map_Params.mapProvider = SysMapProvider.GoogleMap;
 
-                map_Params.accessMode = SysAccessMode.online;
+                map_Params.accessMode = SysAccessMode.ServerAndCache;
 
                 map_Params.MapEntries = listEntries;
             }

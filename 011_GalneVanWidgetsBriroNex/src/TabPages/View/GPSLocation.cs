@@ -20,9 +20,7 @@ using System.IO;
 using TORTEZA.MailExaminerCommon;
 
 using System.Xml;
-using TORTEZA.MapComponent.Common;
 using TORTEZA.SysMessagingItems;
-using TORTEZA.Messaging.Utilities;
 
 namespace GalneVan.Widgets.BriroNex.TabPages.View
 {
@@ -294,19 +292,19 @@ namespace GalneVan.Widgets.BriroNex.TabPages.View
                                 // Server".
                                 if ("Image_Anonymous_Proxy".Equals(key))
                                 {
-                                    maps.Key = Node.Anonymous_Proxy;
+                                    maps.Key = Node.AnonymousProxy;
                                 }
                                 else if ("Image_Hop Server".Equals(key))
                                 {
-                                    maps.Key = Node.Hop_Server;
+                                    maps.Key = Node.HopServer;
                                 }
                                 else if ("Image_Source_IP".Equals(key))
                                 {
-                                    maps.Key = Node.Source_IP;
+                                    maps.Key = Node.Source;
                                 }
                                 else if ("Image_Destination_IP".Equals(key))
                                 {
-                                    maps.Key = Node.Destination_IP;
+                                    maps.Key = Node.Destination;
                                 }
 
                                 // Dictionary.Add throws when the Key is already present, for
@@ -419,7 +417,7 @@ namespace GalneVan.Widgets.BriroNex.TabPages.View
             {
                 //Setting MAP Keys
                 mapKey = new MapControl.Classes.MapKey();
-                mapKey.keyType = MapControl.Classes.KeyType.IMAGE;
+                mapKey.keyType = MapControl.Classes.KeyType.FillColor;
                 mapKey.KeyColor = System.Drawing.Color.Red;
                 mapKey.KeyName = KeyName;
 
@@ -493,7 +491,7 @@ namespace GalneVan.Widgets.BriroNex.TabPages.View
 
                 _MapEntry.SourceNode.bUseBitMap = false;
                 // A built-in blue dot marks the spot instead of a bitmap.
-                _MapEntry.SourceNode.markerType = MapControl.Classes.SysMarkerType.BlueDot;
+                _MapEntry.SourceNode.markerType = MapControl.Classes.SysMarkerType.blue_dot;
             }
             catch (Exception ex)
             {

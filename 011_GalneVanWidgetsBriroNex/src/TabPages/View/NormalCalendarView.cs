@@ -13,8 +13,6 @@ using System.Windows.Forms;
 using GalneVan.Widgets.BriroNex.TabPages.Presenter;
 using System.ComponentModel;
 using TORTEZA.SysMessagingItems;
-using TORTEZA.InlineLib;
-using TORTEZA.MessagingUtilities.Library;
 using SelriVel.UI.MailPreview;
 using SysPreviewControls.UserControls;
 using SysPreviewControls.UserControls.Task;
@@ -103,7 +101,7 @@ namespace GalneVan.Widgets.BriroNex.TabPages.View
 
                 dictHighlights = GetHighlightToken();
 
-                calendarsViewUserControl1.AssignValues(p_viewDetails, dictHighlights);
+                calendarsViewUserControl1.AssignValues(p_viewDetails);
 
 
                 _Return = true;

@@ -9,18 +9,11 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using TORTEZA.SysShellActions;
 using TORTEZA.SysMessagingItems;
-using SysMessaging.Common;
 
-using SysMessaging.Common.Helper;
-using SysMessaging.Common.Util;
 
-using ActiveMailArch.UI;
-using TORTEZA.SysPreviewControls;
 using SelriVel.UI.MailPreview;
 using SysPreviewControls.UserControls.Contacts;
-using SelriVel.Framework.DataConnector;
 
 namespace GalneVan.Widgets.BriroNex.TabPages.View
 {

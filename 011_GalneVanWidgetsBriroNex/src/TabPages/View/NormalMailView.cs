@@ -8,7 +8,6 @@ namespace GalneVan.Widgets.BriroNex.TabPages.View
     using System.Windows.Forms;
     using SelriVel.UI.MailPreview;
     using log4net;
-    using MailExaminerCommon;
     using GalneVan.Widgets.BriroNex.TabPages.Presenter;
     using GalneVan.Widgets.BriroNex.TabControls;
 
@@ -52,9 +51,9 @@ namespace GalneVan.Widgets.BriroNex.TabPages.View
                 this.InitializeComponent();
 
                 m_mailControl.ShowTagListInControl = BriroNex.TabControls.SysPreviewTabControl.ShowTagList;
-                m_mailControl.AttachmentTheme = MailControl.AttachmentUITheme.ExtraLarge;
-                m_mailControl.ShowAttachmentPreviewInControl = MailControl.PreviewAttachmentInControl.Yes;
-                m_mailControl.ShowAttachmentPreview = MailControl.PreviewAttachment.No;                                
+                m_mailControl.AttachmentTheme = MailControl.AttachmentUITheme.ListView;
+                m_mailControl.ShowAttachmentPreviewInControl = MailControl.PreviewAttachmentInControl.ActivexControl;
+                m_mailControl.ShowAttachmentPreview = MailControl.PreviewAttachment.no;                                
                 m_mailControl.EventGetSelectedAttachmentData += new MailControl.GetAttachmentData(this.MailControl_EventGetSelectedAttachmentData);
                 m_mailControl.EventGetTagDescription += new MailControl.GetTagDescription(this.MailControl_EventGetTagDescription);
                 m_mailControl.Dock = DockStyle.Fill;
@@ -97,7 +96,7 @@ namespace GalneVan.Widgets.BriroNex.TabPages.View
             }
             catch (Exception ex)
             {
-                this.MainUserControl.LogError(this.CLASS_NAME, "Constructor", ex);
+                MainUserControl.LogError(this.CLASS_NAME, "Constructor", ex);
             }
             finally
             {
@@ -119,7 +118,7 @@ namespace GalneVan.Widgets.BriroNex.TabPages.View
                 }
                 catch (Exception ex)
                 {
-                    this.MainUserControl.LogError(this.CLASS_NAME, "Constructor", ex);
+                    MainUserControl.LogError(this.CLASS_NAME, "Constructor", ex);
                 }
 
                 return null;
@@ -211,7 +210,7 @@ namespace GalneVan.Widgets.BriroNex.TabPages.View
                     {
                         switch (NMVD.Body.BodyType)
                         {
-                            case MailControl.BodyType.Rtf:
+                            case MailControl.BodyType.HTML:
                                 {
                                     m_mailControl.AddBody(NMVD.Body.Value);
                                 }
@@ -351,14 +350,14 @@ namespace GalneVan.Widgets.BriroNex.TabPages.View
             //
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.m_mailControl.AttachmentTheme = MailControl.AttachmentUITheme.ExtraLarge;
+            this.m_mailControl.AttachmentTheme = MailControl.AttachmentUITheme.ListView;
             this.m_mailControl.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(101)))), ((int)(((byte)(147)))), ((int)(((byte)(207)))));
             this.m_mailControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.m_mailControl.Location = new System.Drawing.Point(0, 0);
             this.m_mailControl.Margin = new Padding(0);
             this.m_mailControl.Name = "m_mailControl";
-            this.m_mailControl.ShowAttachmentPreview = MailControl.PreviewAttachment.No;
-            this.m_mailControl.ShowAttachmentPreviewInControl = MailControl.PreviewAttachmentInControl.No;
+            this.m_mailControl.ShowAttachmentPreview = MailControl.PreviewAttachment.no;
+            this.m_mailControl.ShowAttachmentPreviewInControl = MailControl.PreviewAttachmentInControl.WebBrowser;
             this.m_mailControl.Size = new System.Drawing.Size(1590, 733);
             this.m_mailControl.TabIndex = 0;
             this.m_mailControl.Visiblity_MailHeaderBCC = true;

@@ -14,13 +14,9 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Reflection;
 using System.Diagnostics.CodeAnalysis;
-using SysMessagingItems.StorageTransferObjects.DatabaseSearchObjects;
 using GalneVan.Tools.SysMVPCommon;
-using SysMessagingItems.StorageTransferObjects.SysFlowTasks;
 using GalneVan.Widgets.BriroNex.TabPages.Presenter;
 using SelriVel.UI.MailPreview;
-using SysMessagingItems.StorageTransferObjects;
-using MessagingHelper;
 using SYSLocalLibrary;
 
 namespace GalneVan.Widgets.BriroNex.TabPages.View

@@ -11,12 +11,10 @@ using System.Data;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using AttachmentPreview;
-using SelriVel.UI.MailPreview.UIMailPreview;
-using UIGadgets;
+using SHGFI = GalneVan.Widgets.BriroNex.SHGFI;
 using PreviewSupport;
 using PrinoVex.Gadgets;
 using System.Configuration;
-using CommonGadgets;
 
 namespace SelriVel.UI.MailPreview
 {    
@@ -39,7 +37,8 @@ namespace SelriVel.UI.MailPreview
             CC,
             BCC,
             SUBJECT,
-            SENT_DATE
+            SENT_DATE,
+            FOLDERPATH
         }
         /// <summary>
         /// Enum to differentiate the body type
@@ -657,6 +656,46 @@ namespace SelriVel.UI.MailPreview
            }
 
        }
+
+        /// <summary>
+        /// Shows or hides the Bcc row of the header.
+        /// </summary>
+        public bool Visiblity_MailHeaderBCC
+        {
+            set { lblHeader_bcc.Visible = lblBccColon.Visible = BccTextBox.Visible = value; }
+        }
+
+        /// <summary>
+        /// When set, AddTags lists the item's tags in the attachments strip.
+        /// </summary>
+        public bool ShowTagListInControl { get; set; }
+        public delegate Dictionary<string, string> GetTagDescription(string TagName, object MailID);
+        public event GetTagDescription EventGetTagDescription;
+
+        /// <summary>
+        /// Adds one label per tag after the attachments, with the description that
+        /// EventGetTagDescription gives for it as tooltip.
+        /// </summary>
+        public void AddTags(List<string> p_TagList, object p_MailID)
+        {
+            try
+            {
+                if (!ShowTagListInControl || null == p_TagList) return;
+                foreach (string strTag in p_TagList)
+                {
+                    ToolStripLabel label = new ToolStripLabel(strTag);
+                    Dictionary<string, string> dictDescription = (null != EventGetTagDescription) ? EventGetTagDescription(strTag, p_MailID) : null;
+                    if (null != dictDescription)
+                        foreach (KeyValuePair<string, string> pair in dictDescription)
+                            label.ToolTipText += pair.Key + ": " + pair.Value + Environment.NewLine;
+                    toolStripAttachmentsList.Items.Add(label);
+                }
+            }
+            catch (Exception excep)
+            {
+                NoPreviewImage.Logger.LogError(CLASS_NAME, "AddTags", excep);
+            }
+        }
 
         #endregion
 
@@ -1290,57 +1329,7 @@ namespace SelriVel.UI.MailPreview
 
         private void HighlightRichTextBox(ref Tarro.Windows.Forms.RichTextBox box, string value, HighlightTokens[] tokens, bool isRtf)
         {
-            try
-            {
-                box.Visible = false;
-                if (isRtf) box.Rtf = value; else box.Text = value;
-                
-                box.DeselectAll();
-                box.ScrollToStart();
-                if (tokens != null && tokens.Length > 0)
-                {
-                    string strProcessedValue;
-                    if (isRtf) box.Rtf = value;
-                    else
-                    {
-                        strProcessedValue = RemoveSpecialChars(value);
-                        box.Text = strProcessedValue;
-                    }
-
-                    List<Tarro.Windows.Forms.SelectionIndex> objSeleList = new List<Tarro.Windows.Forms.SelectionIndex>();
-                    for (int t = 0; t < tokens.Length; t++)
-                    {
-                        string strKeyValue = tokens[t].value.Trim(new Char[] { '"' });
-                        string strKeyValuewithoutSpecialChar = strKeyValue;
-                        string strValue = box.Text.ToLower().Trim(' ');
-                        string strKey = strKeyValuewithoutSpecialChar.ToLower();
-                        if (strValue.Contains(strKey.Trim(' ')))
-                        {
-                            box.Highlight(strKeyValue, tokens[t].objColor, false, false, ref objSeleList, true);
-                        }
-                    }
-                    if (isRtf)
-                    {
-                        box.SelectionBackColor = Color.White;
-                        box.ClearBackColor(true);
-                        box.Rtf = value;
-                        box.Highlight(objSeleList);
-                    }
-                    else if (!isRtf)
-                    {
-                        box.SelectionBackColor = Color.White;
-                        box.ClearBackColor(true);
-                        box.Text = value;
-                        box.Highlight(objSeleList);
-                    }
-                    objSeleList = null;
-                }
-                box.Visible = true;
-            }
-            catch (Exception excep)
-            {
-                NoPreviewImage.Logger.LogError(CLASS_NAME, "HighLightRichTextBox", excep);
-            }
+            new HighlightTokens().HighLightRichTextBox(ref box, value, tokens, isRtf);
         }
 
         public void CheckLengthOfValue(ref string p_strFinalTrimedString, string p_strOriginalValue)
@@ -1357,41 +1346,6 @@ namespace SelriVel.UI.MailPreview
             }
         }
 
-
-        /// <summary>
-        /// Remove special chars in key value for Standard analyser.
-        /// </summary>
-        /// <param name="p_strKeyValue"></param>
-        /// <returns></returns>
-        private string RemoveSpecialChars(string p_strKeyValue)
-        {
-            string columnValue = string.Empty;
-            char[] charsToRemove = new char[] { '\\', '+', '-', '!', '(', ')', ':', '^', '[', ']', '{', '}', '~', '*', '?','#','.'   };
-            try
-            {
-                columnValue = p_strKeyValue;
-
-                foreach (char chr in charsToRemove)
-                {
-                    try
-                    {
-                        columnValue = columnValue.Replace(chr, ' ');
-                    }
-                    catch (Exception)
-                    {
-                    }
-                }
-            }
-            catch (Exception excep)
-            {
-                NoPreviewImage.Logger.LogError(CLASS_NAME, "removeSpecialChars_forStandardAnalyzer", excep);
-            }
-            finally
-            {
-                charsToRemove = null;
-            }
-            return columnValue;
-        }
 
         /// <summary>
         /// Adds an attachment entry to the attachments list.

@@ -1,4 +1,4 @@
-using Common;
+using static RalneLio.Tools.OutlookComponent.Common;
 using Logger;
 using SYSLocalLibrary;
 using System;

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using Logger;
 using PrinoVex.Gadgets;
-using Common;
+using static RalneLio.Tools.OutlookComponent.Common;
 
 namespace RalneLio.Tools.OutlookComponent
 {

@@ -95,8 +95,10 @@ namespace RalneLio.Tools.OutlookComponent
                 // The stop flag is read before the dialog is disposed, because it cannot be read
                 // from the view afterwards.
                 bool m_ScanStopped = m_ScanProgressObj.ScanStopped;
+                // Closing ends the dialog's ShowDialog, after which the caller disposes it;
+                // disposing it here, inside its own modal loop, would leave that loop running
+                // under Mono.
                 m_ScanProgressObj.Close();
-                m_ScanProgressObj.Dispose();
                 // Clearing the field makes the next add build a fresh progress view instead of
                 // reusing a disposed one.
                 m_ScanProgressObj = null;
@@ -300,11 +302,14 @@ namespace RalneLio.Tools.OutlookComponent
                         ScanBakGrndWorkr.RunWorkerCompleted += new RunWorkerCompletedEventHandler(ScanBakGrndWorkr_RunWorkerCompleted);
                         ScanBakGrndWorkr.ProgressChanged += new ProgressChangedEventHandler(ScanBakGrndWorkr_ProgressChanged);
                     }
-                    // The worker starts before the modal dialog opens. ShowDialog then blocks
+                    // The worker starts once the modal dialog is shown, so that the completion
+                    // handler always finds the dialog open to close. ShowDialog then blocks
                     // until the completion handler closes the dialog, and this stops a second add
                     // from starting the busy worker again.
-                    ScanBakGrndWorkr.RunWorkerAsync();
+                    ScanProgressView objScanProgress = m_ScanProgressObj;
+                    m_ScanProgressObj.Shown += delegate { ScanBakGrndWorkr.RunWorkerAsync(); };
                     m_ScanProgressObj.ShowDialog();
+                    objScanProgress.Dispose();
                 }                
             }
             catch (Exception ex)
@@ -546,7 +551,8 @@ namespace RalneLio.Tools.OutlookComponent
                     p_ExpInfo.ExportItem = p_Item;
                 }
 
-                // A new progress view is made for each export. The completion handler disposes it.
+                // A new progress view is made for each export. It is disposed once its ShowDialog
+                // returns.
                 m_ExpProgressObj = new ExportProgressView();
                 m_ExpProgressObj.eExportStopBtnClicked += new ExportProgressView.ExportStopBtnClicked(m_ExpProgressObj_eExportStopBtnClicked);
 
@@ -557,11 +563,14 @@ namespace RalneLio.Tools.OutlookComponent
                     ExportBakGrndWorkr.RunWorkerCompleted += new RunWorkerCompletedEventHandler(ExportBakGrndWorkr_RunWorkerCompleted);
                 }
                 // ExportInfo is passed as the worker argument, so DoWork does not read UI state
-                // from the worker thread.
-                ExportBakGrndWorkr.RunWorkerAsync(p_ExpInfo);
+                // from the worker thread. The worker starts once the dialog is shown, so that the
+                // completion handler always finds the dialog open to close.
+                m_ExpProgressObj.Shown += delegate { ExportBakGrndWorkr.RunWorkerAsync(p_ExpInfo); };
                 // Blocks until ExportBakGrndWorkr_RunWorkerCompleted closes the dialog. This keeps
                 // RunWorkerAsync from being called while the worker is busy, which would throw.
+                ExportProgressView objExpProgress = m_ExpProgressObj;
                 m_ExpProgressObj.ShowDialog();
+                objExpProgress.Dispose();
             }
             catch (Exception ex)
             {
@@ -674,7 +683,6 @@ namespace RalneLio.Tools.OutlookComponent
                 ViewManager.ExportFlag = false;
                 ViewManager.m_ExpStopFlag = false;
                 m_ExpProgressObj.Close();
-                m_ExpProgressObj.Dispose();
                 m_ExpProgressObj = null;
 
                 if (!Stopped)

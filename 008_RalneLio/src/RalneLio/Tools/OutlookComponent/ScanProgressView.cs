@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Logger;
-using Common;
+using static RalneLio.Tools.OutlookComponent.Common;
 using GalneVan.Tools.SysForm;
 using PrinoVex.Gadgets;
 

@@ -22,6 +22,7 @@ using GalneVan.Widgets.BriroNex.TabControls;
 using GalneVan.Widgets.BriroNex.ViewUserControls;
 
 using Mode = TORTEZA.MailExaminerCommon.Mode;
+using CreateParams = TORTEZA.Writer.SysWriterCommon.CreateParams;
 
 namespace RalneLio.Tools.OutlookComponent
 {
@@ -814,6 +815,7 @@ namespace RalneLio.Tools.OutlookComponent
             try
             {
                 p_IReaderObj.eFolderItemsCompletion += new FolderItemsCompletion(p_IReaderObj_eFolderItemsCompletion);
+                p_IReaderObj.eGetMailbox += new MailboxFound(p_IReaderObj_eGetMailbox);
                 p_IReaderObj.eGetFolder += new FolderFound(p_IReaderObj_eGetFolder);
                 p_IReaderObj.eGetPercentage += new UpdatePercentage(p_IReaderObj_eGetPercentage);
                 p_IReaderObj.eGetMail += new MailFound(p_IReaderObj_eGetMail);
@@ -2199,7 +2201,7 @@ namespace RalneLio.Tools.OutlookComponent
                     ClearTempFiles();
                     // The items arrive through the found-event handlers, which fill the tables.
                     // The view is refreshed here only when the count is above zero.
-                    if (CurrentIReader.GetFolderItems(p_Folder.m_objFolderID) > 0) //to pour data in scanned folder
+                    if (CurrentIReader.GetFolderItems(ParamObj, p_Folder.m_objFolderID) > 0) //to pour data in scanned folder
                     {
                         switch (p_Folder.m_FolderType) // refresh the view based on the selected folder type
                         {
@@ -2379,7 +2381,7 @@ namespace RalneLio.Tools.OutlookComponent
                 {
                     ExportSingleItem(p_ExpInfoObj);
                 }
-                else if (p_ExpInfoObj.ExportType == Common.ExportType.ExpSelected)
+                else if (p_ExpInfoObj.ExportType == Common.ExportType.ExpAllSelectedItems)
                 {
                     ExportAllSelectedItems(p_ExpInfoObj);
                 }
@@ -2759,7 +2761,7 @@ namespace RalneLio.Tools.OutlookComponent
 
                 if (m_ExportType == Common.ExportAs.PST)
                 {
-                    FolderObj.m_folderPath = getValidFolderPath(strFilePath, Path.GetExtension(ObjReader.m_strSrcFilePath), m_IWriterObj.GetType());
+                    FolderObj.m_folderPath = getValidFolderPath(strFilePath, Path.GetExtension(ObjReader.m_strSrcFilePath), m_IWriterObj?.GetType());
                 }
                 else
                 {
@@ -2872,7 +2874,7 @@ namespace RalneLio.Tools.OutlookComponent
 
                             if (m_ExportType == Common.ExportAs.PST)
                             {
-                                FoldObj.m_folderPath = getValidFolderPath(strFilePath, Path.GetExtension(ObjReader.m_strSrcFilePath), m_IWriterObj.GetType());
+                                FoldObj.m_folderPath = getValidFolderPath(strFilePath, Path.GetExtension(ObjReader.m_strSrcFilePath), m_IWriterObj?.GetType());
                             }
                             else
                             {
@@ -2989,7 +2991,7 @@ namespace RalneLio.Tools.OutlookComponent
 
                         if (m_ExportType == Common.ExportAs.PST)
                         {
-                            FoldObj.m_folderPath = getValidFolderPath(strFilePath, Path.GetExtension(ObjReader.m_strSrcFilePath), m_IWriterObj.GetType());
+                            FoldObj.m_folderPath = getValidFolderPath(strFilePath, Path.GetExtension(ObjReader.m_strSrcFilePath), m_IWriterObj?.GetType());
                         }
                         else
                         {

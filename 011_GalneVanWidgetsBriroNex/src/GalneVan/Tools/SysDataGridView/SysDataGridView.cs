@@ -183,7 +183,7 @@ namespace GalneVan.Tools.SysDataGridView
                 }
                 else
                 {
-                    e.Value = objCol; ;
+                    e.Value = objCol == DBNull.Value ? null : objCol; // an empty cell (no attachment icon) shows nothing
                 }
             }
             catch (Exception ex)

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using GalneVan.Tools.SysExceptionHandler;
 
 namespace GalneVan.Tools.SysTreeView
 {

@@ -83,7 +83,7 @@ namespace SysPreviewControls.UserControls.Contacts
             }
             catch (Exception err)
             {
-                AppSettings.ErrorLog.LogError(strClassName, strModule, err);
+                AppSettings.ExceptionLogger.LogError(strClassName, strModule, err);
             }
         }
 
@@ -103,7 +103,7 @@ namespace SysPreviewControls.UserControls.Contacts
             }
             catch (Exception err)
             {
-                AppSettings.ErrorLog.LogError(strClassName, strModule, err);
+                AppSettings.ExceptionLogger.LogError(strClassName, strModule, err);
             }
         }
 
@@ -121,7 +121,7 @@ namespace SysPreviewControls.UserControls.Contacts
             }
             catch (Exception err)
             {
-                AppSettings.ErrorLog.LogError(strClassName, strModule, err);
+                AppSettings.ExceptionLogger.LogError(strClassName, strModule, err);
             }
         }
 
@@ -150,7 +150,7 @@ namespace SysPreviewControls.UserControls.Contacts
             }
             catch (Exception err)
             {
-                AppSettings.ErrorLog.LogError(strClassName, "CmBoxAddress_SelectedIndexChanged", err);
+                AppSettings.ExceptionLogger.LogError(strClassName, "CmBoxAddress_SelectedIndexChanged", err);
             }
         }
 
@@ -185,7 +185,7 @@ namespace SysPreviewControls.UserControls.Contacts
             }
             catch (Exception err)
             {
-                AppSettings.ErrorLog.LogError(strClassName, "CmBoxNumbers_SelectedIndexChanged", err);
+                AppSettings.ExceptionLogger.LogError(strClassName, "CmBoxNumbers_SelectedIndexChanged", err);
             }
         }
 
@@ -253,7 +253,7 @@ namespace SysPreviewControls.UserControls.Contacts
             }
             catch (Exception ex)
             {
-                AppSettings.ErrorLog.LogError(strClassName, strModule, ex);
+                AppSettings.ExceptionLogger.LogError(strClassName, strModule, ex);
             }
         }
 
@@ -304,7 +304,7 @@ namespace SysPreviewControls.UserControls.Contacts
             }
             catch (Exception err)
             {
-                AppSettings.ErrorLog.LogError(strClassName, strModule, err);
+                AppSettings.ExceptionLogger.LogError(strClassName, strModule, err);
             }
         }
 
@@ -426,7 +426,7 @@ namespace SysPreviewControls.UserControls.Contacts
                         }
                         catch (Exception ex)
                         {
-                            AppSettings.ErrorLog.LogError(strClassName, strModule + "[For Loop]", ex);
+                            AppSettings.ExceptionLogger.LogError(strClassName, strModule + "[For Loop]", ex);
                         }
                     }
 
@@ -444,7 +444,7 @@ namespace SysPreviewControls.UserControls.Contacts
             }
             catch (Exception err)
             {
-                AppSettings.ErrorLog.LogError(strClassName, strModule, err);
+                AppSettings.ExceptionLogger.LogError(strClassName, strModule, err);
             }
             finally
             {
@@ -572,7 +572,7 @@ namespace SysPreviewControls.UserControls.Contacts
                             }
                             catch (Exception ex)
                             {
-                                AppSettings.ErrorLog.LogError(strClassName, strModule + "[For Loop]", ex);
+                                AppSettings.ExceptionLogger.LogError(strClassName, strModule + "[For Loop]", ex);
                             }
                         }
 
@@ -589,7 +589,7 @@ namespace SysPreviewControls.UserControls.Contacts
             }
             catch (Exception err)
             {
-                AppSettings.ErrorLog.LogError(strClassName, strModule, err);
+                AppSettings.ExceptionLogger.LogError(strClassName, strModule, err);
             }
             finally
             {
@@ -617,7 +617,7 @@ namespace SysPreviewControls.UserControls.Contacts
             }
             catch (Exception ex)
             {
-                AppSettings.ErrorLog.LogError(strClassName, "SetEmailAddress", ex);
+                AppSettings.ExceptionLogger.LogError(strClassName, "SetEmailAddress", ex);
             }
             finally
             {
@@ -639,7 +639,7 @@ namespace SysPreviewControls.UserControls.Contacts
             }
             catch (Exception ex)
             {
-                AppSettings.ErrorLog.LogError(strClassName, "SetBusinessAddress", ex);
+                AppSettings.ExceptionLogger.LogError(strClassName, "SetBusinessAddress", ex);
             }
             finally
             {
@@ -660,7 +660,7 @@ namespace SysPreviewControls.UserControls.Contacts
             }
             catch (Exception ex)
             {
-                AppSettings.ErrorLog.LogError(strClassName, "SetHomeAddress", ex);
+                AppSettings.ExceptionLogger.LogError(strClassName, "SetHomeAddress", ex);
             }
             finally
             {
@@ -681,7 +681,7 @@ namespace SysPreviewControls.UserControls.Contacts
             }
             catch (Exception ex)
             {
-                AppSettings.ErrorLog.LogError(strClassName, "SetSpouse", ex);
+                AppSettings.ExceptionLogger.LogError(strClassName, "SetSpouse", ex);
             }
             finally
             {
@@ -703,7 +703,7 @@ namespace SysPreviewControls.UserControls.Contacts
             }
             catch (Exception ex)
             {
-                AppSettings.ErrorLog.LogError(strClassName, "SetBody", ex);
+                AppSettings.ExceptionLogger.LogError(strClassName, "SetBody", ex);
             }
             finally
             {
@@ -725,7 +725,7 @@ namespace SysPreviewControls.UserControls.Contacts
             }
             catch (Exception ex)
             {
-                AppSettings.ErrorLog.LogError(strClassName, "SetNickName", ex);
+                AppSettings.ExceptionLogger.LogError(strClassName, "SetNickName", ex);
             }
             finally
             {
@@ -747,7 +747,7 @@ namespace SysPreviewControls.UserControls.Contacts
             }
             catch (Exception ex)
             {
-                AppSettings.ErrorLog.LogError(strClassName, "SetPagerNumber", ex);
+                AppSettings.ExceptionLogger.LogError(strClassName, "SetPagerNumber", ex);
             }
             finally
             {
@@ -767,7 +767,7 @@ namespace SysPreviewControls.UserControls.Contacts
             }
             catch (Exception ex)
             {
-                AppSettings.ErrorLog.LogError(strClassName, "SetMobileTelephoneNumber", ex);
+                AppSettings.ExceptionLogger.LogError(strClassName, "SetMobileTelephoneNumber", ex);
             }
             finally
             {
@@ -789,7 +789,7 @@ namespace SysPreviewControls.UserControls.Contacts
             }
             catch (Exception ex)
             {
-                AppSettings.ErrorLog.LogError(strClassName, "SetPrimaryTelephoneNumber", ex);
+                AppSettings.ExceptionLogger.LogError(strClassName, "SetPrimaryTelephoneNumber", ex);
             }
             finally
             {
@@ -810,7 +810,7 @@ namespace SysPreviewControls.UserControls.Contacts
             }
             catch (Exception ex)
             {
-                AppSettings.ErrorLog.LogError(strClassName, "SetFullName", ex);
+                AppSettings.ExceptionLogger.LogError(strClassName, "SetFullName", ex);
             }
             finally
             {
@@ -831,7 +831,7 @@ namespace SysPreviewControls.UserControls.Contacts
             }
             catch (Exception ex)
             {
-                AppSettings.ErrorLog.LogError(strClassName, "SetHomeTelephoneNumber", ex);
+                AppSettings.ExceptionLogger.LogError(strClassName, "SetHomeTelephoneNumber", ex);
             }
             finally
             {
@@ -852,7 +852,7 @@ namespace SysPreviewControls.UserControls.Contacts
             }
             catch (Exception ex)
             {
-                AppSettings.ErrorLog.LogError(strClassName, "SetBusinessTelephoneNumber", ex);
+                AppSettings.ExceptionLogger.LogError(strClassName, "SetBusinessTelephoneNumber", ex);
             }
             finally
             {
@@ -881,7 +881,7 @@ namespace SysPreviewControls.UserControls.Contacts
             }
             catch (Exception ex)
             {
-                AppSettings.ErrorLog.LogError(strClassName, "SetBirthday", ex);
+                AppSettings.ExceptionLogger.LogError(strClassName, "SetBirthday", ex);
             }
             finally
             {
@@ -907,7 +907,7 @@ namespace SysPreviewControls.UserControls.Contacts
             }
             catch (Exception ex)
             {
-                AppSettings.ErrorLog.LogError(strClassName, "SetAnniversary", ex);
+                AppSettings.ExceptionLogger.LogError(strClassName, "SetAnniversary", ex);
             }
             finally
             {
@@ -955,7 +955,7 @@ namespace SysPreviewControls.UserControls.Contacts
             }
             catch (Exception err)
             {
-                AppSettings.ErrorLog.LogError(strClassName, strModule, err);
+                AppSettings.ExceptionLogger.LogError(strClassName, strModule, err);
             }
         }
 
@@ -989,7 +989,7 @@ namespace SysPreviewControls.UserControls.Contacts
             }
             catch (Exception err)
             {
-                AppSettings.ErrorLog.LogError(strClassName, strModule, err);
+                AppSettings.ExceptionLogger.LogError(strClassName, strModule, err);
             }
         }
 

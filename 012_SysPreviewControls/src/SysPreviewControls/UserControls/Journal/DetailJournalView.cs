@@ -3,7 +3,6 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using TORTEZA.SysMessagingItems;
-using GalneVan.Tools.SysLocalLibrary;
 using AttachmentPresentation;
 using Logging;
 
@@ -26,7 +25,7 @@ namespace SysPreviewControls.UserControls.Journal
         public DetailJournalView()
         {
             InitializeComponent();
-            toolStrip1.Renderer = new MySystemRenderer();
+            toolStrip1.Renderer = new SelriVel.UI.MailPreview.NoBorderToolStripRenderer();
 
             m_objAttachPresenter = new AttachmentPresenter();
             m_objAttachPresenter.AttachmentDataRequested += m_objAttachPresenter_EventGetSelectedAttachmentData;
@@ -47,7 +46,7 @@ namespace SysPreviewControls.UserControls.Journal
             }
             catch (Exception ex)
             {
-                AppSettings.ErrorLog.LogError(m_strModuleName, strMethodName, ex);
+                AppSettings.ExceptionLogger.LogError(m_strModuleName, strMethodName, ex);
             }
             return result;
         }
@@ -68,11 +67,12 @@ namespace SysPreviewControls.UserControls.Journal
                 rchTxt_Company.Text = "";
                 rchTxt_Category.Text = "";
                 webBrowser_Body.DocumentText = "";
+                richTextBoxBody.Text = "";
                 toolStrip1.Items.Clear();
             }
             catch (Exception ex)
             {
-                AppSettings.ErrorLog.LogError(m_strModuleName, strMethodName, ex);
+                AppSettings.ExceptionLogger.LogError(m_strModuleName, strMethodName, ex);
             }
         }
         /// <summary>
@@ -124,7 +124,7 @@ namespace SysPreviewControls.UserControls.Journal
             }
             catch (Exception ex)
             {
-                AppSettings.ErrorLog.LogError(m_strModuleName, strMethodname, ex);
+                AppSettings.ExceptionLogger.LogError(m_strModuleName, strMethodname, ex);
             }
             finally
             {
@@ -170,7 +170,7 @@ namespace SysPreviewControls.UserControls.Journal
             }
             catch (Exception ex)
             {
-                AppSettings.ErrorLog.LogError(m_strModuleName, strMethodName, ex);
+                AppSettings.ExceptionLogger.LogError(m_strModuleName, strMethodName, ex);
             }
         }
         /// <summary>
@@ -191,7 +191,7 @@ namespace SysPreviewControls.UserControls.Journal
             }
             catch (Exception ex)
             {
-                AppSettings.ErrorLog.LogError(m_strModuleName, strMethodName, ex);
+                AppSettings.ExceptionLogger.LogError(m_strModuleName, strMethodName, ex);
             }
         }
         #endregion

@@ -16,6 +16,11 @@ namespace SysPreviewControls.UserControls.Task
 
         private delegate void ClearValuesDelegate();
 
+        /// <summary>
+        /// Whether the host shows tag lists; set by NormalCalendarView. This view has no tag list.
+        /// </summary>
+        public bool IsTagListShow { get; set; }
+
         #region INITIALIZATION
         /// <summary>
         /// Constructor which initializes the components on the view

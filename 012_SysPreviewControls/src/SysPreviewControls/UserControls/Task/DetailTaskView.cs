@@ -6,7 +6,6 @@ namespace SysPreviewControls.UserControls.Task
     using System.Drawing;
     using System.Windows.Forms;
     using Logger;
-    using ResourceFetcher;
     using TORTEZA.SysMessagingItems;
     using svcMessagingItems = Logging.AppSettings;
 
@@ -446,11 +445,11 @@ namespace SysPreviewControls.UserControls.Task
                     this.comboBox_Status.Items.Clear();
                 }
 
-                this.comboBox_Status.Items.Add(svcMessagingItems.TaskDisplayText.StatusNotStarted);
-                this.comboBox_Status.Items.Add(svcMessagingItems.TaskDisplayText.StatusInProgress);
-                this.comboBox_Status.Items.Add(svcMessagingItems.TaskDisplayText.StatusDeferred);
-                this.comboBox_Status.Items.Add(svcMessagingItems.TaskDisplayText.StatusCompleted);
-                this.comboBox_Status.Items.Add(svcMessagingItems.TaskDisplayText.StatusWaitingOnSomeone);
+                this.comboBox_Status.Items.Add(svcMessagingItems.TaskStatusLabels.NotStarted);
+                this.comboBox_Status.Items.Add(svcMessagingItems.TaskStatusLabels.InProgress);
+                this.comboBox_Status.Items.Add(svcMessagingItems.TaskStatusLabels.Deferred);
+                this.comboBox_Status.Items.Add(svcMessagingItems.TaskStatusLabels.Completed);
+                this.comboBox_Status.Items.Add(svcMessagingItems.TaskStatusLabels.WaitingForSomeoneElse);
 
             }
             catch (Exception ex)
@@ -480,9 +479,9 @@ namespace SysPreviewControls.UserControls.Task
                     this.comboBox_Priority.Items.Clear();
                 }
 
-                this.comboBox_Priority.Items.Add(svcMessagingItems.TaskDisplayText.PriorityHigh);
-                this.comboBox_Priority.Items.Add(svcMessagingItems.TaskDisplayText.PriorityNormal);
-                this.comboBox_Priority.Items.Add(svcMessagingItems.TaskDisplayText.PriorityLow);
+                this.comboBox_Priority.Items.Add(svcMessagingItems.TaskStatusLabels.High);
+                this.comboBox_Priority.Items.Add(svcMessagingItems.TaskStatusLabels.Normal);
+                this.comboBox_Priority.Items.Add(svcMessagingItems.TaskStatusLabels.Low);
 
             }
             catch (Exception ex)
@@ -564,15 +563,15 @@ namespace SysPreviewControls.UserControls.Task
             try
             {
                 if (p_enumStatus == Status.InProgress)
-                    strStatus = svcMessagingItems.TaskDisplayText.StatusInProgress;
+                    strStatus = svcMessagingItems.TaskStatusLabels.InProgress;
                 else if (p_enumStatus == Status.Deferred)
-                    strStatus = svcMessagingItems.TaskDisplayText.StatusDeferred;
+                    strStatus = svcMessagingItems.TaskStatusLabels.Deferred;
                 else if (p_enumStatus == Status.WaitingOnSomeone)
-                    strStatus = svcMessagingItems.TaskDisplayText.StatusWaitingOnSomeone;
+                    strStatus = svcMessagingItems.TaskStatusLabels.WaitingForSomeoneElse;
                 else if (p_enumStatus == Status.NotStarted)
-                    strStatus = svcMessagingItems.TaskDisplayText.StatusNotStarted;
+                    strStatus = svcMessagingItems.TaskStatusLabels.NotStarted;
                 else if (p_enumStatus == Status.Completed)
-                    strStatus = svcMessagingItems.TaskDisplayText.StatusCompleted;
+                    strStatus = svcMessagingItems.TaskStatusLabels.Completed;
                 else
                     strStatus = null;
             }
@@ -605,13 +604,13 @@ namespace SysPreviewControls.UserControls.Task
                     switch (strPriorityKey)
                     {
                         case "1":
-                            strPriority = svcMessagingItems.TaskDisplayText.PriorityHigh;
+                            strPriority = svcMessagingItems.TaskStatusLabels.High;
                             break;
                         case "2":
-                            strPriority = svcMessagingItems.TaskDisplayText.PriorityNormal;
+                            strPriority = svcMessagingItems.TaskStatusLabels.Normal;
                             break;
                         case "3":
-                            strPriority = svcMessagingItems.TaskDisplayText.PriorityLow;
+                            strPriority = svcMessagingItems.TaskStatusLabels.Low;
                             break;
                     }
                 }
@@ -693,10 +692,15 @@ namespace SysPreviewControls.UserControls.Task
                     // MinDate resets the picker. AssignValues then blanks its display with a
                     // single-space format when a date is missing.
                     this.dateTimePicker_StartDate.Value = dateTimePicker_StartDate.MinDate;
+                    this.startDateTxtBox.Text = string.Empty;
                     this.comboBox_Status.Text = string.Empty;
+                    this.status_TxtBox.Text = string.Empty;
                     this.dateTimePicker_DueDate.Value = dateTimePicker_DueDate.MinDate;
+                    this.dueDateTxtBox.Text = string.Empty;
                     this.comboBox_Priority.Text = string.Empty;
+                    this.priorityTxtBox.Text = string.Empty;
                     this.numericUpDown_PercentComplete.Value = 0;
+                    this.percentCompTxtBox.Text = string.Empty;
                     this.checkBox_Reminder.Checked = false;
                     EnableOrDisableReminder(false);
 

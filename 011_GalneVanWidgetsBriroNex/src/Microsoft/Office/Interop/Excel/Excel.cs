@@ -21,4 +21,14 @@ namespace Microsoft.Office.Interop.Excel
         [DispId(0x121)]
         string FullName { [LCIDConversion(0)] [return: MarshalAs(UnmanagedType.BStr)] get; }
     }
+    [ComImport, Guid("000208DA-0000-0000-C000-000000000046"), TypeIdentifier]
+    public interface Workbook : _Workbook
+    {
+    }
+    [ComImport, Guid("000208D5-0000-0000-C000-000000000046"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeIdentifier]
+    public interface Application
+    {
+        [DispId(0x23c)]
+        Workbooks Workbooks { [return: MarshalAs(UnmanagedType.Interface)] get; }
+    }
 }
