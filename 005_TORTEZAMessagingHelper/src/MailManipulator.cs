@@ -53,7 +53,7 @@ namespace TORTEZA.MessagingHelper
                     Directory.CreateDirectory(strDir);
 
                 MimeMessage objMessage = new MimeMessage();
-                objMessage.From.Add(new MailboxAddress(p_objMail.SenderName ?? string.Empty, p_objMail.SenderEmailAddress ?? string.Empty));
+                objMessage.From.Add(ToMailbox(p_objMail.SenderName, p_objMail.SenderEmailAddress));
                 AddAddresses(objMessage.To, p_objMail.To);
                 AddAddresses(objMessage.Cc, p_objMail.CC);
                 AddAddresses(objMessage.Bcc, p_objMail.BCC);
@@ -87,6 +87,22 @@ namespace TORTEZA.MessagingHelper
         #endregion
 
         #region Private Methods
+
+        /// <summary>
+        /// The sender as a mailbox; an address that is no address (a mailbox store's own form) is
+        /// kept as the name.
+        /// </summary>
+        private static MailboxAddress ToMailbox(string p_strName, string p_strAddress)
+        {
+            try
+            {
+                return new MailboxAddress(p_strName ?? string.Empty, p_strAddress ?? string.Empty);
+            }
+            catch (ParseException)
+            {
+                return new MailboxAddress(string.IsNullOrEmpty(p_strName) ? p_strAddress : p_strName, string.Empty);
+            }
+        }
 
         /// <summary>
         /// Adds the addresses of a "name &lt;address&gt;; ..." list; a part that is no address is

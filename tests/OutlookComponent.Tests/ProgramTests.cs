@@ -26,6 +26,7 @@ using System.Xml.Linq;
 using RalneLio.Tools.OutlookComponent;
 using TORTEZA.SysMessagingItems;
 using Xunit;
+using static OutlookComponent.Tests.TestHelpers;
 
 namespace OutlookComponent.Tests
 {
@@ -41,132 +42,6 @@ namespace OutlookComponent.Tests
     [Collection("Program windows")]
     public class ProgramTests
     {
-        private static readonly Assembly Program = typeof(OutlookStyleUIView).Assembly;
-        private static readonly ResourceManager StringTable = new ResourceManager("RalneLio.Tools.OutlookComponent.OutlookComponent", Program);
-
-        #region Helpers
-
-        private static string TableText(string key)
-        {
-            string text = StringTable.GetString(key);
-            Assert.False(string.IsNullOrEmpty(text), "string table lacks " + key);
-            return text;
-        }
-
-        /// <summary>
-        /// The program's own settings (OutlookComponent.exe.config beside the program).
-        /// </summary>
-        private static string Setting(string key)
-        {
-            XElement setting = XDocument.Load(Program.Location + ".config").Root.Element("appSettings").Elements("add")
-                .Single(e => (string)e.Attribute("key") == key);
-            return (string)setting.Attribute("value");
-        }
-
-        private static Type ProgramType(string name)
-        {
-            return Program.GetType("RalneLio.Tools.OutlookComponent." + name, true);
-        }
-
-        private static object StaticField(string type, string field)
-        {
-            return ProgramType(type).GetField(field, BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null);
-        }
-
-        private static void SetStaticField(string type, string field, object value)
-        {
-            ProgramType(type).GetField(field, BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).SetValue(null, value);
-        }
-
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            Control[] found = parent.Controls.Find(name, true);
-            Assert.True(found.Length == 1, "no control " + name);
-            return (T)found[0];
-        }
-
-        private static object Member(object owner, string name)
-        {
-            FieldInfo field = owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-            return field != null ? field.GetValue(owner) : owner.GetType().GetProperty(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner, null);
-        }
-
-        /// <summary>
-        /// Runs the test's window code on a thread of its own, as a program's UI thread.
-        /// </summary>
-        private static void OnUiThread(Action body)
-        {
-            Exception failure = null;
-            Thread thread = new Thread(() =>
-            {
-                try { body(); }
-                catch (Exception ex) { failure = ex; }
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            Assert.True(thread.Join(TimeSpan.FromMinutes(2)), "the window code did not finish");
-            if (failure != null)
-            {
-                throw new Exception("on the UI thread: " + failure.Message, failure);
-            }
-        }
-
-        private static void Pump()
-        {
-            for (int i = 0; i < 20; i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-        }
-
-        /// <summary>
-        /// Runs an action that opens modal windows and answers each of them when it appears: a
-        /// message box is recorded (its text) and closed; any other window is handed to the
-        /// answer given. Returns the texts of the message boxes in the order they came.
-        /// </summary>
-        private static List<string> AnsweringDialogs(Action action, Action<Form> answerOtherWindow = null)
-        {
-            List<string> messages = new List<string>();
-            HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-            timer.Interval = 100;
-            timer.Tick += delegate
-            {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
-                {
-                    if (seen.Contains(form) || !form.Visible || !form.Modal)
-                    {
-                        continue;
-                    }
-                    seen.Add(form);
-                    FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                    if (form.GetType().Name == "MessageBoxForm")
-                    {
-                        messages.Add(text != null ? (string)text.GetValue(form) : form.Text);
-                        form.Close();
-                    }
-                    else if (answerOtherWindow != null)
-                    {
-                        answerOtherWindow(form);
-                    }
-                }
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Stop();
-                timer.Dispose();
-            }
-            return messages;
-        }
-
-        #endregion
-
         [Fact]
         public void MainWindow_OpensLabelledFromTheStringTableAndReadsTheLicenceSoExportShowsTheDemoNotice()
         {
@@ -318,7 +193,7 @@ namespace OutlookComponent.Tests
                 OnUiThread(() =>
                 {
                     // The string table as the main window's start sets it up for every window.
-                    SYSLocalLibrary.ClassResourceManager strings = new SYSLocalLibrary.ClassResourceManager("RalneLio.Tools.OutlookComponent.OutlookComponent", Program);
+                    SYSLocalLibrary.ClassResourceManager strings = new SYSLocalLibrary.ClassResourceManager("RalneLio.Tools.OutlookComponent.OutlookComponent", ProgramAssembly);
                     SetStaticField("Common+ClassObjects", "ResourceStrManager", strings);
                     using (SeltaLio.SysActivation activation = new SeltaLio.SysActivation(strings, true))
                     {

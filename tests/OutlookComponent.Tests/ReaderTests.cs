@@ -14,6 +14,7 @@ using TORTEZA.Reader;
 using TORTEZA.Reader.Reader2;
 using TORTEZA.SysMessagingItems;
 using Xunit;
+using static OutlookComponent.Tests.TestHelpers;
 
 namespace OutlookComponent.Tests
 {
@@ -21,21 +22,6 @@ namespace OutlookComponent.Tests
     {
         private const string OST = "pstextractortest@outlook.com.ost";
         private const string PST = "enron.pst";
-
-        private static string RepoRoot()
-        {
-            DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(dir.FullName, "OutlookComponent.sln")))
-            {
-                dir = dir.Parent;
-            }
-            return dir.FullName;
-        }
-
-        private static string TestData(string name)
-        {
-            return Path.Combine(RepoRoot(), "tests", "testdata", "package", "example", "testdata", name);
-        }
 
         /// <summary>
         /// The reader for the mailbox, from the reader list entry whose extensions hold the file's.
@@ -129,43 +115,6 @@ namespace OutlookComponent.Tests
                 Assert.Equal(File.ReadAllBytes(TestData(Path.Combine("attachments", listed.FileName))), attachment.AsArray);
                 Assert.Equal(mail.m_objMail_ID, listed.Attachment_ID.m_objItemID);
             }
-        }
-
-        [Fact]
-        public void StopProcess_DuringAScan_EndsItBeforeTheLastItem()
-        {
-            IReader2 reader = OpenReader(OST);
-            int items = 0;
-            int lastPercent = -1;
-            reader.eGetMail += m => { items++; reader.StopProcess(); };
-            reader.eventCalendarFound += a => { items++; reader.StopProcess(); };
-            reader.eGetPercentage += p => lastPercent = p;
-
-            reader.Scan(Params(ScanType.Full));
-
-            Assert.Equal(1, items);
-            Assert.True(lastPercent < 100);
-        }
-
-        [Fact]
-        public void FolderByFolderScan_ThenGetFolderItems_GivesTheFoldersItems()
-        {
-            IReader2 reader = OpenReader(OST);
-            List<Folder> folders = new List<Folder>();
-            Dictionary<string, uint> counts = new Dictionary<string, uint>();
-            List<AppointmentItem> appointments = new List<AppointmentItem>();
-            reader.eGetFolder += f => folders.Add((Folder)f);
-            reader.eFolderItemsCompletion += c => counts[c.m_objFolderID.m_strFolderID] = c.m_uiFolderItemsCnt;
-            reader.eventCalendarFound += a => appointments.Add(a);
-
-            reader.Scan(Params(ScanType.ONLY_FOLDER_BY_FOLDER));
-            Folder calendar = folders.Single(f => f.m_strFolderName == "Calendar");
-
-            Assert.Empty(appointments);
-            Assert.Equal(9u, counts[calendar.m_objFolderID.m_strFolderID]);
-            Assert.Equal(9u, reader.GetFolderItems(new GetParams { EnumMode = Mode.CONTENT_ONLY }, calendar.m_objFolderID));
-            Assert.Equal(9, appointments.Count);
-            Assert.All(appointments, a => Assert.Equal(calendar.m_objFolderID, a.Appointment_ID.m_objFolderID));
         }
     }
 }

@@ -11,15 +11,12 @@ using System.Linq;
 using System.Text;
 using System.Xml;
 using MimeKit;
-using PdfSharp.Pdf;
-using PdfSharp.Pdf.Content;
-using PdfSharp.Pdf.Content.Objects;
-using PdfSharp.Pdf.IO;
 using TORTEZA.SysMessagingItems;
 using TORTEZA.Writer;
 using TORTEZA.Writer.SysWriterCommon;
 using TORTEZA.WriterManager;
 using Xunit;
+using static OutlookComponent.Tests.TestHelpers;
 using MsgStorage = MsgReader.Outlook.Storage;
 
 namespace OutlookComponent.Tests
@@ -84,28 +81,6 @@ namespace OutlookComponent.Tests
             objAttachment.AsArray = Encoding.ASCII.GetBytes("1 2 3");
             objMail.Attachments = new ArrayList { objAttachment };
             return objMail;
-        }
-
-        private static string PdfText(string p_strPath)
-        {
-            StringBuilder objText = new StringBuilder();
-            using (PdfDocument objDocument = PdfReader.Open(p_strPath, PdfDocumentOpenMode.Import))
-            {
-                foreach (PdfPage objPage in objDocument.Pages)
-                {
-                    foreach (COperator objOperator in Operators(ContentReader.ReadContent(objPage)).Where(o => o.OpCode.Name == "Tj"))
-                    {
-                        objText.AppendLine(((CString)objOperator.Operands[0]).Value);
-                    }
-                }
-            }
-            return objText.ToString();
-        }
-
-        private static System.Collections.Generic.IEnumerable<COperator> Operators(CObject p_objContent)
-        {
-            CSequence objSequence = p_objContent as CSequence;
-            return objSequence != null ? objSequence.SelectMany(Operators) : new[] { p_objContent as COperator }.Where(o => o != null);
         }
 
         [Fact]

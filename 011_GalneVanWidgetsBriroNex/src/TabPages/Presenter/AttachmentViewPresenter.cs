@@ -133,7 +133,7 @@ namespace GalneVan.Widgets.BriroNex.TabPages.Presenter
 
                            sysDGV.Rows.Add();
                            sysDGV.Rows[i].Cells[MessageClass.constants.AttachmentsDTCols.SELECT_ALL].Value = false;
-                           sysDGV.Rows[i].Cells[MessageClass.constants.AttachmentsDTCols.ATTACHMENT_ICON].Value =CategoryImageByteArray;
+                           sysDGV.Rows[i].Cells[MessageClass.constants.AttachmentsDTCols.ATTACHMENT_ICON].Value = CategoryImageByteArray == null ? null : new System.Drawing.ImageConverter().ConvertFrom(CategoryImageByteArray); // Mono's image cell takes no bytes
                            sysDGV.Rows[i].Cells[MessageClass.constants.AttachmentsDTCols.ATTACHMENT_NAME].Value = AttachmentName;
                            sysDGV.Rows[i].Cells[MessageClass.constants.AttachmentsDTCols.MAIL_SUBJECT].Value = MailHeaderID;
                            sysDGV.Rows[i].Cells[MessageClass.constants.AttachmentsDTCols.EXTENSION].Value = extension;

@@ -3013,7 +3013,7 @@ namespace RalneLio.Tools.OutlookComponent
                         {
                             FoldIDDT = m_FoldId_Dt_Dict[tmpFolderID];
 
-                            for (int itk = 0; itk < FoldIDDT.Rows.Count; itk++)
+                            for (int itk = 0; itk < FoldIDDT.Rows.Count && !m_ExpStopFlag; itk++)
                             {
                                 switch (FoldObj.m_FolderType)
                                 {

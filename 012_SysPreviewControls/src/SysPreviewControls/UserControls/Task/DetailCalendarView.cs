@@ -222,10 +222,10 @@ namespace SysPreviewControls.UserControls.Task
         {
             try
             {
-                // The AM/PM branch is chosen by searching the culture-formatted date string for
-                // "am", not by the hour. For example, 14:30 gives "2:30 PM" and 00:00 gives "12:00
-                // AM", which match entries built by FillTimeComboBox.
-                if (p_datStartDate.ToString().ToLower().Contains("am"))//If time is in AM
+                // The AM/PM branch is chosen by the hour, whatever the culture's time format. For
+                // example, 14:30 gives "2:30 PM" and 00:00 gives "12:00 AM", which match entries
+                // built by FillTimeComboBox.
+                if (p_datStartDate.Hour < 12)//If time is in AM
                 {
                     //Get the hour part from datetime
                     string strHour = p_datStartDate.Hour.ToString();

@@ -1,0 +1,575 @@
+/*
+ * Tests of the scan and the export as the program joins them (issues 7 and 8): the main window
+ * (OutlookStyleUIView) is shown, so that its presenter hands it to ViewManager; files are added
+ * with its Add File command (the add-file dialog, then the presenter's worker running
+ * ViewManager.Scan behind the scan progress dialog) and exported with its Export command (the
+ * export dialog, then the progress dialog's worker running ViewManager.Export). The OST mailbox of
+ * the pst-extractor package is scanned once for the export tests; the folder-by-folder scan and
+ * the stopped scan each start the program afresh. Written files are read back with MimeKit (EML),
+ * MsgReader (MSG) and PDFsharp (PDF).
+ *
+ * ViewManager is static and the program makes one main window a run; each window of these tests
+ * starts it afresh as the program's start finds it (its Init), and leaves it so for the next.
+ */
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using GalneVan.Tools.SysDataGridView;
+using MimeKit;
+using RalneLio.Tools.OutlookComponent;
+using TORTEZA.MailExaminerCommon;
+using TORTEZA.Reader.Reader2;
+using Xunit;
+using static OutlookComponent.Tests.TestHelpers;
+using MsgStorage = MsgReader.Outlook.Storage;
+
+namespace OutlookComponent.Tests
+{
+    /// <summary>
+    /// What the tests of the scan and export do with the running program.
+    /// </summary>
+    internal static class RunningProgram
+    {
+        internal const string OST = "pstextractortest@outlook.com.ost";
+        internal static readonly string OstPath = TestData(OST);
+
+        /// <summary>
+        /// ViewManager as the program's start finds it: no views, readers or tables.
+        /// </summary>
+        internal static void StartViewManagerAfresh()
+        {
+            Type viewManager = ProgramType("ViewManager");
+            viewManager.GetMethod("Init", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+            viewManager.GetField("m_FoldId_Dt_Dict", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+        }
+
+        internal static object ViewManagerField(string name)
+        {
+            return ProgramType("ViewManager").GetField(name, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+        }
+
+        internal static void CallViewManager(string method, params object[] args)
+        {
+            ProgramType("ViewManager").GetMethod(method, BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, args);
+        }
+
+        /// <summary>
+        /// Shows the main window on this thread: its start makes the presenter, which hands the
+        /// window to ViewManager. The file types the add-file dialog takes are those of the
+        /// program's settings (the test host has none of its own). The program's workers report
+        /// back to this thread, its one UI thread: Mono's Windows Forms sends every worker's
+        /// completion to the thread of one control of its own, made by the first thread that made
+        /// a control in the process, which in a test run is another test's thread.
+        /// </summary>
+        internal static OutlookStyleUIView ShowMainWindow()
+        {
+            FieldInfo postingControl = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic);
+            if (postingControl != null)
+            {
+                Control control = new Control();
+                control.CreateControl();
+                postingControl.SetValue(null, control);
+            }
+            SetStaticField("Common+Strings", "ScanFileExt", Setting("ScanFileExt"));
+            OutlookStyleUIView window = new OutlookStyleUIView();
+            window.Show();
+            Pump();
+            return window;
+        }
+
+        /// <summary>
+        /// Adds a file with the window's Add File command, answering the add-file dialog with the
+        /// path and scan mode; the scan runs to its end. Returns the messages shown.
+        /// </summary>
+        internal static List<string> AddFile(OutlookStyleUIView window, string path, ScanType mode)
+        {
+            ToolStripItem addFile = Find<ToolStrip>(window, "toolStrip_Main").Items["toolStripBtn_AddFile"];
+            List<string> messages = AnsweringDialogs(() => addFile.PerformClick(), form =>
+            {
+                if (form is AddFileView)
+                {
+                    Find<TextBox>(form, "sysTextBox_FilePath").Text = path;
+                    Find<RadioButton>(form, mode == ScanType.Full ? "sysRadioButton_Advance" : "sysRadioButton_Quick").Checked = true;
+                    Find<Button>(form, "sysButton_AddFile").PerformClick();
+                }
+            });
+            Pump();
+            return messages;
+        }
+
+        internal static void WaitUntil(Func<bool> condition, string what)
+        {
+            DateTime end = DateTime.Now.AddSeconds(60);
+            while (!condition())
+            {
+                Assert.True(DateTime.Now < end, "timed out waiting until " + what);
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        internal static TreeNode Node(TreeView tree, string text)
+        {
+            TreeNode node = AllNodes(tree.Nodes).SingleOrDefault(n => n.Text == text);
+            Assert.True(node != null, "no node " + text + " in " + tree.Name);
+            return node;
+        }
+
+        internal static IEnumerable<TreeNode> AllNodes(TreeNodeCollection nodes)
+        {
+            return nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(AllNodes(n.Nodes)));
+        }
+
+        /// <summary>
+        /// Chooses the folder in the tree, as a click does, and waits until the list shows its
+        /// rows; gives the table the list shows.
+        /// </summary>
+        internal static DataTable ListFolder(OutlookStyleUIView window, string tree, string folder, string grid, int rows)
+        {
+            TreeView treeView = Find<TreeView>(window, tree);
+            treeView.SelectedNode = null;
+            treeView.SelectedNode = Node(treeView, folder);
+            SysDataGridView list = Find<SysDataGridView>(window, grid);
+            WaitUntil(() => list.RowCount == rows && list.m_dtCacheSource != null && list.m_dtCacheSource.Rows.Count == rows, folder + " lists " + rows + " rows");
+            Pump();
+            return list.m_dtCacheSource;
+        }
+    }
+
+    /// <summary>
+    /// The main window on a UI thread of its own for the whole class, with the OST added through
+    /// its Add File command (a full scan).
+    /// </summary>
+    public sealed class ProgramWithScannedOst : IDisposable
+    {
+        private readonly Thread m_objThread;
+        internal OutlookStyleUIView Window;
+        internal List<string> ScanMessages;
+
+        public ProgramWithScannedOst()
+        {
+            RunningProgram.StartViewManagerAfresh();
+            ManualResetEvent shown = new ManualResetEvent(false);
+            m_objThread = new Thread(() =>
+            {
+                Window = RunningProgram.ShowMainWindow();
+                shown.Set();
+                Application.Run(Window);
+            });
+            m_objThread.SetApartmentState(ApartmentState.STA);
+            m_objThread.IsBackground = true;
+            m_objThread.Start();
+            Assert.True(shown.WaitOne(TimeSpan.FromMinutes(1)), "the main window did not open");
+            OnWindow(() => ScanMessages = RunningProgram.AddFile(Window, RunningProgram.OstPath, ScanType.Full));
+        }
+
+        /// <summary>
+        /// Runs the test's window code on the window's thread.
+        /// </summary>
+        internal void OnWindow(Action body)
+        {
+            Exception failure = null;
+            IAsyncResult done = Window.BeginInvoke(new MethodInvoker(() =>
+            {
+                try { body(); }
+                catch (Exception ex) { failure = ex; }
+            }));
+            Assert.True(done.AsyncWaitHandle.WaitOne(TimeSpan.FromMinutes(2)), "the window code did not finish");
+            if (failure != null)
+            {
+                throw new Exception("on the UI thread: " + failure.Message, failure);
+            }
+        }
+
+        public void Dispose()
+        {
+            Window.BeginInvoke(new MethodInvoker(Window.Close));
+            m_objThread.Join(TimeSpan.FromMinutes(1));
+            RunningProgram.StartViewManagerAfresh();
+        }
+    }
+
+    [Collection("Program windows")]
+    public class ScanAndExportTests : IClassFixture<ProgramWithScannedOst>, IDisposable
+    {
+        private const string WELCOME = "Welcome to your new Outlook.com account";
+        private const string NO_ATTACHMENT = "test, no attachment";
+        private readonly ProgramWithScannedOst m_objProgram;
+        // Short, so that the folder paths of the export stay within the program's 250 characters.
+        private readonly string m_strDest = Path.Combine(Path.GetTempPath(), "SAE" + Guid.NewGuid().ToString("N").Substring(0, 8));
+
+        public ScanAndExportTests(ProgramWithScannedOst p_objProgram)
+        {
+            m_objProgram = p_objProgram;
+            Directory.CreateDirectory(m_strDest);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(m_strDest, true);
+        }
+
+        #region Helpers
+
+        private OutlookStyleUIView Window
+        {
+            get { return m_objProgram.Window; }
+        }
+
+        /// <summary>
+        /// The folder the export writes the Inbox's items to: the destination, then the names in
+        /// the tree from the file down to the folder.
+        /// </summary>
+        private string InboxExportFolder()
+        {
+            TreeNode file = Find<TreeView>(Window, "sysTreeView_FolderList").Nodes.Cast<TreeNode>().Single();
+            string mailbox = file.Nodes.Cast<TreeNode>().Single().Text;
+            return Path.Combine(m_strDest, RunningProgram.OST, mailbox, "Root - Mailbox", "IPM_SUBTREE", "Inbox");
+        }
+
+        /// <summary>
+        /// Runs the window's Export command and answers the export dialog: the kind, the
+        /// destination, the naming convention, for a folder export the folder ticked in the
+        /// dialog's tree; then p_objExporting. The progress dialog is left to the export. Returns
+        /// the messages shown, answered with the button named, if any.
+        /// </summary>
+        private List<string> Export(string p_strKind, string p_strConvention, string p_strFolderToTick, string p_strMessageBoxButton = null, Action p_objExporting = null)
+        {
+            ToolStripItem export = Find<ToolStrip>(Window, "toolStrip_Main").Items["toolStripBtn_Export"];
+            Assert.True(export.Enabled);
+            return AnsweringDialogs(() => export.PerformClick(), form =>
+            {
+                if (form is ExportOptionView)
+                {
+                    Find<RadioButton>(form, p_strKind == "PDF" ? "sysRadioBtnPDF" : "sysRadioBtn_" + p_strKind).Checked = true;
+                    Find<TextBox>(form, "sysTextBox_DestPath").Text = m_strDest;
+                    Find<ComboBox>(form, "comboBox_NamConv").SelectedItem = p_strConvention;
+                    if (p_strFolderToTick != null)
+                    {
+                        RunningProgram.Node(Find<TreeView>(form, "sysTreeView_FolderList"), p_strFolderToTick).Checked = true;
+                    }
+                    Find<Button>(form, "sysButton_Export").PerformClick();
+                    if (p_objExporting != null)
+                    {
+                        p_objExporting();
+                    }
+                }
+            }, p_strMessageBoxButton);
+        }
+
+        private static string[] Files(string p_strFolder)
+        {
+            return Directory.GetFiles(p_strFolder, "*", SearchOption.AllDirectories).OrderBy(f => f).ToArray();
+        }
+
+        /// <summary>
+        /// The date of a mail as the naming convention writes it, the mail's time shown in the
+        /// local time as the reader gives it.
+        /// </summary>
+        private static string ConventionDate(DateTime p_dtUtc)
+        {
+            DateTime dtLocal = p_dtUtc.ToLocalTime();
+            return dtLocal.Year + "_" + dtLocal.Month + "_" + dtLocal.Day;
+        }
+
+        #endregion
+
+        [Fact]
+        public void Scan_OfTheOst_AddsItsFoldersWithTheirCountsAndFillsTheMailAndCalendarLists()
+        {
+            Assert.Equal(new[] { TableText("SCAN_COMPLETE") }, m_objProgram.ScanMessages);
+            m_objProgram.OnWindow(() =>
+            {
+                TreeView folderList = Find<TreeView>(Window, "sysTreeView_FolderList");
+                TreeNode file = folderList.Nodes.Cast<TreeNode>().Single();
+                Assert.Equal(RunningProgram.OST, file.Text);
+                Assert.Equal(RunningProgram.OstPath, file.Name);
+                TreeNode inbox = RunningProgram.Node(folderList, "Inbox (10)");
+                Assert.Equal("IPM_SUBTREE", inbox.Parent.Text);
+                Assert.Equal("Root - Mailbox", inbox.Parent.Parent.Text);
+                Assert.Same(file, inbox.Parent.Parent.Parent.Parent);
+                RunningProgram.Node(folderList, "Sent Items (2)");
+                RunningProgram.Node(folderList, "Outbox");
+                // Each folder shows in the tree of its kind too.
+                TreeView mails = Find<TreeView>(Window, "sysTreeView_Mails");
+                TreeView calendar = Find<TreeView>(Window, "sysTreeView_Calendar");
+                RunningProgram.Node(mails, "Inbox (10)");
+                RunningProgram.Node(calendar, "Calendar (9)");
+                Assert.DoesNotContain(RunningProgram.AllNodes(mails.Nodes), n => n.Text.StartsWith("Calendar"));
+
+                DataTable inboxRows = RunningProgram.ListFolder(Window, "sysTreeView_Mails", "Inbox (10)", "sysDataGridViewContacts", 10);
+                DataRow welcome = inboxRows.Select("Subject = '" + WELCOME + "'").Single();
+                Assert.Equal("no-reply@microsoft.com", welcome["From"]);
+                Assert.Equal("Pst Extractor <pstextractortest@outlook.com>", welcome["To"]);
+
+                Find<Button>(Window, "button_NavigationCalendar").PerformClick();
+                DataTable holidays = RunningProgram.ListFolder(Window, "sysTreeView_Calendar", "United States holidays (160)", "sysDataGridViewCalendar", 160);
+                Assert.NotEmpty(holidays.Select("Subject = 'Father''s Day' AND Location = 'United States'"));
+                RunningProgram.ListFolder(Window, "sysTreeView_Calendar", "Calendar (9)", "sysDataGridViewCalendar", 9);
+                Find<Button>(Window, "button_NavigationMail").PerformClick();
+            });
+        }
+
+        [Fact]
+        public void AddFile_OfTheFileAddedBefore_GivesFileAlreadyAddedAndScansNothing()
+        {
+            m_objProgram.OnWindow(() =>
+            {
+                List<string> messages = RunningProgram.AddFile(Window, RunningProgram.OstPath, ScanType.Full);
+
+                Assert.Equal(new[] { TableText("FILE_ALREADY_ADDED") }, messages);
+                Assert.Single(Find<TreeView>(Window, "sysTreeView_FolderList").Nodes);
+                Assert.Single((IDictionary)RunningProgram.ViewManagerField("m_ReaderId_ReaderObj"));
+            });
+        }
+
+        [Theory]
+        [InlineData("EML")]
+        [InlineData("MSG")]
+        [InlineData("PDF")]
+        public void Export_OfTwoTickedMails_WritesAFileEachNamedByTheConventionWithSubjectAndSender(string p_strKind)
+        {
+            string date = ConventionDate(new DateTime(2021, 8, 12, 20, 20, 0, DateTimeKind.Utc));
+            Dictionary<string, string[]> expected = new Dictionary<string, string[]>
+            {
+                { "epfromer@gmail.com_" + NO_ATTACHMENT + "_" + date, new[] { NO_ATTACHMENT, "epfromer@gmail.com", "Ed" } },
+                { "no-reply@microsoft.com_" + WELCOME + "_" + date, new[] { WELCOME, "no-reply@microsoft.com", "Outlook Team" } },
+            };
+            string folder = null;
+            m_objProgram.OnWindow(() =>
+            {
+                folder = InboxExportFolder();
+                DataTable inbox = RunningProgram.ListFolder(Window, "sysTreeView_Mails", "Inbox (10)", "sysDataGridViewContacts", 10);
+                DataRow[] ticked = inbox.Select("Subject = '" + NO_ATTACHMENT + "' OR Subject = '" + WELCOME + "'");
+                Assert.Equal(2, ticked.Length);
+                try
+                {
+                    foreach (DataRow row in ticked)
+                    {
+                        row["Select All"] = true;
+                    }
+                    Assert.Equal(new[] { TableText("DEMO_VERSION"), TableText("EXPORT_COMPLETE") }, Export(p_strKind, "From+Subject+Date(YYYY-MM-DD)", null));
+                }
+                finally
+                {
+                    foreach (DataRow row in ticked)
+                    {
+                        row["Select All"] = false;
+                    }
+                }
+            });
+
+            string extension = "." + p_strKind.ToLowerInvariant();
+            Assert.Equal(expected.Keys.Select(n => Path.Combine(folder, n + extension)).OrderBy(f => f), Files(m_strDest));
+            foreach (KeyValuePair<string, string[]> file in expected)
+            {
+                string path = Path.Combine(folder, file.Key + extension);
+                string subject = file.Value[0], address = file.Value[1], name = file.Value[2];
+                if (p_strKind == "EML")
+                {
+                    MimeMessage message = MimeMessage.Load(path);
+                    Assert.Equal(subject, message.Subject);
+                    Assert.Equal(address, message.From.Mailboxes.Single().Address);
+                    Assert.Equal(name, message.From.Mailboxes.Single().Name);
+                }
+                else if (p_strKind == "MSG")
+                {
+                    using (MsgStorage.Message message = new MsgStorage.Message(path))
+                    {
+                        Assert.Equal(subject, message.Subject);
+                        Assert.Equal(address, message.Sender.Email);
+                        Assert.Equal(name, message.Sender.DisplayName);
+                    }
+                }
+                else
+                {
+                    string text = PdfText(path);
+                    Assert.Contains(subject, text);
+                    Assert.Contains(name + " <" + address + ">", text);
+                }
+            }
+        }
+
+        [Fact]
+        public void Export_OfAFolderTickedInTheExportDialog_WritesItsItemsUnderItsFolderPath()
+        {
+            string[] subjects = null;
+            string folder = null;
+            m_objProgram.OnWindow(() =>
+            {
+                folder = InboxExportFolder();
+                subjects = RunningProgram.ListFolder(Window, "sysTreeView_Mails", "Inbox (10)", "sysDataGridViewContacts", 10)
+                    .Rows.Cast<DataRow>().Select(r => (string)r["Subject"]).OrderBy(s => s).ToArray();
+                Assert.Equal(new[] { TableText("DEMO_VERSION"), TableText("EXPORT_COMPLETE") }, Export("MSG", "Subject", "Inbox (10)"));
+            });
+
+            string[] files = Files(m_strDest);
+            Assert.Equal(10, files.Length);
+            Assert.All(files, f => Assert.Equal(folder, Path.GetDirectoryName(f)));
+            List<string> written = new List<string>();
+            foreach (string file in files)
+            {
+                using (MsgStorage.Message message = new MsgStorage.Message(file))
+                {
+                    written.Add(message.Subject);
+                }
+            }
+            Assert.Equal(subjects, written.OrderBy(s => s).ToArray());
+        }
+
+        [Fact]
+        public void ExportDialog_RefusesAMissingDestinationAndAFolderExportWithNoFolderTicked()
+        {
+            bool openAfterRefusals = false;
+            List<string> messages = null;
+            m_objProgram.OnWindow(() =>
+            {
+                ToolStripItem export = Find<ToolStrip>(Window, "toolStrip_Main").Items["toolStripBtn_Export"];
+                messages = AnsweringDialogs(() => export.PerformClick(), form =>
+                {
+                    // The refusals are message boxes, which the answering timer answers only
+                    // outside its own tick: the clicks run from the dialog's loop.
+                    form.BeginInvoke(new MethodInvoker(() =>
+                    {
+                        Find<RadioButton>(form, "sysRadioBtn_MSG").Checked = true;
+                        Find<Button>(form, "sysButton_Export").PerformClick();
+                        Find<TextBox>(form, "sysTextBox_DestPath").Text = m_strDest;
+                        Find<Button>(form, "sysButton_Export").PerformClick();
+                        openAfterRefusals = form.Visible;
+                        Find<Button>(form, "sysButton_Cancel").PerformClick();
+                    }));
+                });
+            });
+
+            Assert.Equal(new[] { TableText("DEMO_VERSION"), TableText("SELECT_DESTINATION_EXPORT"), TableText("MAIL_FOLDER_NOT_SELECTED_EXPORT") }, messages);
+            Assert.True(openAfterRefusals);
+            Assert.Empty(Files(m_strDest));
+        }
+
+        [Fact]
+        public void Stop_DuringAFolderExport_EndsItBetweenItems()
+        {
+            List<string> messages = null;
+            m_objProgram.OnWindow(() =>
+            {
+                // The user presses Stop when the progress dialog shows the first item written:
+                // the export's worker waits for the dialog to show each count, so the press comes
+                // between the first item and the second. The watch for the dialog runs from the
+                // window's queue, into which the worker puts each of its calls to the dialogs, so
+                // it finds the dialog before the dialog shows a count.
+                bool exporting = true;
+                Action watchProgress = null;
+                watchProgress = () =>
+                {
+                    ExportProgressView progress = Application.OpenForms.OfType<ExportProgressView>().FirstOrDefault();
+                    if (progress == null)
+                    {
+                        if (exporting)
+                        {
+                            Window.BeginInvoke(watchProgress);
+                        }
+                        return;
+                    }
+                    Label count = Find<Label>(progress, "sysLabel_ItemCount");
+                    count.TextChanged += delegate
+                    {
+                        if (count.Text == "1")
+                        {
+                            Find<Button>(progress, "sysButton_Stop").PerformClick();
+                        }
+                    };
+                };
+                messages = Export("EML", "Subject", "Inbox (10)", "Yes", () => Window.BeginInvoke(watchProgress));
+                exporting = false;
+                RunningProgram.WaitUntil(() => !(bool)RunningProgram.ViewManagerField("ExportFlag"), "the export ends");
+            });
+
+            Assert.Equal(new[] { TableText("DEMO_VERSION"), TableText("ASK_EXPORT_STOP") }, messages);
+            Assert.Single(Files(m_strDest));
+        }
+    }
+
+    /// <summary>
+    /// Scans that start the program afresh, each with a main window of its own: a folder-by-folder
+    /// scan, whose lists are read when a folder is chosen, and a scan stopped at its first item.
+    /// </summary>
+    [Collection("Program windows")]
+    public class ScanByFolderAndStopTests : IDisposable
+    {
+        public ScanByFolderAndStopTests()
+        {
+            RunningProgram.StartViewManagerAfresh();
+        }
+
+        public void Dispose()
+        {
+            RunningProgram.StartViewManagerAfresh();
+        }
+
+        [Fact]
+        public void FolderByFolderScan_ListsTheFoldersWithCounts_AndAFoldersRowsComeWhenItIsChosen()
+        {
+            OnUiThread(() =>
+            {
+                using (OutlookStyleUIView window = RunningProgram.ShowMainWindow())
+                {
+                    Assert.Equal(new[] { TableText("SCAN_COMPLETE") }, RunningProgram.AddFile(window, RunningProgram.OstPath, ScanType.ONLY_FOLDER_BY_FOLDER));
+                    RunningProgram.Node(Find<TreeView>(window, "sysTreeView_FolderList"), "Inbox (10)");
+                    Assert.Empty((IDictionary)RunningProgram.ViewManagerField("m_ReaderId_Dict"));
+
+                    DataTable inbox = RunningProgram.ListFolder(window, "sysTreeView_Mails", "Inbox (10)", "sysDataGridViewContacts", 10);
+
+                    Assert.Single(inbox.Select("Subject = 'Welcome to your new Outlook.com account' AND [From] = 'no-reply@microsoft.com'"));
+                    Assert.Equal(10, inbox.Rows.Cast<DataRow>().Select(r => r["Tag"]).Distinct().Count());
+                }
+            });
+        }
+
+        [Fact]
+        public void StopScan_DuringAScan_EndsItBeforeTheLastItem()
+        {
+            OnUiThread(() =>
+            {
+                using (OutlookStyleUIView window = RunningProgram.ShowMainWindow())
+                {
+                    SetStaticField("Common", "Scantype", ScanType.Full);
+                    string path = RunningProgram.OstPath;
+                    bool done = false;
+                    BackgroundWorker worker = new BackgroundWorker();
+                    worker.DoWork += delegate { RunningProgram.CallViewManager("Scan", path); };
+                    worker.RunWorkerCompleted += delegate { done = true; };
+                    worker.RunWorkerAsync();
+
+                    // The scan waits for this thread to put the file into the tree before its
+                    // reader starts; the user's stop is set to come with the first item.
+                    IReader2 reader = null;
+                    DateTime end = DateTime.Now.AddSeconds(60);
+                    while (reader == null)
+                    {
+                        Assert.True(DateTime.Now < end, "the scan did not start");
+                        Thread.Sleep(10);
+                        try { ((Dictionary<string, IReader2>)RunningProgram.ViewManagerField("m_FilePath_ReaderObj")).TryGetValue(path, out reader); }
+                        catch (Exception) { }
+                    }
+                    int items = 0;
+                    reader.eGetMail += delegate { items++; RunningProgram.CallViewManager("StopScan", path); };
+                    reader.eventCalendarFound += delegate { items++; RunningProgram.CallViewManager("StopScan", path); };
+                    RunningProgram.WaitUntil(() => done, "the scan ends");
+
+                    Assert.Equal(1, items);
+                    Dictionary<string, DataTable> tables = ((IDictionary)RunningProgram.ViewManagerField("m_ReaderId_Dict"))[reader.m_ReaderGuid.ToString()] as Dictionary<string, DataTable>;
+                    Assert.Equal(1, tables.Values.Sum(t => t.Rows.Count));
+                    RunningProgram.Node(Find<TreeView>(window, "sysTreeView_FolderList"), "Deleted Items (1)");
+                    Assert.DoesNotContain(RunningProgram.AllNodes(Find<TreeView>(window, "sysTreeView_FolderList").Nodes), n => n.Text.StartsWith("Inbox ("));
+                }
+            });
+        }
+    }
+}
