@@ -122,6 +122,27 @@ namespace OutlookComponent.Tests
             }
         }
 
+        [Fact]
+        public void ConvertEmailItemToEml_KeepsASenderThatIsNoAddressAsItsName()
+        {
+            // A mailbox store's own form of an address, as the enron mails carry.
+            Mail mail = NewMail("Store addresses");
+            mail.SenderEmailAddress = "/O=ENRON/OU=NA/CN=RECIPIENTS/CN=Notes Server";
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            try
+            {
+                Assert.True(new MailManipulator().convertEmailItemToEml(ref mail, null, dir));
+
+                MimeMessage message = MimeMessage.Load(mail.m_strEMLFilePath);
+                Assert.Equal("Store addresses", message.Subject);
+                Assert.Contains("Ann Sender", message.Headers[HeaderId.From]);
+            }
+            finally
+            {
+                if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            }
+        }
+
         /// <summary>
         /// A small JPEG with an EXIF block holding Make, Model and a GPS latitude of deg/min/sec.
         /// </summary>

@@ -16,22 +16,13 @@ using System.Windows.Forms;
 using GalneVan.Widgets.BriroNex.TabControls;
 using TORTEZA.SysMessagingItems;
 using Xunit;
+using static OutlookComponent.Tests.TestHelpers;
 
 namespace OutlookComponent.Tests
 {
     public class MailPreviewTests
     {
         #region Helpers
-
-        private const BindingFlags ANY = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
-
-        private static T Field<T>(object p_objOwner, string p_strName)
-        {
-            Type type = p_objOwner.GetType();
-            while (type.GetField(p_strName, ANY) == null)
-                type = type.BaseType;
-            return (T)type.GetField(p_strName, ANY).GetValue(p_objOwner);
-        }
 
         /// <summary>
         /// A mail as a reader gives it: three Received: headers (client, relay, mail server), a

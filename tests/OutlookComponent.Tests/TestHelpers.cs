@@ -79,6 +79,19 @@ namespace OutlookComponent.Tests
             return field != null ? field.GetValue(owner) : owner.GetType().GetProperty(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner, null);
         }
 
+        internal const BindingFlags ANY = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+        /// <summary>
+        /// A field of the object, declared by its class or a base class.
+        /// </summary>
+        internal static T Field<T>(object p_objOwner, string p_strName)
+        {
+            Type type = p_objOwner.GetType();
+            while (type.GetField(p_strName, ANY) == null)
+                type = type.BaseType;
+            return (T)type.GetField(p_strName, ANY).GetValue(p_objOwner);
+        }
+
         /// <summary>
         /// Runs the test's window code on a thread of its own, as a program's UI thread.
         /// </summary>

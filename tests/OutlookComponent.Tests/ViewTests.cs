@@ -22,22 +22,13 @@ using SysPreviewControls.UserControls.Journal;
 using SysPreviewControls.UserControls.Task;
 using TORTEZA.SysMessagingItems;
 using Xunit;
+using static OutlookComponent.Tests.TestHelpers;
 
 namespace OutlookComponent.Tests
 {
     public class ViewTests
     {
         #region Helpers
-
-        private const BindingFlags ANY = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
-
-        private static T Field<T>(object p_objOwner, string p_strName)
-        {
-            Type type = p_objOwner.GetType();
-            while (type.GetField(p_strName, ANY) == null)
-                type = type.BaseType;
-            return (T)type.GetField(p_strName, ANY).GetValue(p_objOwner);
-        }
 
         private static string Text(object p_objOwner, string p_strControl)
         {
@@ -221,6 +212,9 @@ namespace OutlookComponent.Tests
                 Assert.Equal("Planning", Text(view, "textBox_Subject"));
                 Assert.Equal("Room 4", Text(view, "txtBox_Location"));
                 Assert.Contains("5/1/2024", Text(view, "txtBox_StartTime"));
+                // AM or PM by the hour, whatever the culture's time format.
+                Assert.Equal("9:00 AM", Text(view, "comboBox_StartTime"));
+                Assert.Equal("10:30 AM", Text(view, "comboBox_EndTime"));
                 Assert.Equal("Agenda", Text(view, "richTextBox_msg"));
 
                 view.ClearValues();
