@@ -9,7 +9,6 @@ using System.IO;
 using System.Windows.Forms;
 using Logger;
 using PrinoVex.Gadgets;
-using SYSLocalLibrary;
 
 namespace RalneLio.Tools.OutlookComponent
 {
@@ -19,12 +18,6 @@ namespace RalneLio.Tools.OutlookComponent
 
         private const string CLASS_NAME = "ExportOptionPresenter";
         private const string PST_EXTENSION = ".pst";
-        /// <summary>
-        /// Designer names of the window's naming-convention list and of the panel that holds the
-        /// folder tree of a folder export.
-        /// </summary>
-        private const string NAMING_CONVENTION_LIST = "comboBox_NamConv";
-        private const string FOLDER_TREE_PANEL = "sysPnl_FolderTree";
         private static ExceptionLogger m_LogObj;
         private ExportOptionView m_ExpOptViewObj;
 
@@ -46,10 +39,6 @@ namespace RalneLio.Tools.OutlookComponent
         {
             try
             {
-                if (Common.ClassObjects.ResourceStrManager == null)
-                {
-                    Common.ClassObjects.ResourceStrManager = new ClassResourceManager(this.GetType().Namespace + ".OutlookComponent", typeof(OutlookStyleUIView).Assembly);
-                }
                 m_ExpOptViewObj.Text = Common.Strings.Product;
                 m_ExpOptViewObj.sysLabel_TitleText = GetString(ResourceMapper.EXPORTOPTION_LABEL_TITLE);
                 m_ExpOptViewObj.sysgroupBox_ExportAsText = GetString(ResourceMapper.EXPORTOPTION_GROUPBOX_EXPORT_AS);
@@ -149,15 +138,13 @@ namespace RalneLio.Tools.OutlookComponent
                         ShowMessage(Common.Message.DEST_DIR_DOES_NOT_EXITS);
                         return;
                     }
-                    ComboBox objNamingList = FindControl(NAMING_CONVENTION_LIST) as ComboBox;
-                    if (objNamingList != null && objNamingList.SelectedIndex < 0)
+                    if (!m_ExpOptViewObj.IsNamingConventionChosen)
                     {
                         ShowMessage(Common.Message.SELECT_NAME_CONV_EXPORT);
                         return;
                     }
                 }
-                Control objFolderTreePanel = FindControl(FOLDER_TREE_PANEL);
-                if (objFolderTreePanel != null && objFolderTreePanel.Visible && !m_ExpOptViewObj.CheckIfMailsSelectedForExport())
+                if (m_ExpOptViewObj.IsFolderTreeShown && !m_ExpOptViewObj.CheckIfMailsSelectedForExport())
                 {
                     ShowMessage(Common.Message.MAIL_FOLDER_NOT_SELECTED_EXPORT);
                     return;
@@ -194,12 +181,6 @@ namespace RalneLio.Tools.OutlookComponent
         private void ShowMessage(string p_strMessage)
         {
             Util.ShowAlert(Common.Strings.Company, Common.Strings.Product, p_strMessage, Choice.OK, IconType.Warning);
-        }
-
-        private Control FindControl(string p_strName)
-        {
-            Control[] arrControls = m_ExpOptViewObj.Controls.Find(p_strName, true);
-            return arrControls.Length > 0 ? arrControls[0] : null;
         }
 
         #endregion

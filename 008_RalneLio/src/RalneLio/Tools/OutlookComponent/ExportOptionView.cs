@@ -92,6 +92,13 @@ namespace RalneLio.Tools.OutlookComponent
         }
 
         /// <summary>
+        /// Whether a naming convention is chosen, and whether the folder tree of a folder export
+        /// is shown.
+        /// </summary>
+        internal bool IsNamingConventionChosen { get { return comboBox_NamConv.SelectedIndex >= 0; } }
+        internal bool IsFolderTreeShown { get { return sysPnl_FolderTree.Visible; } }
+
+        /// <summary>
         /// set sysTextBox_DestPath.Text
         /// </summary>
         internal string sysTextBoxText

@@ -5,8 +5,9 @@
  * Contacts, Tasks, Notes, Journal and the Folder List, chosen by the buttons below it; on the
  * right a split container whose first panel shows the list of the chosen folder and whose second
  * panel shows the preview of the chosen item. The window hands every command to its presenter
- * (OutlookStyleUIPresenter) and shows the views that ViewManager gives it. The methods that the
- * reader and export threads call switch to the window's thread themselves.
+ * (OutlookStyleUIPresenter) and shows the views that ViewManager gives it. The reader and export
+ * threads look folders up through GetFolderFromFolderListTreeView, which switches to the window's
+ * thread itself; the other calls of ViewManager's threads come through Invoke/BeginInvoke.
  */
 using System;
 using System.Collections.Generic;
@@ -45,12 +46,6 @@ namespace RalneLio.Tools.OutlookComponent
         /// events those ticks raise are not processed a second time.
         /// </summary>
         private bool m_blnProcessingCheck;
-
-        private delegate void AddFolderDel(Common.NodeInfo p_NodeInfoObj);
-        private delegate void SetFolderItemCountDel(FolderID p_FolderIDObj, string p_strFilePath, uint p_uiItemCnt);
-        private delegate void LoadViewDel(ViewAttributes p_ViewAttrObj, IView p_ViewObj);
-        private delegate void ShowContextMenuDel(object p_objItemId);
-        private delegate DialogResult ShowMessageDel(string p_strMessage, Choice p_enmChoice, IconType p_enmIconType);
 
         #endregion
 
@@ -280,7 +275,6 @@ namespace RalneLio.Tools.OutlookComponent
                     this.Text = (Common.Strings.Product + " " + Common.Strings.Version).Trim();
                 }
                 ReadLicenseStatus();
-                ViewManager.DisplayView(new string[] { Common.ViewsList.MailsViewUserControl, Common.ViewsList.MailViewUserControl }, true);
                 ShowPane(Common.TreeName.sysTreeView_Mails);
             }
             catch (Exception ex)
@@ -498,10 +492,6 @@ namespace RalneLio.Tools.OutlookComponent
         {
             try
             {
-                if (this.InvokeRequired)
-                {
-                    return (DialogResult)this.Invoke(new ShowMessageDel(ShowMessage), p_strMessage, p_enmChoice, p_enmIconType);
-                }
                 return Util.ShowAlert(Common.Strings.Company, Common.Strings.Product, p_strMessage, p_enmChoice, p_enmIconType);
             }
             catch (Exception ex)
@@ -614,11 +604,6 @@ namespace RalneLio.Tools.OutlookComponent
         {
             try
             {
-                if (this.InvokeRequired)
-                {
-                    this.BeginInvoke(new ShowContextMenuDel(ShowContextMenu), itemId);
-                    return;
-                }
                 m_objContextItemId = itemId;
                 if (itemId != null)
                 {
@@ -639,11 +624,6 @@ namespace RalneLio.Tools.OutlookComponent
         {
             try
             {
-                if (this.InvokeRequired)
-                {
-                    this.Invoke(new LoadViewDel(LoadView), p_ViewAttrObj, p_ViewObj);
-                    return;
-                }
                 UserControlViewAttributes objAttributes = p_ViewAttrObj as UserControlViewAttributes;
                 Control objView = p_ViewObj as Control;
                 if (objAttributes == null || objView == null)
@@ -693,11 +673,6 @@ namespace RalneLio.Tools.OutlookComponent
         {
             try
             {
-                if (this.InvokeRequired)
-                {
-                    this.Invoke(new AddFolderDel(AddFolderToTreeView), p_NodeInfoObj);
-                    return;
-                }
                 if (p_NodeInfoObj == null || string.IsNullOrEmpty(p_NodeInfoObj.FilePath))
                 {
                     return;
@@ -755,11 +730,6 @@ namespace RalneLio.Tools.OutlookComponent
         {
             try
             {
-                if (this.InvokeRequired)
-                {
-                    this.BeginInvoke(new SetFolderItemCountDel(SetFolderItemCount), p_FolderIDObj, p_strFilePath, p_uiItemCnt);
-                    return;
-                }
                 string strFolderKey = ViewManager.GetUniqueFolderID(p_FolderIDObj);
                 foreach (TreeView objTree in m_dictTrees.Values)
                 {
@@ -773,10 +743,6 @@ namespace RalneLio.Tools.OutlookComponent
                         Common.NodeInfo objNodeInfo = objNode.Tag as Common.NodeInfo;
                         string strName = (objNodeInfo != null) ? objNodeInfo.NodeText : objNode.Text;
                         objNode.Text = (p_uiItemCnt > 0) ? strName + " (" + p_uiItemCnt + ")" : strName;
-                        if (objNodeInfo != null)
-                        {
-                            objNodeInfo.IsCntUpdated = true;
-                        }
                     }
                 }
             }

@@ -4,7 +4,6 @@
  */
 using System;
 using Logger;
-using SYSLocalLibrary;
 
 namespace RalneLio.Tools.OutlookComponent
 {
@@ -31,20 +30,15 @@ namespace RalneLio.Tools.OutlookComponent
         #region Internal Methods
 
         /// <summary>
-        /// Sets the header, the labels and the stop button from the string table; the shared
-        /// resource manager is made here when no other window has made it yet.
+        /// Sets the header, the labels and the stop button from the string table, which the main
+        /// window has set up.
         /// </summary>
         internal void InitializeControlsFromResource()
         {
             try
             {
-                if (Common.ClassObjects.ResourceStrManager == null)
-                {
-                    Common.ClassObjects.ResourceStrManager = new ClassResourceManager(this.GetType().Namespace + ".OutlookComponent", typeof(OutlookStyleUIView).Assembly);
-                }
                 m_ScanProgressObj.Text = Common.Strings.Product;
                 m_ScanProgressObj.LabelHeaderText = Common.ClassObjects.ResourceStrManager.GetString(ResourceMapper.SCANPROGRESS_LABEL_HEADER, Common.Strings.AppLanguage);
-                m_ScanProgressObj.LabelProgressFile = Common.ClassObjects.ResourceStrManager.GetString(ResourceMapper.SCANPROGRESS_LABEL_FILE, Common.Strings.AppLanguage);
                 m_ScanProgressObj.LabelFileSize = Common.ClassObjects.ResourceStrManager.GetString(ResourceMapper.SCANPROGRESS_LABEL_FILESIZE, Common.Strings.AppLanguage);
                 m_ScanProgressObj.LabelFileCreatedOn = Common.ClassObjects.ResourceStrManager.GetString(ResourceMapper.SCANPROGRESS_LABEL_FILECREATEDON, Common.Strings.AppLanguage);
                 m_ScanProgressObj.BtnStopText = Common.ClassObjects.ResourceStrManager.GetString(ResourceMapper.SCANPROGRESS_BUTTON_STOP, Common.Strings.AppLanguage);
