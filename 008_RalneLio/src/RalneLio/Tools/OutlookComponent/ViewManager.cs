@@ -3013,8 +3013,13 @@ namespace RalneLio.Tools.OutlookComponent
                         {
                             FoldIDDT = m_FoldId_Dt_Dict[tmpFolderID];
 
-                            for (int itk = 0; itk < FoldIDDT.Rows.Count && !m_ExpStopFlag; itk++)
+                            for (int itk = 0; itk < FoldIDDT.Rows.Count; itk++)
                             {
+                                // Checked before each item, as in ExportAllSelectedItems.
+                                if (m_ExpStopFlag)
+                                {
+                                    return;
+                                }
                                 switch (FoldObj.m_FolderType)
                                 {
                                     case FolderType.EMAIL_FOLDER:
