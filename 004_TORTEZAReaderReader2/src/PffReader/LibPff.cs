@@ -103,7 +103,6 @@ namespace TORTEZA.Reader.PffReader
         public int RecipientType;
         public string DisplayName;
         public string EmailAddress;
-        public string AddressType;
         public string SmtpAddress;
     }
 
@@ -407,7 +406,6 @@ namespace TORTEZA.Reader.PffReader
 
         public const uint PR_RECIPIENT_TYPE = 0x0C15;               // 1 To, 2 Cc, 3 Bcc
         public const uint PR_DISPLAY_NAME = 0x3001;
-        public const uint PR_ADDRTYPE = 0x3002;
         public const uint PR_EMAIL_ADDRESS = 0x3003;
         public const uint PR_SMTP_ADDRESS = 0x39FE;
         public const uint PR_RECIPIENT_DISPLAY_NAME = 0x5FF6;
@@ -1112,33 +1110,43 @@ namespace TORTEZA.Reader.PffReader
             long? lValue = null;
             WithEntry(p_ptrItem, p_uiEntryType, p_iRecordSet, "GetInt64", (ptrEntry, uiValueType) =>
             {
-                IntPtr ptrError = IntPtr.Zero;
-                int iResult = 0;
-                switch (uiValueType)
-                {
-                    case MapiTags.PT_SHORT:
-                        ushort usValue;
-                        iResult = LibPff.libpff_record_entry_get_data_as_16bit_integer(ptrEntry, out usValue, ref ptrError);
-                        if (iResult == 1) lValue = (short)usValue;
-                        break;
-                    case MapiTags.PT_LONG:
-                        uint uiValue;
-                        iResult = LibPff.libpff_record_entry_get_data_as_32bit_integer(ptrEntry, out uiValue, ref ptrError);
-                        if (iResult == 1) lValue = (int)uiValue;
-                        break;
-                    case MapiTags.PT_BOOLEAN:
-                        byte bValue;
-                        iResult = LibPff.libpff_record_entry_get_data_as_boolean(ptrEntry, out bValue, ref ptrError);
-                        if (iResult == 1) lValue = bValue;
-                        break;
-                    case MapiTags.PT_I8:
-                        ulong ulValue;
-                        iResult = LibPff.libpff_record_entry_get_data_as_64bit_integer(ptrEntry, out ulValue, ref ptrError);
-                        if (iResult == 1) lValue = (long)ulValue;
-                        break;
-                }
-                LogError(CLASS_NAME, "GetInt64", ref ptrError);
+                lValue = ReadInteger(ptrEntry, uiValueType, "GetInt64");
             });
+            return lValue;
+        }
+
+        /// <summary>
+        /// The value of an integer entry (PT_SHORT, PT_LONG, PT_BOOLEAN or PT_I8), or null.
+        /// </summary>
+        private static long? ReadInteger(IntPtr p_ptrEntry, uint p_uiValueType, string p_strMethod)
+        {
+            long? lValue = null;
+            IntPtr ptrError = IntPtr.Zero;
+            int iResult = 0;
+            switch (p_uiValueType)
+            {
+                case MapiTags.PT_SHORT:
+                    ushort usValue;
+                    iResult = LibPff.libpff_record_entry_get_data_as_16bit_integer(p_ptrEntry, out usValue, ref ptrError);
+                    if (iResult == 1) lValue = (short)usValue;
+                    break;
+                case MapiTags.PT_LONG:
+                    uint uiValue;
+                    iResult = LibPff.libpff_record_entry_get_data_as_32bit_integer(p_ptrEntry, out uiValue, ref ptrError);
+                    if (iResult == 1) lValue = (int)uiValue;
+                    break;
+                case MapiTags.PT_BOOLEAN:
+                    byte bValue;
+                    iResult = LibPff.libpff_record_entry_get_data_as_boolean(p_ptrEntry, out bValue, ref ptrError);
+                    if (iResult == 1) lValue = bValue;
+                    break;
+                case MapiTags.PT_I8:
+                    ulong ulValue;
+                    iResult = LibPff.libpff_record_entry_get_data_as_64bit_integer(p_ptrEntry, out ulValue, ref ptrError);
+                    if (iResult == 1) lValue = (long)ulValue;
+                    break;
+            }
+            LogError(CLASS_NAME, p_strMethod, ref ptrError);
             return lValue;
         }
 
@@ -1166,12 +1174,12 @@ namespace TORTEZA.Reader.PffReader
         public static double? GetDouble(IntPtr p_ptrItem, uint p_uiEntryType, int p_iRecordSet = 0)
         {
             double? dValue = null;
-            bool bInteger = false;
             WithEntry(p_ptrItem, p_uiEntryType, p_iRecordSet, "GetDouble", (ptrEntry, uiValueType) =>
             {
                 if (uiValueType != MapiTags.PT_DOUBLE && uiValueType != MapiTags.PT_FLOAT)
                 {
-                    bInteger = true;
+                    long? lValue = ReadInteger(ptrEntry, uiValueType, "GetDouble");
+                    dValue = lValue.HasValue ? (double?)lValue.Value : null;
                     return;
                 }
                 double dRead;
@@ -1182,11 +1190,6 @@ namespace TORTEZA.Reader.PffReader
                 }
                 LogError(CLASS_NAME, "GetDouble", ref ptrError);
             });
-            if (bInteger)
-            {
-                long? lValue = GetInt64(p_ptrItem, p_uiEntryType, p_iRecordSet);
-                dValue = lValue.HasValue ? (double?)lValue.Value : null;
-            }
             return dValue;
         }
 
@@ -1429,7 +1432,6 @@ namespace TORTEZA.Reader.PffReader
                     objRecipient.DisplayName = GetString(ptrRecipients, MapiTags.PR_DISPLAY_NAME, iIndex)
                         ?? GetString(ptrRecipients, MapiTags.PR_RECIPIENT_DISPLAY_NAME, iIndex);
                     objRecipient.EmailAddress = GetString(ptrRecipients, MapiTags.PR_EMAIL_ADDRESS, iIndex);
-                    objRecipient.AddressType = GetString(ptrRecipients, MapiTags.PR_ADDRTYPE, iIndex);
                     objRecipient.SmtpAddress = GetString(ptrRecipients, MapiTags.PR_SMTP_ADDRESS, iIndex);
                     lstRecipients.Add(objRecipient);
                 }
@@ -1484,24 +1486,6 @@ namespace TORTEZA.Reader.PffReader
                 return PffAttachmentType.Undefined;
             }
             return (PffAttachmentType)iType;
-        }
-
-        /// <summary>
-        /// The file name of an attachment: PR_ATTACH_LONG_FILENAME, else PR_ATTACH_FILENAME,
-        /// else PR_DISPLAY_NAME (an embedded message has only the last); or null.
-        /// </summary>
-        public static string GetAttachmentName(IntPtr p_ptrAttachment)
-        {
-            string strName = GetString(p_ptrAttachment, MapiTags.PR_ATTACH_LONG_FILENAME);
-            if (string.IsNullOrEmpty(strName))
-            {
-                strName = GetString(p_ptrAttachment, MapiTags.PR_ATTACH_FILENAME);
-            }
-            if (string.IsNullOrEmpty(strName))
-            {
-                strName = GetString(p_ptrAttachment, MapiTags.PR_DISPLAY_NAME);
-            }
-            return strName;
         }
 
         /// <summary>The size of a data attachment's bytes, -1 when it has none.</summary>

@@ -64,50 +64,27 @@ namespace TORTEZA.Reader.PffReader
         #region Item kinds
 
         /// <summary>
-        /// The kind an item of this libpff type is given as: appointments, contacts, tasks, sticky
-        /// notes, journal entries (activities) and distribution lists as themselves, every other
-        /// message (mail, meeting request or response, post, report ...) as a mail.
-        /// </summary>
-        internal static IPMClassType GetItemKind(PffItemType p_enumItemType)
-        {
-            switch (p_enumItemType)
-            {
-                case PffItemType.Appointment:
-                    return IPMClassType.IPM_APPOINTMENT;
-                case PffItemType.Contact:
-                    return IPMClassType.IPM_CONTACT;
-                case PffItemType.Task:
-                    return IPMClassType.IPM_TASK;
-                case PffItemType.Note:
-                    return IPMClassType.IPM_NOTE;
-                case PffItemType.Activity:
-                    return IPMClassType.IPM_JOURNAL;
-                case PffItemType.DistributionList:
-                    return IPMClassType.IPM_DISTLIST;
-                default:
-                    return IPMClassType.IPM_MAIL;
-            }
-        }
-
-        /// <summary>
-        /// The message as the item of its kind (see GetItemKind), or null when it cannot be read.
+        /// The message as the item of its libpff type, or null when it cannot be read:
+        /// appointments, contacts, tasks, sticky notes, journal entries (activities) and
+        /// distribution lists as themselves, every other message (mail, meeting request or
+        /// response, post, report ...) as a mail.
         /// </summary>
         internal static GenericMessageItem BuildItem(IntPtr p_ptrMessage, Folder p_objFolder, bool p_bWithAttachmentData)
         {
             string strItemID = Convert.ToString(PffItem.GetIdentifier(p_ptrMessage));
-            switch (GetItemKind(PffItem.GetItemType(p_ptrMessage)))
+            switch (PffItem.GetItemType(p_ptrMessage))
             {
-                case IPMClassType.IPM_APPOINTMENT:
+                case PffItemType.Appointment:
                     return BuildAppointment(p_ptrMessage, p_objFolder, strItemID, p_bWithAttachmentData);
-                case IPMClassType.IPM_CONTACT:
+                case PffItemType.Contact:
                     return BuildContact(p_ptrMessage, p_objFolder, strItemID, p_bWithAttachmentData);
-                case IPMClassType.IPM_TASK:
+                case PffItemType.Task:
                     return BuildTask(p_ptrMessage, p_objFolder, strItemID, p_bWithAttachmentData);
-                case IPMClassType.IPM_NOTE:
+                case PffItemType.Note:
                     return BuildNote(p_ptrMessage, p_objFolder, strItemID, p_bWithAttachmentData);
-                case IPMClassType.IPM_JOURNAL:
+                case PffItemType.Activity:
                     return BuildJournal(p_ptrMessage, p_objFolder, strItemID, p_bWithAttachmentData);
-                case IPMClassType.IPM_DISTLIST:
+                case PffItemType.DistributionList:
                     return BuildDistList(p_ptrMessage, p_objFolder, strItemID, p_bWithAttachmentData);
                 default:
                     return BuildMail(p_ptrMessage, p_objFolder, strItemID, p_bWithAttachmentData);
@@ -565,9 +542,13 @@ namespace TORTEZA.Reader.PffReader
                 objAttachmentID.m_strAttachmentID = Convert.ToString(p_iIndex);
                 objAttachment.Attachment_ID = objAttachmentID;
                 objAttachment.AttachmentNo = p_iIndex;
-                objAttachment.FileName = PffItem.GetAttachmentName(ptrAttachment);
-                objAttachment.FileNameLong = NonEmpty(PffItem.GetString(ptrAttachment, MapiTags.PR_ATTACH_LONG_FILENAME));
-                objAttachment.DisplayName = NonEmpty(PffItem.GetString(ptrAttachment, MapiTags.PR_DISPLAY_NAME)) ?? objAttachment.FileName;
+                string strLongName = NonEmpty(PffItem.GetString(ptrAttachment, MapiTags.PR_ATTACH_LONG_FILENAME));
+                string strDisplayName = PffItem.GetString(ptrAttachment, MapiTags.PR_DISPLAY_NAME);
+                // PR_ATTACH_LONG_FILENAME, else PR_ATTACH_FILENAME, else PR_DISPLAY_NAME (an
+                // embedded message has only the last).
+                objAttachment.FileName = strLongName ?? NonEmpty(PffItem.GetString(ptrAttachment, MapiTags.PR_ATTACH_FILENAME)) ?? strDisplayName;
+                objAttachment.FileNameLong = strLongName;
+                objAttachment.DisplayName = NonEmpty(strDisplayName) ?? objAttachment.FileName;
                 objAttachment.Extension = NonEmpty(PffItem.GetString(ptrAttachment, MapiTags.PR_ATTACH_EXTENSION));
                 objAttachment.ContentID = NonEmpty(PffItem.GetString(ptrAttachment, MapiTags.PR_ATTACH_CONTENT_ID));
                 objAttachment.Type = PffItem.GetInt32(ptrAttachment, MapiTags.PR_ATTACH_METHOD) ?? 0;
@@ -755,12 +736,7 @@ namespace TORTEZA.Reader.PffReader
             foreach (PffRecipient objRecipient in lstRecipients)
             {
                 string strName = NonEmpty(objRecipient.DisplayName);
-                string strAddress = NonEmpty(objRecipient.SmtpAddress);
-                if (strAddress == null && string.Equals(objRecipient.AddressType, ADDRESS_TYPE_SMTP, StringComparison.OrdinalIgnoreCase))
-                {
-                    strAddress = NonEmpty(objRecipient.EmailAddress);
-                }
-                strAddress = strAddress ?? NonEmpty(objRecipient.EmailAddress);
+                string strAddress = NonEmpty(objRecipient.SmtpAddress) ?? NonEmpty(objRecipient.EmailAddress);
                 string strEntry = strName == null || strAddress == null || string.Equals(strName, strAddress, StringComparison.OrdinalIgnoreCase)
                     ? (strAddress ?? strName) : strName + " <" + strAddress + ">";
                 // MAPI recipient types: 1 To, 2 CC, 3 BCC; an entry of another type counts as To.

@@ -6,9 +6,7 @@
  * item's fields as text above its body, with its attachments.
  */
 using System;
-using System.Collections.Generic;
 using System.IO;
-using System.Text;
 using MimeKit;
 using TORTEZA.MessagingHelper;
 using TORTEZA.SysMessagingItems;
@@ -97,14 +95,8 @@ namespace TORTEZA.Writer.EmlWriter
                 objMessage.Date = dtDate;
             }
 
-            StringBuilder objText = new StringBuilder();
-            foreach (KeyValuePair<string, string> objField in ItemFieldText.GetFields(p_objItem))
-            {
-                objText.Append(objField.Key).Append(": ").Append(objField.Value).Append("\r\n");
-            }
-            objText.Append("\r\n").Append(ItemFieldText.GetBodyText(p_objItem));
             BodyBuilder objBody = new BodyBuilder();
-            objBody.TextBody = objText.ToString();
+            objBody.TextBody = ItemFieldText.GetFieldsAndBodyText(p_objItem);
             if (p_objItem.Attachments != null)
             {
                 foreach (object objEntry in p_objItem.Attachments)

@@ -8,6 +8,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Net;
+using System.Text;
 using System.Text.RegularExpressions;
 using TORTEZA.SysMessagingItems;
 
@@ -240,6 +241,19 @@ namespace TORTEZA.Writer
             strText = Regex.Replace(strText, @"<br\s*/?>|</p>|</div>|</tr>|</h\d>", "\n", RegexOptions.IgnoreCase);
             strText = Regex.Replace(strText, "<[^>]*>", string.Empty);
             return WebUtility.HtmlDecode(strText).Trim();
+        }
+
+        /// <summary>
+        /// The item's fields as "Label: text" lines, an empty line, then its body.
+        /// </summary>
+        internal static string GetFieldsAndBodyText(GenericMessageItem p_objItem)
+        {
+            StringBuilder objText = new StringBuilder();
+            foreach (KeyValuePair<string, string> objField in GetFields(p_objItem))
+            {
+                objText.Append(objField.Key).Append(": ").Append(objField.Value).Append("\r\n");
+            }
+            return objText.Append("\r\n").Append(GetBodyText(p_objItem)).ToString();
         }
 
         /// <summary>

@@ -7,7 +7,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Text;
 using MimeKit;
 using MsgKit;
 using MsgKit.Enums;
@@ -128,13 +127,7 @@ namespace TORTEZA.Writer.MsgWriter
             // Notes, journal entries and distribution lists have no MsgKit kind: a plain message
             // carries their fields as text above their body.
             objMessage = new Email(GetSender(null, null), strSubject, false, false, false);
-            StringBuilder objText = new StringBuilder();
-            foreach (KeyValuePair<string, string> objField in ItemFieldText.GetFields(p_objItem))
-            {
-                objText.Append(objField.Key).Append(": ").Append(objField.Value).Append("\r\n");
-            }
-            objText.Append("\r\n").Append(ItemFieldText.GetBodyText(p_objItem));
-            objMessage.BodyText = objText.ToString();
+            objMessage.BodyText = ItemFieldText.GetFieldsAndBodyText(p_objItem);
             return objMessage;
         }
 
