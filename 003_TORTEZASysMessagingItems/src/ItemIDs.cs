@@ -1,6 +1,7 @@
 /*
  * Ids of appointments, tasks, notes and distribution lists, written on the JournalID pattern: a
- * FolderID of the matching kind and the item's own id, which GetUniqueID appends to the folder key.
+ * FolderID of the matching kind and the item's own id; an appointment's GetUniqueID appends it to
+ * the folder key.
  * AttachmentID names one attachment of an item: the item's id and kind and the attachment's own id.
  */
 using System;
@@ -38,22 +39,12 @@ namespace TORTEZA.SysMessagingItems
     [Serializable]
     public class TaskID : GenericItemID
     {
-        public string strTaskID;
-
         public TaskID() : base() { }
 
         public TaskID(string p_strReaderID, string p_strMailboxID, string p_strFolderID, string p_strTaskID)
         {
             m_objFolderID = new FolderID(p_strReaderID, p_strMailboxID, p_strFolderID, FolderType.TASK_FOLDER);
-            m_strGenericID = strTaskID = p_strTaskID;
-        }
-
-        /// <summary>
-        /// Gets the folder key with "_" and this item's id appended.
-        /// </summary>
-        public string GetUniqueID()
-        {
-            return m_objFolderID.GetUniqueFolderID() + "_" + strTaskID;
+            m_strGenericID = p_strTaskID;
         }
     }
 
@@ -63,22 +54,12 @@ namespace TORTEZA.SysMessagingItems
     [Serializable]
     public class NoteID : GenericItemID
     {
-        public string strNoteID;
-
         public NoteID() : base() { }
 
         public NoteID(string p_strReaderID, string p_strMailboxID, string p_strFolderID, string p_strNoteID)
         {
             m_objFolderID = new FolderID(p_strReaderID, p_strMailboxID, p_strFolderID, FolderType.NOTES_FOLDER);
-            m_strGenericID = strNoteID = p_strNoteID;
-        }
-
-        /// <summary>
-        /// Gets the folder key with "_" and this item's id appended.
-        /// </summary>
-        public string GetUniqueID()
-        {
-            return m_objFolderID.GetUniqueFolderID() + "_" + strNoteID;
+            m_strGenericID = p_strNoteID;
         }
     }
 
@@ -88,22 +69,12 @@ namespace TORTEZA.SysMessagingItems
     [Serializable]
     public class DistributionListID : GenericItemID
     {
-        public string strDistributionListID;
-
         public DistributionListID() : base() { }
 
         public DistributionListID(string p_strReaderID, string p_strMailboxID, string p_strFolderID, string p_strDistributionListID)
         {
             m_objFolderID = new FolderID(p_strReaderID, p_strMailboxID, p_strFolderID, FolderType.CONTACT_FOLDER);
-            m_strGenericID = strDistributionListID = p_strDistributionListID;
-        }
-
-        /// <summary>
-        /// Gets the folder key with "_" and this item's id appended.
-        /// </summary>
-        public string GetUniqueID()
-        {
-            return m_objFolderID.GetUniqueFolderID() + "_" + strDistributionListID;
+            m_strGenericID = p_strDistributionListID;
         }
     }
 

@@ -44,12 +44,15 @@ namespace Chilkat
         {
             get
             {
-                string strMime = GetMime();
-                int end = strMime.IndexOf("\n\n", StringComparison.Ordinal);
-                int endCrLf = strMime.IndexOf("\r\n\r\n", StringComparison.Ordinal);
-                if (endCrLf >= 0 && (end < 0 || endCrLf < end))
-                    return strMime.Substring(0, endCrLf + 2);
-                return (end >= 0) ? strMime.Substring(0, end + 1) : strMime;
+                using (MemoryStream stream = new MemoryStream())
+                {
+                    m_objMessage.WriteTo(FormatOptions.Default, stream, true);
+                    string strHeader = ToText(stream);
+                    // The headers are written with the blank line that ends them; it is dropped.
+                    if (strHeader.EndsWith("\r\n\r\n", StringComparison.Ordinal))
+                        return strHeader.Substring(0, strHeader.Length - 2);
+                    return strHeader.EndsWith("\n\n", StringComparison.Ordinal) ? strHeader.Substring(0, strHeader.Length - 1) : strHeader;
+                }
             }
         }
 

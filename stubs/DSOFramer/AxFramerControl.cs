@@ -41,14 +41,11 @@ namespace AxDSOFramer
         public bool Titlebar { get; set; }
         public DSOFramer.dsoActivationPolicy ActivationPolicy { get; set; }
 
-        /// <summary>The file that Open was last given.</summary>
-        public string OpenedFilePath { get; private set; }
-
         /// <summary>Shows the name of the document instead of hosting it.</summary>
         public void Open(object document)
         {
-            OpenedFilePath = Convert.ToString(document);
-            m_lblFile.Text = OpenedFilePath.Substring(OpenedFilePath.LastIndexOfAny(new[] { '\\', '/' }) + 1);
+            string strPath = Convert.ToString(document);
+            m_lblFile.Text = strPath.Substring(strPath.LastIndexOfAny(new[] { '\\', '/' }) + 1);
         }
 
         public void BeginInit() { }

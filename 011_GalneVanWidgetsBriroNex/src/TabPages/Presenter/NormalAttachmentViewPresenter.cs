@@ -86,9 +86,7 @@ namespace GalneVan.Widgets.BriroNex.TabPages.Presenter
             strFileName = strFileName.TrimEnd('\0');
             if (!string.IsNullOrEmpty(p_objAttachment.Extension) && !strFileName.EndsWith(p_objAttachment.Extension, StringComparison.OrdinalIgnoreCase))
                 strFileName += p_objAttachment.Extension;
-            foreach (char c in Path.GetInvalidFileNameChars())
-                strFileName = strFileName.Replace(c, '_');
-            return strFileName;
+            return AttachmentViewPresenter.RemoveInvalidCharsFromFileName(strFileName);
         }
 
         /// <summary>
