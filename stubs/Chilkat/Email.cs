@@ -212,10 +212,21 @@ namespace Chilkat
                 m_objMessage.Date = new DateTimeOffset(p_date);
         }
 
+        /// <summary>
+        /// Sets From; an address that is no address (a mailbox store's own form) is kept as the
+        /// name.
+        /// </summary>
         private void SetSender()
         {
             m_objMessage.From.Clear();
-            m_objMessage.From.Add(new MailboxAddress(m_strFromName, m_strFromAddress));
+            try
+            {
+                m_objMessage.From.Add(new MailboxAddress(m_strFromName, m_strFromAddress));
+            }
+            catch (ParseException)
+            {
+                m_objMessage.From.Add(new MailboxAddress(string.IsNullOrEmpty(m_strFromName) ? m_strFromAddress : m_strFromName, string.Empty));
+            }
         }
 
         /// <summary>
