@@ -2,8 +2,8 @@
  * Stands in for GMap.NET (core and map providers), which can't be had here. It holds only what
  * MapControl.GMapControl uses: a latitude/longitude point, the placemark an address lookup
  * answers with, the process-wide access mode, the mouse wheel zoom kind, the map drag callback and
- * the provider objects. No tile is loaded and nothing goes to the network: a provider is only a
- * name, and an address lookup answers with no placemark.
+ * the provider objects. No tile is loaded and nothing goes to the network: a provider is only an
+ * object to choose, and an address lookup answers with no placemark.
  */
 using System.Collections.Generic;
 
@@ -117,25 +117,12 @@ namespace GMap.NET.MapProviders
     #region Providers
 
     /// <summary>
-    /// A named map source. No tiles are fetched; the map draws on a plain background.
+    /// A map source. No tiles are fetched; the map draws on a plain background.
     /// </summary>
     public class GMapProvider
     {
-        private readonly string m_strName;
-
-        internal GMapProvider(string p_strName)
+        internal GMapProvider()
         {
-            m_strName = p_strName;
-        }
-
-        public string Name
-        {
-            get { return m_strName; }
-        }
-
-        public override string ToString()
-        {
-            return m_strName;
         }
     }
 
@@ -146,7 +133,7 @@ namespace GMap.NET.MapProviders
     {
         public static readonly GoogleMapProvider Instance = new GoogleMapProvider();
 
-        private GoogleMapProvider() : base("GoogleMap")
+        private GoogleMapProvider()
         {
         }
 
@@ -164,7 +151,7 @@ namespace GMap.NET.MapProviders
     {
         public static readonly BingMapProvider Instance = new BingMapProvider();
 
-        private BingMapProvider() : base("BingMap")
+        private BingMapProvider()
         {
         }
     }
@@ -173,7 +160,7 @@ namespace GMap.NET.MapProviders
     {
         public static readonly BingHybridMapProvider Instance = new BingHybridMapProvider();
 
-        private BingHybridMapProvider() : base("BingHybridMap")
+        private BingHybridMapProvider()
         {
         }
     }
@@ -184,7 +171,7 @@ namespace GMap.NET.MapProviders
     public static class GMapProviders
     {
         public static readonly GMapProvider GoogleMap = GoogleMapProvider.Instance;
-        public static readonly GMapProvider OpenStreetMapQuestHybrid = new GMapProvider("OpenStreetMapQuestHybrid");
+        public static readonly GMapProvider OpenStreetMapQuestHybrid = new GMapProvider();
     }
 
     #endregion

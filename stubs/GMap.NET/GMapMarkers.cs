@@ -93,14 +93,12 @@ namespace GMap.NET.WindowsForms
         public GMapRoute(IEnumerable<PointLatLng> p_lstPoints, string p_strName)
         {
             Points = new List<PointLatLng>(p_lstPoints);
-            Name = p_strName;
             Stroke = new Pen(Color.FromArgb(144, Color.MidnightBlue), 5);
             Stroke.StartCap = LineCap.Round;
             Stroke.EndCap = LineCap.Round;
             Stroke.LineJoin = LineJoin.Round;
         }
 
-        public string Name { get; set; }
         public List<PointLatLng> Points { get; private set; }
         public object Tag { get; set; }
         public Pen Stroke { get; set; }
@@ -112,13 +110,14 @@ namespace GMap.NET.WindowsForms
     #region GMapToolTip
 
     /// <summary>
-    /// Draws its marker's ToolTipText in a filled box to the upper right of the marker.
+    /// Draws its marker's ToolTipText (below a header, where a subclass gives one) in a filled box
+    /// to the upper right of the marker.
     /// </summary>
     public class GMapToolTip
     {
         private const string CLASS_NAME = "GMapToolTip";
-        protected static ExceptionLogger m_objLogFile = new ExceptionLogger(CLASS_NAME);
-        protected const int TEXT_PADDING = 6;
+        private static ExceptionLogger m_objLogFile = new ExceptionLogger(CLASS_NAME);
+        private const int TEXT_PADDING = 6;
 
         public GMapToolTip(GMapMarker p_objMarker)
         {
@@ -140,27 +139,45 @@ namespace GMap.NET.WindowsForms
         public StringFormat Format { get; set; }
 
         /// <summary>
+        /// A header above the marker's text, in its own font; none here.
+        /// </summary>
+        protected virtual string Header { get { return null; } }
+        protected virtual Font HeaderFont { get { return Font; } }
+
+        /// <summary>
         /// Whether there is anything to draw.
         /// </summary>
-        public virtual bool HasText
+        public bool HasText
         {
-            get { return !string.IsNullOrEmpty(Marker.ToolTipText); }
+            get { return !string.IsNullOrEmpty(Marker.ToolTipText) || !string.IsNullOrEmpty(Header); }
         }
 
         /// <summary>
-        /// Draws the box with its lower left corner near the marker's pixel p_ptLocal.
+        /// Draws the box (the header, then the marker's text) with its lower left corner near the
+        /// marker's pixel p_ptLocal.
         /// </summary>
-        public virtual void OnRender(Graphics p_objGraphics, Point p_ptLocal)
+        public void OnRender(Graphics p_objGraphics, Point p_ptLocal)
         {
             try
             {
-                SizeF objSize = p_objGraphics.MeasureString(Marker.ToolTipText, Font);
-                RectangleF objRect = new RectangleF(p_ptLocal.X + 12, p_ptLocal.Y - 12 - objSize.Height - 2 * TEXT_PADDING,
-                                                    objSize.Width + 2 * TEXT_PADDING, objSize.Height + 2 * TEXT_PADDING);
+                string strHeader = Header;
+                string strBody = Marker.ToolTipText ?? string.Empty;
+
+                SizeF objHeaderSize = string.IsNullOrEmpty(strHeader) ? SizeF.Empty : p_objGraphics.MeasureString(strHeader, HeaderFont);
+                SizeF objBodySize = strBody.Length == 0 ? SizeF.Empty : p_objGraphics.MeasureString(strBody, Font);
+                float fWidth = Math.Max(objHeaderSize.Width, objBodySize.Width) + 2 * TEXT_PADDING;
+                float fHeight = objHeaderSize.Height + objBodySize.Height + 2 * TEXT_PADDING;
+
+                RectangleF objRect = new RectangleF(p_ptLocal.X + 12, p_ptLocal.Y - 12 - fHeight, fWidth, fHeight);
                 p_objGraphics.FillRectangle(Fill, objRect);
                 p_objGraphics.DrawRectangle(Stroke, objRect.X, objRect.Y, objRect.Width, objRect.Height);
-                RectangleF objText = new RectangleF(objRect.X + TEXT_PADDING, objRect.Y + TEXT_PADDING, objSize.Width, objSize.Height);
-                p_objGraphics.DrawString(Marker.ToolTipText, Font, Foreground, objText, Format);
+
+                if (!string.IsNullOrEmpty(strHeader))
+                    p_objGraphics.DrawString(strHeader, HeaderFont, Foreground,
+                        new RectangleF(objRect.X + TEXT_PADDING, objRect.Y + TEXT_PADDING, fWidth - 2 * TEXT_PADDING, objHeaderSize.Height), Format);
+                if (strBody.Length > 0)
+                    p_objGraphics.DrawString(strBody, Font, Foreground,
+                        new RectangleF(objRect.X + TEXT_PADDING, objRect.Y + TEXT_PADDING + objHeaderSize.Height, fWidth - 2 * TEXT_PADDING, objBodySize.Height), Format);
             }
             catch (Exception ex) { m_objLogFile.LogError(CLASS_NAME, "OnRender", ex); }
         }
@@ -253,11 +270,6 @@ namespace GMap.NET.WindowsForms.Markers
         {
             m_objBitmap = p_objBitmap;
             SetArea(p_objBitmap.Width, p_objBitmap.Height, false);
-        }
-
-        public GMarkerGoogleType Type
-        {
-            get { return m_enmType; }
         }
 
         #region Private Methods
@@ -373,44 +385,20 @@ namespace GMap.NET.WindowsForms.ToolTips
     /// </summary>
     public class GMapCustomToolTip : GMapToolTip
     {
-        private const string CLASS_NAME = "GMapCustomToolTip";
-
         public TooltipParams m_tooltipParams;
 
         public GMapCustomToolTip(GMapMarker p_objMarker) : base(p_objMarker)
         {
         }
 
-        public override bool HasText
+        protected override string Header
         {
-            get { return base.HasText || (m_tooltipParams != null && !string.IsNullOrEmpty(m_tooltipParams.Header)); }
+            get { return m_tooltipParams == null ? null : m_tooltipParams.Header; }
         }
 
-        public override void OnRender(Graphics p_objGraphics, Point p_ptLocal)
+        protected override Font HeaderFont
         {
-            try
-            {
-                string strHeader = m_tooltipParams == null ? null : m_tooltipParams.Header;
-                Font objHeaderFont = (m_tooltipParams == null || m_tooltipParams.Header_Font == null) ? Font : m_tooltipParams.Header_Font;
-                string strBody = Marker.ToolTipText ?? string.Empty;
-
-                SizeF objHeaderSize = string.IsNullOrEmpty(strHeader) ? SizeF.Empty : p_objGraphics.MeasureString(strHeader, objHeaderFont);
-                SizeF objBodySize = strBody.Length == 0 ? SizeF.Empty : p_objGraphics.MeasureString(strBody, Font);
-                float fWidth = Math.Max(objHeaderSize.Width, objBodySize.Width) + 2 * TEXT_PADDING;
-                float fHeight = objHeaderSize.Height + objBodySize.Height + 2 * TEXT_PADDING;
-
-                RectangleF objRect = new RectangleF(p_ptLocal.X + 12, p_ptLocal.Y - 12 - fHeight, fWidth, fHeight);
-                p_objGraphics.FillRectangle(Fill, objRect);
-                p_objGraphics.DrawRectangle(Stroke, objRect.X, objRect.Y, objRect.Width, objRect.Height);
-
-                if (!string.IsNullOrEmpty(strHeader))
-                    p_objGraphics.DrawString(strHeader, objHeaderFont, Foreground,
-                        new RectangleF(objRect.X + TEXT_PADDING, objRect.Y + TEXT_PADDING, fWidth - 2 * TEXT_PADDING, objHeaderSize.Height), Format);
-                if (strBody.Length > 0)
-                    p_objGraphics.DrawString(strBody, Font, Foreground,
-                        new RectangleF(objRect.X + TEXT_PADDING, objRect.Y + TEXT_PADDING + objHeaderSize.Height, fWidth - 2 * TEXT_PADDING, objBodySize.Height), Format);
-            }
-            catch (Exception ex) { m_objLogFile.LogError(CLASS_NAME, "OnRender", ex); }
+            get { return (m_tooltipParams == null || m_tooltipParams.Header_Font == null) ? Font : m_tooltipParams.Header_Font; }
         }
     }
 
