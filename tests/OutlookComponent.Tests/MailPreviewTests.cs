@@ -7,7 +7,6 @@
  */
 using System;
 using System.Collections;
-using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -67,12 +66,7 @@ namespace OutlookComponent.Tests
             view.OnRequestItem += delegate (object p_itemID) { return p_objMail.Attachments[0]; };
             SysPreviewTabControl.AppDestinationPath = folder;
             SysPreviewTabControl.PreviewFolderPath = folder;
-            Form form = new Form();
-            form.Size = new Size(1000, 600);
-            view.Dock = DockStyle.Fill;
-            form.Controls.Add(view);
-            form.Show();
-            Application.DoEvents();
+            Form form = Host(view, 1000, 600);
             p_objView = view;
             p_objTabs = Field<TabControl>(view, "m_tabControl");
             return form;

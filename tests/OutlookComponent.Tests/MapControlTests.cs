@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using MapControl;
 using MapControl.Classes;
 using Xunit;
+using static OutlookComponent.Tests.TestHelpers;
 
 namespace OutlookComponent.Tests
 {
@@ -17,9 +18,9 @@ namespace OutlookComponent.Tests
         #region Helpers
 
         /// <summary>
-        /// A map of node A (source) joined by one route to node B, shown in a form.
+        /// A map of node A (source) joined by one route to node B, to be shown in a form.
         /// </summary>
-        private static GMapControl ShowMap(Form p_objForm, GMapMarkerTag p_objTagA)
+        private static GMapControl NewMap(GMapMarkerTag p_objTagA)
         {
             MapEntry objEntry = new MapEntry();
             objEntry.SourceNode.MarkerPoint = new Points(12.97, 77.59);
@@ -34,13 +35,7 @@ namespace OutlookComponent.Tests
             GMapParams objParams = new GMapParams();
             objParams.MapEntries.Add(objEntry);
 
-            GMapControl objMap = new GMapControl(objParams);
-            objMap.Dock = DockStyle.Fill;
-            p_objForm.ClientSize = new System.Drawing.Size(600, 400);
-            p_objForm.Controls.Add(objMap);
-            p_objForm.Show();
-            Application.DoEvents();
-            return objMap;
+            return new GMapControl(objParams);
         }
 
         #endregion
@@ -48,10 +43,9 @@ namespace OutlookComponent.Tests
         [Fact]
         public void TwoNodesAndARoute_GiveTwoMarkersAndOneRoute_CentredOnTheSource()
         {
-            using (Form objForm = new Form())
+            GMapControl objMap = NewMap(new GMapMarkerTag { Tag = "A" });
+            using (Host(objMap, 600, 400))
             {
-                GMapControl objMap = ShowMap(objForm, new GMapMarkerTag { Tag = "A" });
-
                 var lstOverlays = objMap.SysGMapControl.Overlays;
                 Assert.Equal(2, lstOverlays.Sum(o => o.Markers.Count));
                 Assert.Equal(1, lstOverlays.Sum(o => o.Routes.Count));
@@ -63,10 +57,10 @@ namespace OutlookComponent.Tests
         [Fact]
         public void ClickOnMarker_RaisesMarkerClickedWithItsTag()
         {
-            using (Form objForm = new Form())
+            GMapMarkerTag objTagA = new GMapMarkerTag { Tag = "A" };
+            GMapControl objMap = NewMap(objTagA);
+            using (Host(objMap, 600, 400))
             {
-                GMapMarkerTag objTagA = new GMapMarkerTag { Tag = "A" };
-                GMapControl objMap = ShowMap(objForm, objTagA);
                 GMapMarkerTag objClicked = null;
                 objMap.eMarkerClicked += p_objTag => objClicked = p_objTag;
 
@@ -82,10 +76,9 @@ namespace OutlookComponent.Tests
         [Fact]
         public void FirstZoomSliderStep_KeepsZoomAtMinZoom()
         {
-            using (Form objForm = new Form())
+            GMapControl objMap = NewMap(new GMapMarkerTag { Tag = "A" });
+            using (Host(objMap, 600, 400))
             {
-                GMapControl objMap = ShowMap(objForm, new GMapMarkerTag { Tag = "A" });
-
                 // The slider starts at 5; its first step up gives 6.
                 objMap.Scroll_Zoom(6);
 

@@ -20,7 +20,6 @@ namespace OutlookComponent.Tests
 {
     public class ReaderTests
     {
-        private const string OST = "pstextractortest@outlook.com.ost";
         private const string PST = "enron.pst";
 
         /// <summary>

@@ -37,7 +37,6 @@ namespace OutlookComponent.Tests
     /// </summary>
     internal static class RunningProgram
     {
-        internal const string OST = "pstextractortest@outlook.com.ost";
         internal static readonly string OstPath = TestData(OST);
 
         /// <summary>
@@ -45,14 +44,8 @@ namespace OutlookComponent.Tests
         /// </summary>
         internal static void StartViewManagerAfresh()
         {
-            Type viewManager = ProgramType("ViewManager");
-            viewManager.GetMethod("Init", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
-            viewManager.GetField("m_FoldId_Dt_Dict", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
-        }
-
-        internal static object ViewManagerField(string name)
-        {
-            return ProgramType("ViewManager").GetField(name, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            CallViewManager("Init");
+            SetStaticField("ViewManager", "m_FoldId_Dt_Dict", null);
         }
 
         internal static void CallViewManager(string method, params object[] args)
@@ -231,7 +224,7 @@ namespace OutlookComponent.Tests
         {
             TreeNode file = Find<TreeView>(Window, "sysTreeView_FolderList").Nodes.Cast<TreeNode>().Single();
             string mailbox = file.Nodes.Cast<TreeNode>().Single().Text;
-            return Path.Combine(m_strDest, RunningProgram.OST, mailbox, "Root - Mailbox", "IPM_SUBTREE", "Inbox");
+            return Path.Combine(m_strDest, OST, mailbox, "Root - Mailbox", "IPM_SUBTREE", "Inbox");
         }
 
         /// <summary>
@@ -289,7 +282,7 @@ namespace OutlookComponent.Tests
             {
                 TreeView folderList = Find<TreeView>(Window, "sysTreeView_FolderList");
                 TreeNode file = folderList.Nodes.Cast<TreeNode>().Single();
-                Assert.Equal(RunningProgram.OST, file.Text);
+                Assert.Equal(OST, file.Text);
                 Assert.Equal(RunningProgram.OstPath, file.Name);
                 TreeNode inbox = RunningProgram.Node(folderList, "Inbox (10)");
                 Assert.Equal("IPM_SUBTREE", inbox.Parent.Text);
@@ -326,7 +319,7 @@ namespace OutlookComponent.Tests
 
                 Assert.Equal(new[] { TableText("FILE_ALREADY_ADDED") }, messages);
                 Assert.Single(Find<TreeView>(Window, "sysTreeView_FolderList").Nodes);
-                Assert.Single((IDictionary)RunningProgram.ViewManagerField("m_ReaderId_ReaderObj"));
+                Assert.Single((IDictionary)StaticField("ViewManager", "m_ReaderId_ReaderObj"));
             });
         }
 
@@ -488,7 +481,7 @@ namespace OutlookComponent.Tests
                 };
                 messages = Export("EML", "Subject", "Inbox (10)", "Yes", () => Window.BeginInvoke(watchProgress));
                 exporting = false;
-                RunningProgram.WaitUntil(() => !(bool)RunningProgram.ViewManagerField("ExportFlag"), "the export ends");
+                RunningProgram.WaitUntil(() => !(bool)StaticField("ViewManager", "ExportFlag"), "the export ends");
             });
 
             Assert.Equal(new[] { TableText("DEMO_VERSION"), TableText("ASK_EXPORT_STOP") }, messages);
@@ -522,7 +515,7 @@ namespace OutlookComponent.Tests
                 {
                     Assert.Equal(new[] { TableText("SCAN_COMPLETE") }, RunningProgram.AddFile(window, RunningProgram.OstPath, ScanType.ONLY_FOLDER_BY_FOLDER));
                     RunningProgram.Node(Find<TreeView>(window, "sysTreeView_FolderList"), "Inbox (10)");
-                    Assert.Empty((IDictionary)RunningProgram.ViewManagerField("m_ReaderId_Dict"));
+                    Assert.Empty((IDictionary)StaticField("ViewManager", "m_ReaderId_Dict"));
 
                     DataTable inbox = RunningProgram.ListFolder(window, "sysTreeView_Mails", "Inbox (10)", "sysDataGridViewContacts", 10);
 
@@ -555,7 +548,7 @@ namespace OutlookComponent.Tests
                     {
                         Assert.True(DateTime.Now < end, "the scan did not start");
                         Thread.Sleep(10);
-                        try { ((Dictionary<string, IReader2>)RunningProgram.ViewManagerField("m_FilePath_ReaderObj")).TryGetValue(path, out reader); }
+                        try { ((Dictionary<string, IReader2>)StaticField("ViewManager", "m_FilePath_ReaderObj")).TryGetValue(path, out reader); }
                         catch (Exception) { }
                     }
                     int items = 0;
@@ -564,7 +557,7 @@ namespace OutlookComponent.Tests
                     RunningProgram.WaitUntil(() => done, "the scan ends");
 
                     Assert.Equal(1, items);
-                    Dictionary<string, DataTable> tables = ((IDictionary)RunningProgram.ViewManagerField("m_ReaderId_Dict"))[reader.m_ReaderGuid.ToString()] as Dictionary<string, DataTable>;
+                    Dictionary<string, DataTable> tables = ((IDictionary)StaticField("ViewManager", "m_ReaderId_Dict"))[reader.m_ReaderGuid.ToString()] as Dictionary<string, DataTable>;
                     Assert.Equal(1, tables.Values.Sum(t => t.Rows.Count));
                     RunningProgram.Node(Find<TreeView>(window, "sysTreeView_FolderList"), "Deleted Items (1)");
                     Assert.DoesNotContain(RunningProgram.AllNodes(Find<TreeView>(window, "sysTreeView_FolderList").Nodes), n => n.Text.StartsWith("Inbox ("));

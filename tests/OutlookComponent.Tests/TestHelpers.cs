@@ -6,6 +6,7 @@
  */
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -90,6 +91,18 @@ namespace OutlookComponent.Tests
             while (type.GetField(p_strName, ANY) == null)
                 type = type.BaseType;
             return (T)type.GetField(p_strName, ANY).GetValue(p_objOwner);
+        }
+
+        /// <summary>Shows the control in a form, as the main window does, and returns the form.</summary>
+        internal static Form Host(Control p_objView, int p_iWidth = 900, int p_iHeight = 700)
+        {
+            Form form = new Form();
+            form.Size = new Size(p_iWidth, p_iHeight);
+            p_objView.Dock = DockStyle.Fill;
+            form.Controls.Add(p_objView);
+            form.Show();
+            Application.DoEvents();
+            return form;
         }
 
         /// <summary>
@@ -189,6 +202,8 @@ namespace OutlookComponent.Tests
             }
             return dir.FullName;
         }
+
+        internal const string OST = "pstextractortest@outlook.com.ost";
 
         internal static string TestData(string name)
         {

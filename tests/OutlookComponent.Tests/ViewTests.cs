@@ -35,18 +35,6 @@ namespace OutlookComponent.Tests
             return Field<Control>(p_objOwner, p_strControl).Text;
         }
 
-        /// <summary>Shows the control in a form, as the main window does, and returns the form.</summary>
-        private static Form Host(Control p_objView)
-        {
-            Form form = new Form();
-            form.Size = new Size(900, 700);
-            p_objView.Dock = DockStyle.Fill;
-            form.Controls.Add(p_objView);
-            form.Show();
-            Application.DoEvents();
-            return form;
-        }
-
         /// <summary>
         /// A list table as UserInput.GetDataTable makes it: "Select All" first, the attachment icon
         /// column (a Bitmap column with its header image) where the kind has one, the text

@@ -32,20 +32,14 @@ namespace OutlookComponent.Tests
         }
 
         /// <summary>
-        /// The writer named p_strName in the writer list (the one shipped beside the program, else
-        /// the repository's), created as ViewManager.Export creates it: the list's Dll in the
+        /// The writer named p_strName in the writer list shipped beside the program, created as ViewManager.Export creates it: the list's Dll in the
         /// program's folder, its ClassName, a CreateWriterParams.
         /// </summary>
         private static IWriter GetWriter(string p_strName, string p_strPath)
         {
             string strProgramDir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
-            string strList = Path.Combine(strProgramDir, "Data", "WriterList.xml");
-            for (string strDir = strProgramDir; !File.Exists(strList); strDir = Path.GetDirectoryName(strDir))
-            {
-                strList = Path.Combine(strDir, "008_RalneLio", "Data", "WriterList.xml");
-            }
             XmlDocument objList = new XmlDocument();
-            objList.Load(strList);
+            objList.Load(Path.Combine(strProgramDir, "Data", "WriterList.xml"));
             XmlElement objWriter = objList.GetElementsByTagName("Writer").Cast<XmlElement>().Single(e => e.GetAttribute("Name") == p_strName);
             string strDllPath = strProgramDir + @"\" + objWriter.GetAttribute("Dll");
             CreateWriterParams objParams = new CreateWriterParams { objMode = Mode.REW_APPEND, p_strPath = p_strPath, SizeLimit = 19 };
