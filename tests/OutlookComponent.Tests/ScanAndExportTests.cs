@@ -454,22 +454,18 @@ namespace OutlookComponent.Tests
             {
                 // The user presses Stop when the progress dialog shows the first item written:
                 // the export's worker waits for the dialog to show each count, so the press comes
-                // between the first item and the second. The watch for the dialog runs from the
-                // window's queue, into which the worker puts each of its calls to the dialogs, so
-                // it finds the dialog before the dialog shows a count.
-                bool exporting = true;
-                Action watchProgress = null;
-                watchProgress = () =>
+                // between the first item and the second. The window looks for the dialog each time
+                // it has no message left to handle, which it has while the worker writes the first
+                // item, so it finds the dialog before the dialog shows a count.
+                EventHandler watchProgress = null;
+                watchProgress = delegate
                 {
-                    ExportProgressView progress = Application.OpenForms.OfType<ExportProgressView>().FirstOrDefault();
+                    ExportProgressView progress = Window.InvokeRequired ? null : Application.OpenForms.OfType<ExportProgressView>().FirstOrDefault();
                     if (progress == null)
                     {
-                        if (exporting)
-                        {
-                            Window.BeginInvoke(watchProgress);
-                        }
                         return;
                     }
+                    Application.Idle -= watchProgress;
                     Label count = Find<Label>(progress, "sysLabel_ItemCount");
                     count.TextChanged += delegate
                     {
@@ -479,8 +475,8 @@ namespace OutlookComponent.Tests
                         }
                     };
                 };
-                messages = Export("EML", "Subject", "Inbox (10)", "Yes", () => Window.BeginInvoke(watchProgress));
-                exporting = false;
+                messages = Export("EML", "Subject", "Inbox (10)", "Yes", () => Application.Idle += watchProgress);
+                Application.Idle -= watchProgress;
                 RunningProgram.WaitUntil(() => !(bool)StaticField("ViewManager", "ExportFlag"), "the export ends");
             });
 
