@@ -450,13 +450,13 @@ namespace OutlookComponent.Tests
         public void Stop_DuringAFolderExport_EndsItBetweenItems()
         {
             List<string> messages = null;
+            int shownAtStop = 0;
             m_objProgram.OnWindow(() =>
             {
-                // The user presses Stop when the progress dialog shows the first item written:
-                // the export's worker waits for the dialog to show each count, so the press comes
-                // between the first item and the second. The window looks for the dialog each time
-                // it has no message left to handle, which it has while the worker writes the first
-                // item, so it finds the dialog before the dialog shows a count.
+                // The user presses Stop when the progress dialog shows the next item written: the
+                // export's worker waits for the dialog to show each count, so the press comes
+                // between that item and the following one. The window looks for the dialog each
+                // time it has no message left to handle, so it finds it while the export runs.
                 EventHandler watchProgress = null;
                 watchProgress = delegate
                 {
@@ -469,8 +469,9 @@ namespace OutlookComponent.Tests
                     Label count = Find<Label>(progress, "sysLabel_ItemCount");
                     count.TextChanged += delegate
                     {
-                        if (count.Text == "1")
+                        if (shownAtStop == 0)
                         {
+                            shownAtStop = int.Parse(count.Text);
                             Find<Button>(progress, "sysButton_Stop").PerformClick();
                         }
                     };
@@ -481,7 +482,8 @@ namespace OutlookComponent.Tests
             });
 
             Assert.Equal(new[] { TableText("DEMO_VERSION"), TableText("ASK_EXPORT_STOP") }, messages);
-            Assert.Single(Files(m_strDest));
+            Assert.InRange(shownAtStop, 1, 9);
+            Assert.Equal(shownAtStop, Files(m_strDest).Length);
         }
     }
 
