@@ -32,8 +32,9 @@ namespace OutlookComponent.Tests
         }
 
         /// <summary>
-        /// The writer named p_strName in the writer list shipped beside the program, created as ViewManager.Export creates it: the list's Dll in the
-        /// program's folder, its ClassName, a CreateWriterParams.
+        /// The writer named p_strName in the writer list shipped beside the program, created as
+        /// ViewManager.Export creates it: the list's Dll in the program's folder, its ClassName, a
+        /// CreateWriterParams.
         /// </summary>
         private static IWriter GetWriter(string p_strName, string p_strPath)
         {
