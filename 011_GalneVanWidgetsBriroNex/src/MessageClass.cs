@@ -143,7 +143,7 @@ namespace GalneVan.Widgets.BriroNex
         #endregion Class Member Methods
 
         #region Class Member Variable
-        public static log4net.ILog m_objLogFile = LogManager.GetLogger("");
+        public static log4net.ILog m_objLogFile = LogManager.GetLogger("FollowMe");
 
         public static string str_AppFilePreviewPath = string.Empty;
         public static string str_AppDestinationPath = string.Empty;

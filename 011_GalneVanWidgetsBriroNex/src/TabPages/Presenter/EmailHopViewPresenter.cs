@@ -404,7 +404,8 @@ namespace GalneVan.Widgets.BriroNex.TabPages.Presenter
 
         /// <summary>
         /// Fallback name for a line with no IPv4 address. It takes the text before the first
-        /// 'with', minus the character just before it, removes the first matching marker and trims.
+        /// 'with', minus the character just before it, removes the first matching marker (an x-
+        /// form before the plain form it contains) and trims.
         /// For 'received: by mail.host with smtp' the result is 'mail.host'. Returns null for null
         /// or empty input.
         /// </summary>
@@ -418,22 +419,22 @@ namespace GalneVan.Widgets.BriroNex.TabPages.Presenter
                 {
                     iWith               = f_Line.IndexOf(WITH_TAG);
                     domainName          = f_Line.Substring(0, iWith - 1);
-                    if (domainName.ToLower().Contains(RECIVED_BY.ToLower()))
-                        domainName      = domainName.ToLower().Replace(RECIVED_BY.ToLower(), "");
-                    else if (domainName.ToLower().Contains(RECIVED_FROM.ToLower()))
-                        domainName      = domainName.ToLower().Replace(RECIVED_FROM.ToLower(), "");
-                    else if (domainName.ToLower().Contains(X_RECIVED_BY.ToLower()))
+                    if (domainName.ToLower().Contains(X_RECIVED_BY.ToLower()))
                         domainName      = domainName.ToLower().Replace(X_RECIVED_BY.ToLower(), "");
                     else if (domainName.ToLower().Contains(X_RECIVED_FROM.ToLower()))
                         domainName      = domainName.ToLower().Replace(X_RECIVED_FROM.ToLower(), "");
+                    else if (domainName.ToLower().Contains(RECIVED_BY.ToLower()))
+                        domainName      = domainName.ToLower().Replace(RECIVED_BY.ToLower(), "");
+                    else if (domainName.ToLower().Contains(RECIVED_FROM.ToLower()))
+                        domainName      = domainName.ToLower().Replace(RECIVED_FROM.ToLower(), "");
                     else if (domainName.ToLower().Contains(X_RECIVED_FROM2.ToLower()))
                         domainName      = domainName.ToLower().Replace(X_RECIVED_FROM2.ToLower(), "");
                     else if (domainName.ToLower().Contains(RECIVED_FROM2.ToLower()))
                         domainName      = domainName.ToLower().Replace(RECIVED_FROM2.ToLower(), "");
-                    else if (domainName.ToLower().Contains(RECIVED_BY2.ToLower()))
-                        domainName      = domainName.ToLower().Replace(RECIVED_BY2.ToLower(), "");
                     else if (domainName.ToLower().Contains(X_RECIVED_BY2.ToLower()))
                         domainName      = domainName.ToLower().Replace(X_RECIVED_BY2.ToLower(), "");
+                    else if (domainName.ToLower().Contains(RECIVED_BY2.ToLower()))
+                        domainName      = domainName.ToLower().Replace(RECIVED_BY2.ToLower(), "");
 
                     domainName              = domainName.Trim();
                 }
@@ -486,10 +487,9 @@ namespace GalneVan.Widgets.BriroNex.TabPages.Presenter
         #endregion
 
         /// <summary>
-        /// Splits the header into logical lines: a newline followed by a tab is replaced by that
-        /// tab, so a folded header stays on one line. The text is then split on newlines with empty
-        /// lines dropped. Continuation lines indented with spaces stay separate, and carriage
-        /// returns remain in the text.
+        /// Splits the header into logical lines: a newline followed by a tab or a space is replaced
+        /// by a tab, so a folded header stays on one line. The text is then split on newlines with
+        /// empty lines dropped. Carriage returns remain in the text.
         /// </summary>
         private string[] getLines(string data)
         {
@@ -507,7 +507,7 @@ namespace GalneVan.Widgets.BriroNex.TabPages.Presenter
                     {
                         // The look-ahead stays in range because GetIP passes trimmed text, whose
                         // last character is never a newline.
-                        if (data[temp + 1] == '\t')
+                        if (data[temp + 1] == '\t' || data[temp + 1] == ' ')
                         {
                             temp_char = '\t';
                         }

@@ -1,7 +1,7 @@
 /*
  * Presenter of the MIME tab: gives the view the mail's whole MIME text, as
- * MessageHeaderViewPresenter.GetMimeContentByProperty makes it (the mail's EML file when it has
- * one, else a message built from the mail's properties).
+ * MessageHeaderViewPresenter.GetMimeContentByProperty reads it (the mail's EML file, written first
+ * when the mail has none yet).
  */
 using System;
 using TORTEZA.SysMessagingItems;

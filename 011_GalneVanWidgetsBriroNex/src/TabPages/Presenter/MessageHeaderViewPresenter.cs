@@ -72,8 +72,6 @@ namespace GalneVan.Widgets.BriroNex.TabPages.Presenter
         {
             string strMimeContent = null;
             Chilkat.Email objEmail = null;
-            ArrayList arrAttachments = null;
-            int i;
 
             try
             {
@@ -91,42 +89,10 @@ namespace GalneVan.Widgets.BriroNex.TabPages.Presenter
                 }
                 else
                 {
-                    //Fill chilkat email object to get the mime content
+                    ConvertEmailItemToEml(p_objMail);
                     objEmail = new Chilkat.Email();
-                    objEmail.FromName = p_objMail.SenderName;
-                    objEmail.FromAddress = p_objMail.SenderEmailAddress;
-                    objEmail.From = p_objMail.SenderEmailAddress;
+                    objEmail.LoadEml(p_objMail.m_strEMLFilePath);
 
-                    objEmail.AddMultipleTo(p_objMail.To);
-                    objEmail.AddMultipleCC(p_objMail.CC);
-                    objEmail.AddMultipleBcc(p_objMail.BCC);
-                    objEmail.Subject = p_objMail.Subject;
-                    objEmail.LocalDate = p_objMail.SentOn;
-                    objEmail.EmailDate = p_objMail.ReceivedDateTime;
-
-                    objEmail.Body = p_objMail.Body;
-
-                    objEmail.AddHtmlAlternativeBody(p_objMail.HTMLBody);
-
-                    arrAttachments = p_objMail.Attachments;
-
-                    if (arrAttachments != null && arrAttachments.Count > 0)
-                    {
-                        for (i = 0; i < arrAttachments.Count; i++)
-                        {
-                            try
-                            {
-                                if (arrAttachments[i] != null)
-                                {
-                                    objEmail.AddFileAttachment(arrAttachments[i].ToString());
-                                }
-                            }
-                            catch (Exception e)
-                            {
-                                MainUserControl.LogError(CLASS_NAME, "GetMimeContentByPropertywhile adding attachments", e);
-                            }
-                        }
-                    }
                     strMimeContent = objEmail.GetMime();
 
                 }

@@ -552,7 +552,8 @@ namespace RalneLio.Tools.OutlookComponent
                 }
 
                 // A new progress view is made for each export. It is disposed once its ShowDialog
-                // returns.
+                // returns. A Stop answered after the last export ended does not reach this one.
+                ViewManager.m_ExpStopFlag = false;
                 m_ExpProgressObj = new ExportProgressView();
                 m_ExpProgressObj.eExportStopBtnClicked += new ExportProgressView.ExportStopBtnClicked(m_ExpProgressObj_eExportStopBtnClicked);
 
@@ -657,7 +658,7 @@ namespace RalneLio.Tools.OutlookComponent
 
         /// <summary>
         /// Only raises a shared flag, and the export code is expected to poll it. The flag is
-        /// cleared again when the worker completes.
+        /// cleared again when the worker completes and when the next export begins.
         /// </summary>
         void m_ExpProgressObj_eExportStopBtnClicked()
         {

@@ -32,6 +32,12 @@ namespace RalneLio.Tools.OutlookComponent
         /// </summary>
         private const string SELECT_ALL_COLUMN = "Select All";
         private const string ATTACHMENT_COLUMN = "Attachment";
+        /// <summary>
+        /// Columns that hold dates and the size column, typed so that the lists sort them as
+        /// dates and numbers; the other columns hold text.
+        /// </summary>
+        private static readonly string[] DATE_COLUMNS = { "Sent", "Received", "Start", "End", "Due Date", "Created" };
+        private const string SIZE_COLUMN = "Size";
 
         #endregion
 
@@ -144,8 +150,8 @@ namespace RalneLio.Tools.OutlookComponent
         /// Gives an empty table for the list view named, with the columns in the order that
         /// ViewManager's item handlers add the values of a row: the check box column
         /// "Select All" first, the attachment icon (a Bitmap column whose header shows the
-        /// attachment picture) where the handler gives one, the texts, and the item id in "Tag"
-        /// last, marked hidden. An unknown name gives null.
+        /// attachment picture) where the handler gives one, the texts, dates and size, and the item
+        /// id in "Tag" last, marked hidden. An unknown name gives null.
         /// </summary>
         internal static DataTable GetDataTable(string p_strViewName)
         {
@@ -201,7 +207,7 @@ namespace RalneLio.Tools.OutlookComponent
             }
             foreach (string strColumn in p_arrTextColumns)
             {
-                objTable.Columns.Add(strColumn, typeof(string));
+                objTable.Columns.Add(strColumn, Array.IndexOf(DATE_COLUMNS, strColumn) >= 0 ? typeof(DateTime) : strColumn == SIZE_COLUMN ? typeof(int) : typeof(string));
             }
             DataColumn objTagColumn = objTable.Columns.Add(TAG_COLUMN, typeof(object));
             objTagColumn.ExtendedProperties["Hidden"] = true;

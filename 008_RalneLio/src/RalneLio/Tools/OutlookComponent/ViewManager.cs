@@ -78,6 +78,19 @@ namespace RalneLio.Tools.OutlookComponent
         /// list becomes empty.
         /// </summary>
         internal static Dictionary<string, ArrayList> m_SelectedMailFolders;
+        /// <summary>
+        /// Comments saved in the mail preview, keyed by the mail's unique id, which begins with
+        /// its reader id; a file's comments are dropped when the file is removed.
+        /// </summary>
+        private static Dictionary<string, string> m_ItemId_Comment;
+        /// <summary>
+        /// Unique id of the mail shown in the preview, whose comment the Comments tab shows.
+        /// </summary>
+        private static string m_PreviewedItemId;
+        /// <summary>
+        /// The calendar item shown in the detail view, whose recurrence pattern the view asks for.
+        /// </summary>
+        private static AppointmentItem m_PreviewedAppointment;
         #endregion
         #region collection declaration
         #endregion
@@ -131,6 +144,7 @@ namespace RalneLio.Tools.OutlookComponent
                 m_Readerid_ScanType = new Dictionary<string, ScanType>();
                 m_ReaderId_Dict = new Dictionary<string, Dictionary<string, DataTable>>();
                 m_SelectedMailFolders = new Dictionary<string, ArrayList>();// Dictionary will contain the readerID and the arraylist of folders selected by the user for export
+                m_ItemId_Comment = new Dictionary<string, string>();
             }
             catch (Exception ExceptionObj)
             {
@@ -152,6 +166,7 @@ namespace RalneLio.Tools.OutlookComponent
                         MailsViewUserControl MailsViewObj = new MailsViewUserControl(mailsDataTable);
                         MailsViewObj.eGetMailObject += new MailsViewUserControl.GetMailObject(MailsViewObj_eGetMailObject);
                         MailsViewObj.evt_RightClick += new MailsViewUserControl.del_RightClick(MailsViewObj_evt_RightClick);
+                        MailsViewObj.evt_TopCkBoxChecked += new MailsViewUserControl.del_TopCkBoxChecked(MailsViewObj_evt_TopCkBoxChecked);
                         return MailsViewObj;
                     case "MailViewUserControl":
                         SysMailPreviewTabControl MailViewObj = new SysMailPreviewTabControl();
@@ -159,6 +174,8 @@ namespace RalneLio.Tools.OutlookComponent
                         SysPreviewTabControl.Image_HomePageFilePath = UserInput.HomeImage;
                         SysPreviewTabControl.IsFirstImage = true;
                         MailViewObj.OnRequestItem+= new SysPreviewTabControl.RequestItem(MailViewObj_OnRequestItem);
+                        MailViewObj.OnSubmitComments += new SysPreviewTabControl.SubmitComments(MailViewObj_OnSubmitComments);
+                        MailViewObj.OnGetComments += new SysPreviewTabControl.GetComments(MailViewObj_OnGetComments);
                         SetMailPreviewTabCtrlProperties(MailViewObj);
                         return MailViewObj;
                     case "CalendarsViewUserControl":
@@ -166,16 +183,19 @@ namespace RalneLio.Tools.OutlookComponent
                         CalendarsViewUserControl CalendarsViewObj = new CalendarsViewUserControl(calendarDataTable);
                         CalendarsViewObj.eGetCalendarObject += new CalendarsViewUserControl.GetCalendarObject(CalendarsViewObj_eGetCalendarObject);
                         CalendarsViewObj.evt_RightClick += new CalendarsViewUserControl.del_RightClick(CalendarsViewObj_evt_RightClick);
+                        CalendarsViewObj.evt_TopCkBoxChecked += new CalendarsViewUserControl.del_TopCkBoxChecked(CalendarsViewObj_evt_TopCkBoxChecked);
                         return CalendarsViewObj;
                     case "CalendarViewUserControl":
                         SysPreviewControls.UserControls.Task.DetailCalendarView CalendarViewObj = new SysPreviewControls.UserControls.Task.DetailCalendarView();
                         CalendarViewObj.EventGetSelectedAttachmentData += new SysPreviewControls.UserControls.Task.DetailCalendarView.GetSelectedAttachmentData(CalendarViewObj_EventGetSelectedAttachmentData);
+                        CalendarViewObj.EventGetRecurrenceData += new SysPreviewControls.UserControls.Task.DetailCalendarView.GetRecurrence(CalendarViewObj_EventGetRecurrenceData);
                         return CalendarViewObj;
                     case "ContactsViewUserControl":
                         DataTable contactsDataTable = UserInput.GetDataTable("ContactsViewUserControl");
                         ContactsViewUserControl ContactsViewObj = new ContactsViewUserControl(contactsDataTable);
                         ContactsViewObj.eGetContactObject += new ContactsViewUserControl.GetContactObject(ContactsViewObj_eGetContactObject);
                         ContactsViewObj.evt_RightClick += new ContactsViewUserControl.del_RightClick(ContactsViewObj_evt_RightClick);
+                        ContactsViewObj.evt_TopCkBoxChecked += new ContactsViewUserControl.del_TopCkBoxChecked(ContactsViewObj_evt_TopCkBoxChecked);
                         return ContactsViewObj;
                     case "ContactViewUserControl":
                         SysPreviewControls.UserControls.Contacts.DetailContactView ContactViewObj = new SysPreviewControls.UserControls.Contacts.DetailContactView();
@@ -185,6 +205,7 @@ namespace RalneLio.Tools.OutlookComponent
                         TasksViewUserControl TasksViewObj = new TasksViewUserControl(tasksDataTable);
                         TasksViewObj.eGetTaskObject += new TasksViewUserControl.GetTaskObject(TasksViewObj_eGetTaskObject);
                         TasksViewObj.evt_RightClick += new TasksViewUserControl.del_RightClick(TasksViewObj_evt_RightClick);
+                        TasksViewObj.evt_TopCkBoxChecked += new TasksViewUserControl.del_TopCkBoxChecked(TasksViewObj_evt_TopCkBoxChecked);
                         return TasksViewObj;
                     case "TaskViewUserControl":
                         SysPreviewControls.UserControls.Task.DetailTaskView TaskViewObj = new SysPreviewControls.UserControls.Task.DetailTaskView();
@@ -195,6 +216,7 @@ namespace RalneLio.Tools.OutlookComponent
                         NotesViewUserControl NotesViewObj = new NotesViewUserControl(notesDataTable);
                         NotesViewObj.eGetNoteObject += new NotesViewUserControl.GetNoteObject(NotesViewObj_eGetNoteObject);
                         NotesViewObj.evt_RightClick += new NotesViewUserControl.del_RightClick(NotesViewObj_evt_RightClick);
+                        NotesViewObj.evt_TopCkBoxChecked += new NotesViewUserControl.del_TopCkBoxChecked(NotesViewObj_evt_TopCkBoxChecked);
                         return NotesViewObj;
                     case "NoteViewUserControl":
                         SysPreviewControls.UserControls.DetailNoteView NoteViewObj = new SysPreviewControls.UserControls.DetailNoteView();
@@ -204,6 +226,7 @@ namespace RalneLio.Tools.OutlookComponent
                         JournalsViewUserControl JournalsViewObj = new GalneVan.Widgets.BriroNex.ViewUserControls.JournalsViewUserControl(journalsDatatable);
                         JournalsViewObj.eGetJournalObject += new GalneVan.Widgets.BriroNex.ViewUserControls.JournalsViewUserControl.GetJournalObject(JournalsViewObj_eGetJournalObject);
                         JournalsViewObj.evt_RightClick += new GalneVan.Widgets.BriroNex.ViewUserControls.JournalsViewUserControl.del_RightClick(JournalsViewObj_evt_RightClick);
+                        JournalsViewObj.evt_TopCkBoxChecked += new GalneVan.Widgets.BriroNex.ViewUserControls.JournalsViewUserControl.del_TopCkBoxChecked(JournalsViewObj_evt_TopCkBoxChecked);
                         return JournalsViewObj;
                     case "JournalViewUserControl":
                         SysPreviewControls.UserControls.Journal.DetailJournalView JournalViewObj = new SysPreviewControls.UserControls.Journal.DetailJournalView();
@@ -439,6 +462,23 @@ namespace RalneLio.Tools.OutlookComponent
             return null;
         }
         /// <summary>
+        /// Gives the calendar detail view the recurrence pattern of the item it shows.
+        /// </summary>
+        private static string CalendarViewObj_EventGetRecurrenceData()
+        {
+            try
+            {
+                if (m_PreviewedAppointment != null)
+                    return m_PreviewedAppointment.RecurrenceString;
+            }
+            catch (Exception ExceptionObj)
+            {
+                LogObj.LogError(CLASS_NAME, "CalendarViewObj_EventGetRecurrenceData", ExceptionObj);
+            }
+            return null;
+        }
+
+        /// <summary>
         /// assigns the folder paths required by the preview tab control
         /// </summary>
         /// <param name="MailViewObj"></param>
@@ -481,6 +521,40 @@ namespace RalneLio.Tools.OutlookComponent
                 LogObj.LogError(CLASS_NAME, "MailViewObj_OnRequestItem", ExceptionObj);
             }
             return null;
+        }
+
+        /// <summary>
+        /// Keeps the comment saved in the Comments tab under the previewed mail's unique id.
+        /// </summary>
+        private static void MailViewObj_OnSubmitComments(string p_strComment)
+        {
+            try
+            {
+                if (m_PreviewedItemId != null)
+                    m_ItemId_Comment[m_PreviewedItemId] = p_strComment;
+            }
+            catch (Exception ExceptionObj)
+            {
+                LogObj.LogError(CLASS_NAME, "MailViewObj_OnSubmitComments", ExceptionObj);
+            }
+        }
+
+        /// <summary>
+        /// Gives the Comments tab the comment kept for the previewed mail, or an empty text.
+        /// </summary>
+        private static string MailViewObj_OnGetComments()
+        {
+            string strComment = null;
+            try
+            {
+                if (m_PreviewedItemId != null)
+                    m_ItemId_Comment.TryGetValue(m_PreviewedItemId, out strComment);
+            }
+            catch (Exception ExceptionObj)
+            {
+                LogObj.LogError(CLASS_NAME, "MailViewObj_OnGetComments", ExceptionObj);
+            }
+            return strComment ?? string.Empty;
         }
 
         private static void JournalsViewObj_eGetJournalObject(object p_JournalObj)
@@ -545,6 +619,7 @@ namespace RalneLio.Tools.OutlookComponent
                 GetParams ParamObj = new GetParams();
                 ParamObj.EnumMode = Mode.CONTENT_ONLY;
                 AppointmentItem AppointObj = ReaderObj.GetCalendar(ParamObj, AppointIDObj);
+                m_PreviewedAppointment = AppointObj;
                 SysPreviewControls.UserControls.Task.DetailCalendarView DetailCalendarViewObj = (SysPreviewControls.UserControls.Task.DetailCalendarView)ViewDict["CalendarViewUserControl"];
                 DetailCalendarViewObj.AssignValues(AppointObj);
 
@@ -625,6 +700,7 @@ namespace RalneLio.Tools.OutlookComponent
                 //clear the temp files on all requests by user, there is no way to know whether the user has finished 
                 //viewing or preparing the attachment for the mail passed 18/01/2013
                 ClearTempFiles();
+                m_PreviewedItemId = fMailID.GetUniqueID();
                 Mail MailObj = ReaderObj.GetMail(gpObj, fMailID);
                 SysMailPreviewTabControl MailViewObj = (SysMailPreviewTabControl)ViewDict["MailViewUserControl"];
                 MailViewObj.SetObjectToView(MailObj);
@@ -3143,6 +3219,10 @@ namespace RalneLio.Tools.OutlookComponent
                 {
                     if (m_SelectedMailFolders.ContainsKey(strReaderID)) m_SelectedMailFolders.Remove(strReaderID);
                 }
+                foreach (string strItemId in new List<string>(m_ItemId_Comment.Keys))
+                {
+                    if (strItemId.StartsWith(strReaderID + "_")) m_ItemId_Comment.Remove(strItemId);
+                }
             
                 // The views are cleared only when they show data from the removed reader.
                 if(string.IsNullOrEmpty(m_CurrentlyViewedReadrId)==false && m_CurrentlyViewedReadrId== strReaderID) //if current instance in memory is removed clear the user control
@@ -3244,17 +3324,17 @@ namespace RalneLio.Tools.OutlookComponent
         }
 
         /// <summary>
-        /// Looks only at the tables in m_FoldId_Dt_Dict and returns true at the first ticked row.
-        /// On an empty map or a failure it returns false.
+        /// Looks at the tables of every open file, as ExportAllSelectedItems walks them, and
+        /// returns true at the first ticked row. On no tables or a failure it returns false.
         /// </summary>
         internal static bool IsItemsSelected()
         {
             bool flag = false;
             try
             {
-                if (m_FoldId_Dt_Dict != null && m_FoldId_Dt_Dict.Count > 0)
+                foreach (Dictionary<string, DataTable> FoldIdDtDict in m_ReaderId_Dict.Values)
                 {
-                    foreach (KeyValuePair<string, DataTable> HashObj in m_FoldId_Dt_Dict)
+                    foreach (KeyValuePair<string, DataTable> HashObj in FoldIdDtDict)
                     {
                         if (HashObj.Value.Select("[Select All] = true").Length > 0)
                         {
@@ -3262,6 +3342,7 @@ namespace RalneLio.Tools.OutlookComponent
                             break;
                         }
                     }
+                    if (flag) break;
                 }
             }
             catch (Exception ExceptionObj)

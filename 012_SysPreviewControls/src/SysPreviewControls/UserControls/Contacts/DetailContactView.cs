@@ -328,6 +328,18 @@ namespace SysPreviewControls.UserControls.Contacts
                     return blnRetval;
                 }
 
+                // A distribution list shares this view; it fills the name and note boxes.
+                DistListItem objDistList = p_objContact as DistListItem;
+                if (null != objDistList)
+                {
+                    TbxName.Text = objDistList.DLName;
+                    if (null != objDistList.Body)
+                        PBMailDetails.Text = objDistList.Body;
+                    else if (null != objDistList.RTFBody)
+                        PBMailDetails.Rtf = objDistList.RTFBody;
+                    return blnRetval;
+                }
+
                 ContactItem objContact = (ContactItem)p_objContact;
 
                 // Hashtable.Add throws on a duplicate key, so both tables are emptied before each

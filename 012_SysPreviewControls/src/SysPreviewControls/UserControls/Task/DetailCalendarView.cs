@@ -154,6 +154,7 @@ namespace SysPreviewControls.UserControls.Task
                         //Fill the rigthTextBox with Rtf body conent
                         this.richTextBox_msg.Rtf = objCalendarItem.RTFBody;
                     }
+                    this._objAttachmentPresenter.AddAttachments(objCalendarItem.Attachments, ref this.toolStrip_Attachments);
                     return;
                 }
                 else

@@ -382,6 +382,8 @@ namespace SysPreviewControls.UserControls.Task
                     }
                     else
                         this.textBox_Recurrence.Text = string.Empty;
+
+                    this.m_objAttachmentPresenter.AddAttachments(objTask.Attachments, ref this.toolStrip_Attachments);
                 }
                 else
                 {
