@@ -2,8 +2,8 @@
  * Tests of the mail preview the view manager builds for "MailViewUserControl": a
  * SysMailPreviewTabControl shown in a form, with the preview folders set and OnRequestItem
  * answering attachment requests as ViewManager does. A mail with a plain and an HTML body, an
- * attachment and a Received: chain, given to SetObjectToView, shows in the default tabs; null
- * clears them.
+ * attachment and a Received: chain, given to SetObjectToView, shows in the default tabs (the MIME
+ * tab its own MIME, the hops tab one hop per relay of folded headers); null clears them.
  */
 using System;
 using System.Collections;
@@ -113,6 +113,48 @@ namespace OutlookComponent.Tests
                 // "Name" is the attachment grid's name column (MessageClass AttachmentsDTCols).
                 DataGridView attachments = Field<DataGridView>(Select(tabs, "m_attachmentView"), "m_objAttachGridView");
                 Assert.Equal("report.txt", attachments["Name", 0].Value);
+            }
+        }
+
+        [Fact]
+        public void MimeTab_ShownBeforeTheHexTab_ShowsTheMailsOwnMimeWithItsAttachment()
+        {
+            Mail mail = TestMail();
+            SysMailPreviewTabControl view;
+            TabControl tabs;
+            using (Preview(mail, out view, out tabs))
+            {
+                view.SetObjectToView(mail);
+                string mime = Field<Control>(Select(tabs, "m_mimeView"), "txtMIMEView").Text;
+
+                Assert.Contains("To: bob@example.com", mime);
+                Assert.Contains("Content-Disposition: attachment; filename=report.txt", mime);
+                Assert.Contains("Revenue 100", mime.Substring(mime.IndexOf("filename=report.txt")));
+            }
+        }
+
+        [Fact]
+        public void EmailHops_OfReceivedHeadersFoldedWithSpaces_GiveOneHopPerRelayWithItsHost()
+        {
+            Mail mail = TestMail();
+            mail.TransportMessageHeader =
+                "Received: from relay.example.net (2001:db8::7)\r\n by mx.example.com (2001:db8::10) with SMTP id a1; Mon, 04 Mar 2024\r\n 10:15:02 +0000\r\n" +
+                "Received: from client.example.net (203.0.113.5) by\r\n relay.example.net (2001:db8::7) with ESMTPSA id b2; Mon, 04 Mar 2024\r\n 10:15:00 +0000\r\n" +
+                "X-Received: by 2002:a02:946d:: with SMTP id c3;\r\n Mon, 04 Mar 2024 10:14:58 +0000\r\n" +
+                "Subject: Quarterly report\r\n";
+            SysMailPreviewTabControl view;
+            TabControl tabs;
+            using (Preview(mail, out view, out tabs))
+            {
+                view.SetObjectToView(mail);
+                DataGridView hops = Field<DataGridView>(Select(tabs, "m_emailHopView"), "dgv_HopsControl");
+
+                string[] rows = Enumerable.Range(0, hops.RowCount).Select(i => hops["colFrom", i].Value + " > " + hops["colTo", i].Value).ToArray();
+                // The X-Received: host without its "X-"; the relay with no IPv4 address by its name,
+                // which stands before the "with" of its continuation line.
+                Assert.Equal(2, rows.Length);
+                Assert.Equal("2002:A02:946D:: > 203.0.113.5", rows[0]);
+                Assert.StartsWith("203.0.113.5 > RELAY.EXAMPLE.NET (2001:DB8::7)", rows[1]);
             }
         }
 

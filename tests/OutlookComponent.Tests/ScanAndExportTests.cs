@@ -4,9 +4,10 @@
  * with its Add File command (the add-file dialog, then the presenter's worker running
  * ViewManager.Scan behind the scan progress dialog) and exported with its Export command (the
  * export dialog, then the progress dialog's worker running ViewManager.Export). The OST mailbox of
- * the pst-extractor package is scanned once for the export tests; the folder-by-folder scan and
- * the stopped scan each start the program afresh. Written files are read back with MimeKit (EML),
- * MsgReader (MSG) and PDFsharp (PDF).
+ * the pst-extractor package is scanned once for the export tests and for those of its lists and
+ * previews (tick boxes, sorting, calendar details, comments); the folder-by-folder scan, the
+ * stopped scan and the export with two files open each start the program afresh. Written files
+ * are read back with MimeKit (EML), MsgReader (MSG) and PDFsharp (PDF).
  *
  * ViewManager is static and the program makes one main window a run; each window of these tests
  * starts it afresh as the program's start finds it (its Init), and leaves it so for the next.
@@ -16,14 +17,18 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using GalneVan.Tools.SysDataGridView;
+using GalneVan.Widgets.BriroNex;
+using GalneVan.Widgets.BriroNex.TabControls;
 using MimeKit;
 using RalneLio.Tools.OutlookComponent;
+using SysPreviewControls.UserControls.Task;
 using TORTEZA.MailExaminerCommon;
 using TORTEZA.Reader.Reader2;
 using Xunit;
@@ -113,6 +118,17 @@ namespace OutlookComponent.Tests
             TreeNode node = AllNodes(tree.Nodes).SingleOrDefault(n => n.Text == text);
             Assert.True(node != null, "no node " + text + " in " + tree.Name);
             return node;
+        }
+
+        /// <summary>
+        /// Clicks the Subject cell of the list's row with the subject, as the user does to preview
+        /// the item.
+        /// </summary>
+        internal static void ClickRow(DataGridView grid, string subject)
+        {
+            int row = Enumerable.Range(0, grid.RowCount).Single(i => (string)grid["Subject", i].Value == subject);
+            typeof(DataGridView).GetMethod("OnCellClick", ANY).Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns["Subject"].Index, row) });
+            Pump();
         }
 
         internal static IEnumerable<TreeNode> AllNodes(TreeNodeCollection nodes)
@@ -255,6 +271,42 @@ namespace OutlookComponent.Tests
                     }
                 }
             }, p_strMessageBoxButton);
+        }
+
+        /// <summary>
+        /// Runs the body in the Calendar pane, then goes back to the Mail pane. The pane is entered
+        /// and left with no calendar folder chosen, so that entering it lists nothing of its own
+        /// while a test lists a folder there (each listing runs on a worker of its own).
+        /// </summary>
+        private void InCalendarPane(Action p_objBody)
+        {
+            Find<TreeView>(Window, "sysTreeView_Calendar").SelectedNode = null;
+            Find<Button>(Window, "button_NavigationCalendar").PerformClick();
+            try
+            {
+                p_objBody();
+            }
+            finally
+            {
+                Find<TreeView>(Window, "sysTreeView_Calendar").SelectedNode = null;
+                Find<Button>(Window, "button_NavigationMail").PerformClick();
+            }
+        }
+
+        /// <summary>
+        /// Previews the item of Calendar (9) with the subject, as a click on its row does, and
+        /// reads the calendar detail view.
+        /// </summary>
+        private T ReadCalendarItem<T>(string p_strSubject, Func<DetailCalendarView, T> p_objRead)
+        {
+            T value = default(T);
+            m_objProgram.OnWindow(() => InCalendarPane(() =>
+            {
+                RunningProgram.ListFolder(Window, "sysTreeView_Calendar", "Calendar (9)", "sysDataGridViewCalendar", 9);
+                RunningProgram.ClickRow(Find<SysDataGridView>(Window, "sysDataGridViewCalendar"), p_strSubject);
+                value = p_objRead(Descendant<DetailCalendarView>(Window));
+            }));
+            return value;
         }
 
         private static string[] Files(string p_strFolder)
@@ -447,6 +499,137 @@ namespace OutlookComponent.Tests
         }
 
         [Fact]
+        public void StopAnsweredAfterAnExportEnded_DoesNotStopTheNextExport()
+        {
+            string folder = null;
+            List<string> messages = null;
+            m_objProgram.OnWindow(() =>
+            {
+                folder = InboxExportFolder();
+                // "Yes" to "Do you want to stop the export?" came after the last export ended: the
+                // progress dialog hands it on to the presenter all the same.
+                object presenter = Member(Window, "m_objPresenter");
+                presenter.GetType().GetMethod("m_ExpProgressObj_eExportStopBtnClicked", ANY).Invoke(presenter, null);
+
+                DataTable inbox = RunningProgram.ListFolder(Window, "sysTreeView_Mails", "Inbox (10)", "sysDataGridViewContacts", 10);
+                DataRow[] ticked = inbox.Select("Subject = '" + NO_ATTACHMENT + "' OR Subject = '" + WELCOME + "'");
+                try
+                {
+                    foreach (DataRow row in ticked)
+                        row["Select All"] = true;
+                    messages = Export("EML", "Subject", null);
+                }
+                finally
+                {
+                    foreach (DataRow row in ticked)
+                        row["Select All"] = false;
+                }
+            });
+
+            Assert.Equal(new[] { TableText("DEMO_VERSION"), TableText("EXPORT_COMPLETE") }, messages);
+            Assert.Equal(new[] { Path.Combine(folder, NO_ATTACHMENT + ".eml"), Path.Combine(folder, WELCOME + ".eml") }, Files(m_strDest));
+        }
+
+        [Fact]
+        public void Comments_SavedForAMail_ComeBackForItAndNotForAnother()
+        {
+            string[] shown = null;
+            m_objProgram.OnWindow(() =>
+            {
+                RunningProgram.ListFolder(Window, "sysTreeView_Mails", "Inbox (10)", "sysDataGridViewContacts", 10);
+                DataGridView list = Find<SysDataGridView>(Window, "sysDataGridViewContacts");
+                TabControl tabs = Field<TabControl>(Descendant<SysMailPreviewTabControl>(Window), "m_tabControl");
+                Func<string, RichTextBox> commentsOf = subject =>
+                {
+                    RunningProgram.ClickRow(list, subject);
+                    tabs.SelectedTab = tabs.TabPages["m_commentsView"];
+                    Pump();
+                    return Field<RichTextBox>(tabs.SelectedTab.Controls[0], "m_richTextBoxComments");
+                };
+
+                commentsOf(WELCOME).Text = "Ask about the account";
+                Field<Button>(tabs.SelectedTab.Controls[0], "btnSubmit").PerformClick();
+                shown = new[] { commentsOf(NO_ATTACHMENT).Text, commentsOf(WELCOME).Text };
+                tabs.SelectedTab = tabs.TabPages["m_normalMailView"];
+            });
+
+            Assert.Equal(new[] { "", "Ask about the account" }, shown);
+        }
+
+        [Fact]
+        public void TickingOneCalendarRow_MakesTheHeaderBoxIndeterminate_AndUntickingItClearsIt()
+        {
+            CheckState[] states = null;
+            m_objProgram.OnWindow(() =>
+            {
+                InCalendarPane(() =>
+                {
+                    RunningProgram.ListFolder(Window, "sysTreeView_Calendar", "Calendar (9)", "sysDataGridViewCalendar", 9);
+                    DataGridView list = Find<SysDataGridView>(Window, "sysDataGridViewCalendar");
+                    CheckBox header = Field<CheckBox>(Descendant<CalendarsViewUserControl>(Window), "m_CkBox");
+                    int column = list.Columns["Select All"].Index;
+                    int row = Enumerable.Range(0, list.RowCount).Single(i => (string)list["Subject", i].Value == "just a regular meeting");
+                    Rectangle cell = list.GetCellDisplayRectangle(column, row, false);
+                    Action click = () =>
+                    {
+                        // A click on the tick box cell: the grid turns the value over, then the
+                        // list looks at the ticks of all its rows.
+                        typeof(DataGridView).GetMethod("OnCellClick", ANY).Invoke(list, new object[] { new DataGridViewCellEventArgs(column, row) });
+                        typeof(Control).GetMethod("OnMouseClick", ANY).Invoke(list, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0) });
+                        Pump();
+                    };
+                    click();
+                    CheckState ticked = header.CheckState;
+                    click();
+                    states = new[] { ticked, header.CheckState };
+                });
+            });
+
+            Assert.Equal(new[] { CheckState.Indeterminate, CheckState.Unchecked }, states);
+        }
+
+        [Fact]
+        public void SortingTheListsByStartAndSize_OrdersThemAsDatesAndNumbers()
+        {
+            object[] starts = null, sizes = null;
+            m_objProgram.OnWindow(() =>
+            {
+                InCalendarPane(() =>
+                {
+                    DataTable holidays = RunningProgram.ListFolder(Window, "sysTreeView_Calendar", "United States holidays (160)", "sysDataGridViewCalendar", 160);
+                    Find<SysDataGridView>(Window, "sysDataGridViewCalendar").sortGridViewTable("Start");
+                    starts = holidays.Rows.Cast<DataRow>().Select(r => r["Start"]).ToArray();
+                });
+                DataTable inbox = RunningProgram.ListFolder(Window, "sysTreeView_Mails", "Inbox (10)", "sysDataGridViewContacts", 10);
+                Find<SysDataGridView>(Window, "sysDataGridViewContacts").sortGridViewTable("Size");
+                sizes = inbox.Rows.Cast<DataRow>().Select(r => r["Size"]).ToArray();
+            });
+
+            Assert.All(starts, s => Assert.IsType<DateTime>(s));
+            Assert.Equal(starts.OrderBy(s => (DateTime)s), starts);
+            Assert.All(sizes, s => Assert.IsType<int>(s));
+            Assert.Equal(sizes.OrderBy(s => (int)s), sizes);
+        }
+
+        [Fact]
+        public void CalendarItemWithAttachments_ListsThemInItsDetailView()
+        {
+            string[] attachments = ReadCalendarItem("meeting with attachments (jpg, pdf, text)",
+                p_objView => Field<ToolStrip>(p_objView, "toolStrip_Attachments").Items.Cast<ToolStripItem>().Select(i => i.Text).ToArray());
+
+            Assert.Equal(3, attachments.Length);
+            Assert.Contains("Clinometer Usage.pdf", attachments);
+        }
+
+        [Fact]
+        public void RecurringCalendarItem_ShowsItsPatternInItsDetailView()
+        {
+            string recurrence = ReadCalendarItem("repeats every monday for 10 weeks", p_objView => Field<Control>(p_objView, "textBox_Recurrence").Text);
+
+            Assert.Equal("every Monday from 10:00 AM to 11:00 AM", recurrence);
+        }
+
+        [Fact]
         public void Stop_DuringAFolderExport_EndsItBetweenItems()
         {
             List<string> messages = null;
@@ -489,7 +672,8 @@ namespace OutlookComponent.Tests
 
     /// <summary>
     /// Scans that start the program afresh, each with a main window of its own: a folder-by-folder
-    /// scan, whose lists are read when a folder is chosen, and a scan stopped at its first item.
+    /// scan, whose lists are read when a folder is chosen, a scan stopped at its first item, and
+    /// an export with two files open.
     /// </summary>
     [Collection("Program windows")]
     public class ScanByFolderAndStopTests : IDisposable
@@ -521,6 +705,53 @@ namespace OutlookComponent.Tests
                     Assert.Equal(10, inbox.Rows.Cast<DataRow>().Select(r => r["Tag"]).Distinct().Count());
                 }
             });
+        }
+
+        [Fact]
+        public void Export_WithTwoFilesOpen_TakesTheRowsTickedInTheFileListedBeforeTheOther()
+        {
+            string dest = Path.Combine(Path.GetTempPath(), "TWO" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            Directory.CreateDirectory(dest);
+            List<string> messages = null;
+            try
+            {
+                OnUiThread(() =>
+                {
+                    using (OutlookStyleUIView window = RunningProgram.ShowMainWindow())
+                    {
+                        RunningProgram.AddFile(window, RunningProgram.OstPath, ScanType.Full);
+                        RunningProgram.AddFile(window, TestData("enron.pst"), ScanType.ONLY_FOLDER_BY_FOLDER);
+                        RunningProgram.ListFolder(window, "sysTreeView_Mails", "Systems (7)", "sysDataGridViewContacts", 7);
+                        DataTable inbox = RunningProgram.ListFolder(window, "sysTreeView_Mails", "Inbox (10)", "sysDataGridViewContacts", 10);
+                        foreach (DataRow row in inbox.Select("Subject = 'test, no attachment' OR Subject = 'text file attachment'"))
+                            row["Select All"] = true;
+
+                        ToolStripItem export = Find<ToolStrip>(window, "toolStrip_Main").Items["toolStripBtn_Export"];
+                        messages = AnsweringDialogs(() => export.PerformClick(), form =>
+                        {
+                            // The clicks run from the dialog's loop, so that a refusal's message
+                            // box is answered; a dialog still open after them is cancelled.
+                            form.BeginInvoke(new MethodInvoker(() =>
+                            {
+                                Find<RadioButton>(form, "sysRadioBtn_EML").Checked = true;
+                                Find<TextBox>(form, "sysTextBox_DestPath").Text = dest;
+                                Find<ComboBox>(form, "comboBox_NamConv").SelectedItem = "Subject";
+                                Find<Button>(form, "sysButton_Export").PerformClick();
+                                if (form.Visible)
+                                    Find<Button>(form, "sysButton_Cancel").PerformClick();
+                            }));
+                        });
+                    }
+                });
+
+                Assert.Equal(new[] { TableText("DEMO_VERSION"), TableText("EXPORT_COMPLETE") }, messages);
+                Assert.Equal(new[] { "test, no attachment.eml", "text file attachment.eml" },
+                             Directory.GetFiles(dest, "*", SearchOption.AllDirectories).Select(Path.GetFileName).OrderBy(f => f).ToArray());
+            }
+            finally
+            {
+                Directory.Delete(dest, true);
+            }
         }
 
         [Fact]

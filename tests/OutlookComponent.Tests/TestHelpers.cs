@@ -93,6 +93,18 @@ namespace OutlookComponent.Tests
             return (T)type.GetField(p_strName, ANY).GetValue(p_objOwner);
         }
 
+        /// <summary>The first control of the type among the parent's descendants, or null.</summary>
+        internal static T Descendant<T>(Control parent) where T : Control
+        {
+            foreach (Control child in parent.Controls)
+            {
+                T found = child as T ?? Descendant<T>(child);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
         /// <summary>Shows the control in a form, as the main window does, and returns the form.</summary>
         internal static Form Host(Control p_objView, int p_iWidth = 900, int p_iHeight = 700)
         {

@@ -36,20 +36,11 @@ namespace OutlookComponent.Tests
         }
 
         /// <summary>
-        /// A list table as UserInput.GetDataTable makes it: "Select All" first, the attachment icon
-        /// column (a Bitmap column with its header image) where the kind has one, the text
-        /// columns, and the hidden "Tag" column that holds the item id.
+        /// The list table of the kind, as UserInput.GetDataTable makes it for ViewManager.
         /// </summary>
-        private static DataTable ListTable(bool p_blnIcon, params string[] p_arrColumns)
+        private static DataTable ListTable(string p_strKind)
         {
-            DataTable table = new DataTable();
-            table.Columns.Add("Select All", typeof(bool));
-            if (p_blnIcon)
-                table.Columns.Add("Attachment", typeof(Bitmap)).ExtendedProperties["Image"] = new Bitmap(16, 16);
-            foreach (string column in p_arrColumns)
-                table.Columns.Add(column, typeof(string));
-            table.Columns.Add("Tag", typeof(object)).ExtendedProperties["Hidden"] = true;
-            return table;
+            return (DataTable)ProgramType("UserInput").GetMethod("GetDataTable", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { p_strKind + "ViewUserControl" });
         }
 
         private class Recorder
@@ -64,7 +55,7 @@ namespace OutlookComponent.Tests
 
         /// <summary>
         /// One row per kind as ViewManager's item handlers add it: the check value, the icon (none
-        /// for notes), the text columns of UserInput.GetDataTable for that kind, the item id.
+        /// for notes), the columns of UserInput.GetDataTable for that kind, the item id.
         /// </summary>
         private static object[] ListRow(string p_strKind, string p_strSubject, GenericItemID p_objId)
         {
@@ -89,33 +80,27 @@ namespace OutlookComponent.Tests
         public void ListView_ShowsTheRowsOfItsTableAndRaisesTheTagOfTheRowClicked(string p_strKind)
         {
             Control view;
-            DataTable table;
+            DataTable table = ListTable(p_strKind);
             string grid, evt, text;
             GenericItemID id1, id2;
             switch (p_strKind)
             {
                 case "Mails":
-                    table = ListTable(true, "From", "Subject", "To", "Sent", "Received", "Size");
                     view = new MailsViewUserControl(table); grid = "sysDataGridViewContacts"; evt = "eGetMailObject"; text = "Subject";
                     id1 = new MailID("r1", "box", "f1", "1"); id2 = new MailID("r1", "box", "f1", "2"); break;
                 case "Calendars":
-                    table = ListTable(true, "Subject", "Location", "Start", "End", "Recurrence Pattern", "Categories");
                     view = new CalendarsViewUserControl(table); grid = "sysDataGridViewCalendar"; evt = "eGetCalendarObject"; text = "Subject";
                     id1 = new AppointmentID("r1", "box", "f1", "1"); id2 = new AppointmentID("r1", "box", "f1", "2"); break;
                 case "Contacts":
-                    table = ListTable(true, "Full Name", "Company", "File As", "Business Phone", "Business Fax", "Home Phone", "Mobile Phone", "Journal", "Categories");
                     view = new ContactsViewUserControl(table); grid = "sysDataGridViewContacts"; evt = "eGetContactObject"; text = "Full Name";
                     id1 = new ContactID("r1", "box", "f1", "1"); id2 = new ContactID("r1", "box", "f1", "2"); break;
                 case "Tasks":
-                    table = ListTable(true, "Subject", "Status", "Due Date", "% Complete", "Categories", "Owner");
                     view = new TasksViewUserControl(table); grid = "sysDataGridViewTasks"; evt = "eGetTaskObject"; text = "Subject";
                     id1 = new TaskID("r1", "box", "f1", "1"); id2 = new TaskID("r1", "box", "f1", "2"); break;
                 case "Notes":
-                    table = ListTable(false, "Subject", "Created", "Categories");
                     view = new NotesViewUserControl(table); grid = "sysDataGridViewNotes"; evt = "eGetNoteObject"; text = "Subject";
                     id1 = new NoteID("r1", "box", "f1", "1"); id2 = new NoteID("r1", "box", "f1", "2"); break;
                 default:
-                    table = ListTable(true, "Entry Type", "Subject", "Start", "Duration", "Contact", "Categories");
                     view = new JournalsViewUserControl(table); grid = "sysDataGridViewJournals"; evt = "eGetJournalObject"; text = "Subject";
                     id1 = new JournalID("r1", "box", "f1", "1"); id2 = new JournalID("r1", "box", "f1", "2"); break;
             }
@@ -184,6 +169,23 @@ namespace OutlookComponent.Tests
         }
 
         [Fact]
+        public void DetailContactView_OfADistributionList_ShowsItsNameAndNote()
+        {
+            DetailContactView view = new DetailContactView();
+            using (Host(view))
+            {
+                DistListItem list = new DistListItem();
+                list.DLName = "Project team";
+                list.Body = "Everyone on the project";
+                view.AssignValues(list, null);
+
+                Assert.Equal("Project team", Text(view, "TbxName"));
+                Assert.Equal("Everyone on the project", Text(view, "PBMailDetails"));
+                Assert.Equal("", Text(view, "TBNumbers"));
+            }
+        }
+
+        [Fact]
         public void DetailCalendarView_ShowsTheAppointment_AndClearValuesEmptiesIt()
         {
             DetailCalendarView view = new DetailCalendarView();
@@ -212,7 +214,7 @@ namespace OutlookComponent.Tests
         }
 
         [Fact]
-        public void DetailTaskView_ShowsStatusAndDueDate_AndClearValuesEmptiesThem()
+        public void DetailTaskView_ShowsStatusDueDateAndAttachments_AndClearValuesEmptiesThem()
         {
             DetailTaskView view = new DetailTaskView();
             using (Host(view))
@@ -221,15 +223,21 @@ namespace OutlookComponent.Tests
                 task.Subject = "Send report";
                 task.Status = Status.WaitingOnSomeone;
                 task.DueDate = new DateTime(2024, 6, 2);
+                Attachment attachment = new Attachment();
+                attachment.FileName = "report.pdf";
+                task.Attachments = new ArrayList { attachment };
                 view.AssignValues(task);
 
+                ToolStrip attachments = Field<ToolStrip>(view, "toolStrip_Attachments");
                 Assert.Equal("Send report", Text(view, "textBox_Subject"));
                 Assert.Equal("Waiting for someone else", Text(view, "status_TxtBox"));
                 Assert.Contains("6/2/2024", Text(view, "dueDateTxtBox"));
+                Assert.Equal(new[] { "report.pdf" }, attachments.Items.Cast<ToolStripItem>().Select(i => i.Text).ToArray());
 
                 view.ClearValues();
                 foreach (string box in new[] { "textBox_Subject", "status_TxtBox", "dueDateTxtBox" })
                     Assert.Equal("", Text(view, box));
+                Assert.Empty(attachments.Items);
             }
         }
 
