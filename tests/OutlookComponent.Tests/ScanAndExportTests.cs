@@ -274,6 +274,32 @@ namespace OutlookComponent.Tests
         }
 
         /// <summary>
+        /// Ticks the Inbox rows of the mails NO_ATTACHMENT and WELCOME, runs the export of ticked
+        /// items and unticks them again; returns the messages shown.
+        /// </summary>
+        private List<string> ExportTwoTickedInboxMails(string p_strKind, string p_strConvention)
+        {
+            DataTable inbox = RunningProgram.ListFolder(Window, "sysTreeView_Mails", "Inbox (10)", "sysDataGridViewContacts", 10);
+            DataRow[] ticked = inbox.Select("Subject = '" + NO_ATTACHMENT + "' OR Subject = '" + WELCOME + "'");
+            Assert.Equal(2, ticked.Length);
+            try
+            {
+                foreach (DataRow row in ticked)
+                {
+                    row["Select All"] = true;
+                }
+                return Export(p_strKind, p_strConvention, null);
+            }
+            finally
+            {
+                foreach (DataRow row in ticked)
+                {
+                    row["Select All"] = false;
+                }
+            }
+        }
+
+        /// <summary>
         /// Runs the body in the Calendar pane, then goes back to the Mail pane. The pane is entered
         /// and left with no calendar folder chosen, so that entering it lists nothing of its own
         /// while a test lists a folder there (each listing runs on a worker of its own).
@@ -391,24 +417,7 @@ namespace OutlookComponent.Tests
             m_objProgram.OnWindow(() =>
             {
                 folder = InboxExportFolder();
-                DataTable inbox = RunningProgram.ListFolder(Window, "sysTreeView_Mails", "Inbox (10)", "sysDataGridViewContacts", 10);
-                DataRow[] ticked = inbox.Select("Subject = '" + NO_ATTACHMENT + "' OR Subject = '" + WELCOME + "'");
-                Assert.Equal(2, ticked.Length);
-                try
-                {
-                    foreach (DataRow row in ticked)
-                    {
-                        row["Select All"] = true;
-                    }
-                    Assert.Equal(new[] { TableText("DEMO_VERSION"), TableText("EXPORT_COMPLETE") }, Export(p_strKind, "From+Subject+Date(YYYY-MM-DD)", null));
-                }
-                finally
-                {
-                    foreach (DataRow row in ticked)
-                    {
-                        row["Select All"] = false;
-                    }
-                }
+                Assert.Equal(new[] { TableText("DEMO_VERSION"), TableText("EXPORT_COMPLETE") }, ExportTwoTickedInboxMails(p_strKind, "From+Subject+Date(YYYY-MM-DD)"));
             });
 
             string extension = "." + p_strKind.ToLowerInvariant();
@@ -511,19 +520,7 @@ namespace OutlookComponent.Tests
                 object presenter = Member(Window, "m_objPresenter");
                 presenter.GetType().GetMethod("m_ExpProgressObj_eExportStopBtnClicked", ANY).Invoke(presenter, null);
 
-                DataTable inbox = RunningProgram.ListFolder(Window, "sysTreeView_Mails", "Inbox (10)", "sysDataGridViewContacts", 10);
-                DataRow[] ticked = inbox.Select("Subject = '" + NO_ATTACHMENT + "' OR Subject = '" + WELCOME + "'");
-                try
-                {
-                    foreach (DataRow row in ticked)
-                        row["Select All"] = true;
-                    messages = Export("EML", "Subject", null);
-                }
-                finally
-                {
-                    foreach (DataRow row in ticked)
-                        row["Select All"] = false;
-                }
+                messages = ExportTwoTickedInboxMails("EML", "Subject");
             });
 
             Assert.Equal(new[] { TableText("DEMO_VERSION"), TableText("EXPORT_COMPLETE") }, messages);

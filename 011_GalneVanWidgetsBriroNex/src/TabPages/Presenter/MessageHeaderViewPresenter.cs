@@ -80,22 +80,14 @@ namespace GalneVan.Widgets.BriroNex.TabPages.Presenter
                     throw (new Exception("Mail object is null."));
                 }
 
-                if (!string.IsNullOrEmpty(p_objMail.m_strEMLFilePath) && File.Exists(p_objMail.m_strEMLFilePath))
-                {
-                    objEmail = new Chilkat.Email();
-                    objEmail.LoadEml(p_objMail.m_strEMLFilePath);
-
-                    strMimeContent = objEmail.GetMime();
-                }
-                else
+                if (string.IsNullOrEmpty(p_objMail.m_strEMLFilePath) || !File.Exists(p_objMail.m_strEMLFilePath))
                 {
                     ConvertEmailItemToEml(p_objMail);
-                    objEmail = new Chilkat.Email();
-                    objEmail.LoadEml(p_objMail.m_strEMLFilePath);
-
-                    strMimeContent = objEmail.GetMime();
-
                 }
+                objEmail = new Chilkat.Email();
+                objEmail.LoadEml(p_objMail.m_strEMLFilePath);
+
+                strMimeContent = objEmail.GetMime();
             }
             catch (Exception e)
             {
