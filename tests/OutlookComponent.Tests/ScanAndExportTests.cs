@@ -131,6 +131,16 @@ namespace OutlookComponent.Tests
             Pump();
         }
 
+        /// <summary>
+        /// A click on the node's tick box, as the user ticks or clears it.
+        /// </summary>
+        internal static void ClickTickBox(TreeNode node)
+        {
+            int left = (int)typeof(TreeView).GetMethod("CheckBoxLeft", ANY).Invoke(node.TreeView, new object[] { node });
+            typeof(Control).GetMethod("OnMouseDown", ANY).Invoke(node.TreeView, new object[] { new MouseEventArgs(MouseButtons.Left, 1, left + 5, node.Bounds.Y + node.Bounds.Height / 2, 0) });
+            Pump();
+        }
+
         internal static IEnumerable<TreeNode> AllNodes(TreeNodeCollection nodes)
         {
             return nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(AllNodes(n.Nodes)));
@@ -486,6 +496,12 @@ namespace OutlookComponent.Tests
             m_objProgram.OnWindow(() =>
             {
                 ToolStripItem export = Find<ToolStrip>(Window, "toolStrip_Main").Items["toolStripBtn_Export"];
+                // The Outbox's node ticked after the Inbox was listed: the Outbox has no rows, so
+                // no row is ticked (the export is a folder export), and the node is no folder
+                // ticked in the dialog.
+                RunningProgram.ListFolder(Window, "sysTreeView_Mails", "Inbox (10)", "sysDataGridViewContacts", 10);
+                TreeNode outbox = RunningProgram.Node(Find<TreeView>(Window, "sysTreeView_Mails"), "Outbox");
+                RunningProgram.ClickTickBox(outbox);
                 messages = AnsweringDialogs(() => export.PerformClick(), form =>
                 {
                     // The refusals are message boxes, which the answering timer answers only
@@ -500,6 +516,7 @@ namespace OutlookComponent.Tests
                         Find<Button>(form, "sysButton_Cancel").PerformClick();
                     }));
                 });
+                outbox.Checked = false;
             });
 
             Assert.Equal(new[] { TableText("DEMO_VERSION"), TableText("SELECT_DESTINATION_EXPORT"), TableText("MAIL_FOLDER_NOT_SELECTED_EXPORT") }, messages);
@@ -583,6 +600,59 @@ namespace OutlookComponent.Tests
             });
 
             Assert.Equal(new[] { CheckState.Indeterminate, CheckState.Unchecked }, states);
+        }
+
+        [Fact]
+        public void TickingAFoldersNode_TicksItsRows_ItsHeaderBoxTicksTheNode_AndItsTickIsShownWhenItIsListedAgain()
+        {
+            bool[] afterNodeTick = null, afterHeaderClear = null, afterHeaderTick = null, afterComingBack = null, afterOneClick = null;
+            m_objProgram.OnWindow(() =>
+            {
+                TreeView mails = Find<TreeView>(Window, "sysTreeView_Mails");
+                TreeNode inboxNode = RunningProgram.Node(mails, "Inbox (10)");
+                SysDataGridView list = Find<SysDataGridView>(Window, "sysDataGridViewContacts");
+                CheckBox header = Field<CheckBox>(Descendant<MailsViewUserControl>(Window), "m_CkBox");
+                DataTable inbox = RunningProgram.ListFolder(Window, "sysTreeView_Mails", "Inbox (10)", "sysDataGridViewContacts", 10);
+                Func<bool[]> state = () => new[] { inboxNode.Checked, header.CheckState == CheckState.Checked, list.m_dtCacheSource == inbox,
+                    inbox.Rows.Cast<DataRow>().All(r => (bool)r["Select All"]), inbox.Rows.Cast<DataRow>().Any(r => (bool)r["Select All"]) };
+                Action clickHeader = () =>
+                {
+                    typeof(CheckBox).GetMethod("OnClick", ANY).Invoke(header, new object[] { EventArgs.Empty });
+                    typeof(Control).GetMethod("OnMouseClick", ANY).Invoke(header, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 8, 8, 0) });
+                    Pump();
+                };
+                try
+                {
+                    // A click on the tick box of the Inbox's node while Sent Items is listed.
+                    RunningProgram.ListFolder(Window, "sysTreeView_Mails", "Sent Items (2)", "sysDataGridViewContacts", 2);
+                    RunningProgram.ClickTickBox(inboxNode);
+                    RunningProgram.WaitUntil(() => mails.SelectedNode == inboxNode && list.RowCount == 10, "the Inbox is listed");
+                    Pump();
+                    afterNodeTick = state();
+                    clickHeader();
+                    afterHeaderClear = state();
+                    clickHeader();
+                    afterHeaderTick = state();
+                    RunningProgram.ListFolder(Window, "sysTreeView_Mails", "Sent Items (2)", "sysDataGridViewContacts", 2);
+                    RunningProgram.ListFolder(Window, "sysTreeView_Mails", "Inbox (10)", "sysDataGridViewContacts", 10);
+                    afterComingBack = state();
+                    clickHeader();
+                    afterOneClick = state();
+                }
+                finally
+                {
+                    foreach (DataRow row in inbox.Rows)
+                        row["Select All"] = false;
+                    inboxNode.Checked = false;
+                }
+            });
+
+            // The node's tick, the header box ticked, the Inbox listed, all rows ticked, any row ticked.
+            Assert.Equal(new[] { true, true, true, true, true }, afterNodeTick);
+            Assert.Equal(new[] { false, false, true, false, false }, afterHeaderClear);
+            Assert.Equal(new[] { true, true, true, true, true }, afterHeaderTick);
+            Assert.Equal(new[] { true, true, true, true, true }, afterComingBack);
+            Assert.Equal(new[] { false, false, true, false, false }, afterOneClick);
         }
 
         [Fact]

@@ -501,8 +501,11 @@ namespace RalneLio.Tools.OutlookComponent
                         // The nodes are cloned because a TreeNode can belong to only one tree at a
                         // time; adding the caller's nodes directly would throw while they are
                         // still attached to their source tree. Checks made here are therefore on
-                        // the copies and never reach the caller's nodes.
-                        this.sysTreeView_FolderList.Nodes.Add((TreeNode)item.Clone());
+                        // the copies and never reach the caller's nodes, and the copies start
+                        // unticked: the ticks of the caller's nodes are not the export's choice.
+                        TreeNode objCopy = (TreeNode)item.Clone();
+                        UncheckNode(objCopy);
+                        this.sysTreeView_FolderList.Nodes.Add(objCopy);
                         // ExpandAll runs once per added root, so the whole tree is expanded again
                         // after each root is added; the final state is a fully expanded tree.
                         this.sysTreeView_FolderList.ExpandAll();
@@ -512,6 +515,18 @@ namespace RalneLio.Tools.OutlookComponent
             catch (Exception p_ExceptionObj)
             {
                 SysForm.m_objLogFile.LogError(CLASS_NAME, "ShowFolderSelTreeView", p_ExceptionObj);
+            }
+        }
+
+        /// <summary>
+        /// Clears the tick of the node and of the nodes below it.
+        /// </summary>
+        private static void UncheckNode(TreeNode p_TreeNode)
+        {
+            p_TreeNode.Checked = false;
+            foreach (TreeNode item in p_TreeNode.Nodes)
+            {
+                UncheckNode(item);
             }
         }
 

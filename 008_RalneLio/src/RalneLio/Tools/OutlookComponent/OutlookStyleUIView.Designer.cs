@@ -310,6 +310,7 @@ namespace RalneLio.Tools.OutlookComponent
             // 
             // sysTreeView_Mails
             // 
+            this.sysTreeView_Mails.CheckBoxes = true;
             this.sysTreeView_Mails.Dock = System.Windows.Forms.DockStyle.Fill;
             this.sysTreeView_Mails.HideSelection = false;
             this.sysTreeView_Mails.ImageList = this.imageList_Tree;
@@ -318,9 +319,11 @@ namespace RalneLio.Tools.OutlookComponent
             this.sysTreeView_Mails.Size = new System.Drawing.Size(230, 411);
             this.sysTreeView_Mails.TabIndex = 0;
             this.sysTreeView_Mails.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.sysTreeView_AfterSelect);
+            this.sysTreeView_Mails.AfterCheck += new System.Windows.Forms.TreeViewEventHandler(this.sysTreeView_AfterCheck);
             // 
             // sysTreeView_Calendar
             // 
+            this.sysTreeView_Calendar.CheckBoxes = true;
             this.sysTreeView_Calendar.Dock = System.Windows.Forms.DockStyle.Fill;
             this.sysTreeView_Calendar.HideSelection = false;
             this.sysTreeView_Calendar.ImageList = this.imageList_Tree;
@@ -330,9 +333,11 @@ namespace RalneLio.Tools.OutlookComponent
             this.sysTreeView_Calendar.TabIndex = 1;
             this.sysTreeView_Calendar.Visible = false;
             this.sysTreeView_Calendar.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.sysTreeView_AfterSelect);
+            this.sysTreeView_Calendar.AfterCheck += new System.Windows.Forms.TreeViewEventHandler(this.sysTreeView_AfterCheck);
             // 
             // sysTreeView_Contacts
             // 
+            this.sysTreeView_Contacts.CheckBoxes = true;
             this.sysTreeView_Contacts.Dock = System.Windows.Forms.DockStyle.Fill;
             this.sysTreeView_Contacts.HideSelection = false;
             this.sysTreeView_Contacts.ImageList = this.imageList_Tree;
@@ -342,9 +347,11 @@ namespace RalneLio.Tools.OutlookComponent
             this.sysTreeView_Contacts.TabIndex = 2;
             this.sysTreeView_Contacts.Visible = false;
             this.sysTreeView_Contacts.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.sysTreeView_AfterSelect);
+            this.sysTreeView_Contacts.AfterCheck += new System.Windows.Forms.TreeViewEventHandler(this.sysTreeView_AfterCheck);
             // 
             // sysTreeView_Tasks
             // 
+            this.sysTreeView_Tasks.CheckBoxes = true;
             this.sysTreeView_Tasks.Dock = System.Windows.Forms.DockStyle.Fill;
             this.sysTreeView_Tasks.HideSelection = false;
             this.sysTreeView_Tasks.ImageList = this.imageList_Tree;
@@ -354,9 +361,11 @@ namespace RalneLio.Tools.OutlookComponent
             this.sysTreeView_Tasks.TabIndex = 3;
             this.sysTreeView_Tasks.Visible = false;
             this.sysTreeView_Tasks.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.sysTreeView_AfterSelect);
+            this.sysTreeView_Tasks.AfterCheck += new System.Windows.Forms.TreeViewEventHandler(this.sysTreeView_AfterCheck);
             // 
             // sysTreeView_Notes
             // 
+            this.sysTreeView_Notes.CheckBoxes = true;
             this.sysTreeView_Notes.Dock = System.Windows.Forms.DockStyle.Fill;
             this.sysTreeView_Notes.HideSelection = false;
             this.sysTreeView_Notes.ImageList = this.imageList_Tree;
@@ -366,9 +375,11 @@ namespace RalneLio.Tools.OutlookComponent
             this.sysTreeView_Notes.TabIndex = 4;
             this.sysTreeView_Notes.Visible = false;
             this.sysTreeView_Notes.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.sysTreeView_AfterSelect);
+            this.sysTreeView_Notes.AfterCheck += new System.Windows.Forms.TreeViewEventHandler(this.sysTreeView_AfterCheck);
             // 
             // sysTreeView_Journal
             // 
+            this.sysTreeView_Journal.CheckBoxes = true;
             this.sysTreeView_Journal.Dock = System.Windows.Forms.DockStyle.Fill;
             this.sysTreeView_Journal.HideSelection = false;
             this.sysTreeView_Journal.ImageList = this.imageList_Tree;
@@ -378,6 +389,7 @@ namespace RalneLio.Tools.OutlookComponent
             this.sysTreeView_Journal.TabIndex = 5;
             this.sysTreeView_Journal.Visible = false;
             this.sysTreeView_Journal.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.sysTreeView_AfterSelect);
+            this.sysTreeView_Journal.AfterCheck += new System.Windows.Forms.TreeViewEventHandler(this.sysTreeView_AfterCheck);
             // 
             // sysTreeView_FolderList
             // 

@@ -484,6 +484,38 @@ namespace RalneLio.Tools.OutlookComponent
             }
         }
 
+        /// <summary>
+        /// A folder's node ticked or cleared by the user ticks or clears every row of the folder's
+        /// list. A folder that is not the one listed is listed first, on this thread (a choice
+        /// lists on a worker, after this) and with the tick it had, so that the rows that follow
+        /// are its own; choosing it then lists it again. A tick set by code (the list's header
+        /// box) leaves the rows as they are.
+        /// </summary>
+        private void sysTreeView_AfterCheck(object sender, TreeViewEventArgs e)
+        {
+            try
+            {
+                Common.NodeInfo objNodeInfo = e.Node.Tag as Common.NodeInfo;
+                if (e.Action == TreeViewAction.Unknown || objNodeInfo == null || objNodeInfo.Nodetype != Common.NodeType.Folder || m_objPresenter == null)
+                {
+                    return;
+                }
+                Folder objFolder = (Folder)objNodeInfo.FolderObject;
+                string strListView = GetViewsOfFolder(objFolder.m_FolderType)[0];
+                if (e.Node.TreeView.SelectedNode != e.Node)
+                {
+                    m_objPresenter.StoreCkBoxValue(strListView, !e.Node.Checked);
+                    ViewManager.GetFolderItems(objFolder);
+                    e.Node.TreeView.SelectedNode = e.Node;
+                }
+                m_objPresenter.CheckCkBox(strListView, e.Node.Checked);
+            }
+            catch (Exception ex)
+            {
+                m_objLogFile.LogError(CLASS_NAME, "sysTreeView_AfterCheck", ex);
+            }
+        }
+
         #endregion
 
         #region Internal Methods
@@ -895,7 +927,9 @@ namespace RalneLio.Tools.OutlookComponent
                 return;
             }
             Folder objFolder = (Folder)objNodeInfo.FolderObject;
-            ViewManager.DisplayView(GetViewsOfFolder(objFolder.m_FolderType), true);
+            string[] arrViews = GetViewsOfFolder(objFolder.m_FolderType);
+            ViewManager.DisplayView(arrViews, true);
+            m_objPresenter.StoreCkBoxValue(arrViews[0], p_objNode.Checked);
             m_objPresenter.GetFolderItems(objFolder);
         }
 

@@ -2025,42 +2025,50 @@ namespace RalneLio.Tools.OutlookComponent
         {
             try
             {
+                // The list lets go of the table of the folder listed before, so that a tick of
+                // its header box (or of the folder's node) reaches no rows of that folder.
                 switch (p_FolderObj.m_FolderType)
                 {
                     case FolderType.EMAIL_FOLDER:
                     case FolderType.OTHER_FOLDER:
                         GalneVan.Widgets.BriroNex.MailsViewUserControl MailViewObj = (GalneVan.Widgets.BriroNex.MailsViewUserControl)ViewDict["MailsViewUserControl"];
                         MailViewObj.ClearMailsViewUserCtrl();
+                        MailViewObj.AssignDataTable(null);
                         SysMailPreviewTabControl DtMailViewObj = (SysMailPreviewTabControl)ViewDict["MailViewUserControl"];
                         DtMailViewObj.SetObjectToView(null);
                         break;
                     case FolderType.APPOINTMENT_FOLDER:
                         CalendarsViewUserControl CalendarViewObj = (CalendarsViewUserControl)ViewDict["CalendarsViewUserControl"];
                         CalendarViewObj.ClearCalendarViewUserCtrl();
+                        CalendarViewObj.AssignDataTable(null);
                         SysPreviewControls.UserControls.Task.DetailCalendarView DtCalendarViewObj = (SysPreviewControls.UserControls.Task.DetailCalendarView)ViewDict["CalendarViewUserControl"];
                         DtCalendarViewObj.ClearValues();
                         break;
                     case FolderType.CONTACT_FOLDER:
                         ContactsViewUserControl ContactsViewObj = (ContactsViewUserControl)ViewDict["ContactsViewUserControl"];
                         ContactsViewObj.ClearContactsViewUserCtrl();
+                        ContactsViewObj.AssignDataTable(null);
                         SysPreviewControls.UserControls.Contacts.DetailContactView DtContactsViewObj = (SysPreviewControls.UserControls.Contacts.DetailContactView)ViewDict["ContactViewUserControl"];
                         DtContactsViewObj.ClearValues();
                         break;
                     case FolderType.TASK_FOLDER:
                         TasksViewUserControl TasksViewObj = (TasksViewUserControl)ViewDict["TasksViewUserControl"];
                         TasksViewObj.ClearTasksViewUserCtrl();
+                        TasksViewObj.AssignDataTable(null);
                         SysPreviewControls.UserControls.Task.DetailTaskView DtTasksViewObj = (SysPreviewControls.UserControls.Task.DetailTaskView)ViewDict["TaskViewUserControl"];
                         DtTasksViewObj.ClearValues();
                         break;
                     case FolderType.JOURNAL_FOLDER:
                         JournalsViewUserControl JournalViewObj = (JournalsViewUserControl)ViewDict["JournalsViewUserControl"];
                         JournalViewObj.ClearJournalsViewUserCtrl();
+                        JournalViewObj.AssignDataTable(null);
                         SysPreviewControls.UserControls.Journal.DetailJournalView DtJournalsViewObj = (SysPreviewControls.UserControls.Journal.DetailJournalView)ViewDict["JournalViewUserControl"];
                         DtJournalsViewObj.ClearValues();
                         break;
                     case FolderType.NOTES_FOLDER:
                         NotesViewUserControl NotesViewObj = (NotesViewUserControl)ViewDict["NotesViewUserControl"];
                         NotesViewObj.ClearNotesViewUserCtrl();
+                        NotesViewObj.AssignDataTable(null);
                         SysPreviewControls.UserControls.DetailNoteView DtNotesViewObj = (SysPreviewControls.UserControls.DetailNoteView)ViewDict["NoteViewUserControl"];
                         DtNotesViewObj.ClearValues();
                         break;
