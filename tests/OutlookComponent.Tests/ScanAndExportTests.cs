@@ -502,21 +502,27 @@ namespace OutlookComponent.Tests
                 RunningProgram.ListFolder(Window, "sysTreeView_Mails", "Inbox (10)", "sysDataGridViewContacts", 10);
                 TreeNode outbox = RunningProgram.Node(Find<TreeView>(Window, "sysTreeView_Mails"), "Outbox");
                 RunningProgram.ClickTickBox(outbox);
-                messages = AnsweringDialogs(() => export.PerformClick(), form =>
+                try
                 {
-                    // The refusals are message boxes, which the answering timer answers only
-                    // outside its own tick: the clicks run from the dialog's loop.
-                    form.BeginInvoke(new MethodInvoker(() =>
+                    messages = AnsweringDialogs(() => export.PerformClick(), form =>
                     {
-                        Find<RadioButton>(form, "sysRadioBtn_MSG").Checked = true;
-                        Find<Button>(form, "sysButton_Export").PerformClick();
-                        Find<TextBox>(form, "sysTextBox_DestPath").Text = m_strDest;
-                        Find<Button>(form, "sysButton_Export").PerformClick();
-                        openAfterRefusals = form.Visible;
-                        Find<Button>(form, "sysButton_Cancel").PerformClick();
-                    }));
-                });
-                outbox.Checked = false;
+                        // The refusals are message boxes, which the answering timer answers only
+                        // outside its own tick: the clicks run from the dialog's loop.
+                        form.BeginInvoke(new MethodInvoker(() =>
+                        {
+                            Find<RadioButton>(form, "sysRadioBtn_MSG").Checked = true;
+                            Find<Button>(form, "sysButton_Export").PerformClick();
+                            Find<TextBox>(form, "sysTextBox_DestPath").Text = m_strDest;
+                            Find<Button>(form, "sysButton_Export").PerformClick();
+                            openAfterRefusals = form.Visible;
+                            Find<Button>(form, "sysButton_Cancel").PerformClick();
+                        }));
+                    });
+                }
+                finally
+                {
+                    outbox.Checked = false;
+                }
             });
 
             Assert.Equal(new[] { TableText("DEMO_VERSION"), TableText("SELECT_DESTINATION_EXPORT"), TableText("MAIL_FOLDER_NOT_SELECTED_EXPORT") }, messages);
