@@ -271,7 +271,7 @@ namespace GalneVan.Widgets.BriroNex
 			try
 			{
 			CKBoxValue = p_Check;
-			m_CkBox.Checked = p_Check;
+			m_CkBox.CheckState = p_Check ? CheckState.Checked : CheckState.Unchecked;
 			}
 				catch (Exception ex)
 				{
@@ -409,7 +409,7 @@ namespace GalneVan.Widgets.BriroNex
 				m_CkBox.BackColor = Color.Transparent;
 				Point point = new Point(ck_Box_bounds.Width / 2 - m_CkBox.Width / 2 + 1, ck_Box_bounds.Height / 2 - m_CkBox.Height / 2);
 				m_CkBox.Location = point;
-				m_CkBox.CheckedChanged +=new System.EventHandler(m_CkBox_CheckedChanged);
+				m_CkBox.CheckStateChanged +=new System.EventHandler(m_CkBox_CheckedChanged);
 				m_CkBox.MouseClick +=new System.Windows.Forms.MouseEventHandler(m_CkBox_MouseClick);
 				sysDataGridViewCalendar.Controls.Add(m_CkBox);
 				m_CkBox.Enabled = false;
@@ -518,7 +518,7 @@ namespace GalneVan.Widgets.BriroNex
 			}
 			else
 			{
-				ProcessChkedChange = false;
+				ProcessChkedChange = m_CkBox.CheckState == CheckState.Indeterminate;
 				m_CkBox.CheckState = CheckState.Indeterminate;
 			}
 		}

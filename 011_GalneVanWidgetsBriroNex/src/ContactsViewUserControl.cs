@@ -137,7 +137,7 @@ namespace GalneVan.Widgets.BriroNex
             try
             {
                 CKBoxValue = p_Check;
-                m_CkBox.Checked = p_Check;
+                m_CkBox.CheckState = p_Check ? CheckState.Checked : CheckState.Unchecked;
 
             }
             catch (Exception Exp)
@@ -249,7 +249,7 @@ namespace GalneVan.Widgets.BriroNex
                 System.Drawing.Point p = new Point(r.Width / 2 - m_CkBox.Width / 2 + 1, r.Height / 2 - m_CkBox.Height / 2);
                 m_CkBox.Location = p;
                 m_CkBox.BackColor = Color.Transparent;
-                m_CkBox.CheckedChanged += new EventHandler(m_CkBox_CheckedChanged);
+                m_CkBox.CheckStateChanged += new EventHandler(m_CkBox_CheckedChanged);
                 m_CkBox.MouseClick += new MouseEventHandler(m_CkBox_MouseClick);
                 sysDataGridViewContacts.Controls.Add(m_CkBox);
                 m_CkBox.Enabled = false;
@@ -334,7 +334,7 @@ namespace GalneVan.Widgets.BriroNex
                             }
                             else
                             {
-                                ProcessChkedChange = false;
+                                ProcessChkedChange = m_CkBox.CheckState == CheckState.Indeterminate;
                                 m_CkBox.CheckState = CheckState.Indeterminate;
                             }
                         }

@@ -133,7 +133,7 @@ namespace GalneVan.Widgets.BriroNex
             try
             {
                 CKBoxValue = p_Check;
-                m_CkBox.Checked = p_Check;
+                m_CkBox.CheckState = p_Check ? CheckState.Checked : CheckState.Unchecked;
             }
             catch (Exception e)
             {
@@ -242,7 +242,7 @@ namespace GalneVan.Widgets.BriroNex
                 Point checkBoxLocation = new Point(headerCellLocation.Width / 2 - m_CkBox.Width / 2 + 1, headerCellLocation.Height / 2 - m_CkBox.Height / 2);
                 m_CkBox.Location = checkBoxLocation;
 
-                m_CkBox.CheckedChanged += new EventHandler(m_CkBox_CheckedChanged);
+                m_CkBox.CheckStateChanged += new EventHandler(m_CkBox_CheckedChanged);
                 m_CkBox.MouseClick += new MouseEventHandler(m_CkBox_MouseClick);
 
                 // Add the CheckBox into the DataGridView.
@@ -324,7 +324,7 @@ namespace GalneVan.Widgets.BriroNex
                             }
                             else
                             {
-                                ProcessChkedChange = false;
+                                ProcessChkedChange = m_CkBox.CheckState == CheckState.Indeterminate;
                                 m_CkBox.CheckState = CheckState.Indeterminate;
                             }
                         }

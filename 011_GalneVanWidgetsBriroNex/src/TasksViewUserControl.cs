@@ -294,7 +294,7 @@ namespace GalneVan.Widgets.BriroNex
                 m_CkBox.BackColor = Color.Transparent;
                 Point p = new Point(rect.Width / 2 - m_CkBox.Width / 2 + 1, rect.Height / 2 - m_CkBox.Height / 2);
                 m_CkBox.Location = p;
-                m_CkBox.CheckedChanged += new EventHandler(m_CkBox_CheckedChanged);
+                m_CkBox.CheckStateChanged += new EventHandler(m_CkBox_CheckedChanged);
                 m_CkBox.MouseClick += new MouseEventHandler(m_CkBox_MouseClick);
                 sysDataGridViewTasks.Controls.Add(m_CkBox);
                 m_CkBox.Enabled = false;
@@ -402,7 +402,7 @@ namespace GalneVan.Widgets.BriroNex
                             }
                             else
                             {
-                                ProcessChkedChange = false;
+                                ProcessChkedChange = m_CkBox.CheckState == CheckState.Indeterminate;
                                 m_CkBox.CheckState = CheckState.Indeterminate;
                             }
                         }
@@ -595,7 +595,7 @@ namespace GalneVan.Widgets.BriroNex
             try
             {
                 CKBoxValue = p_Check;
-                m_CkBox.Checked = p_Check;
+                m_CkBox.CheckState = p_Check ? CheckState.Checked : CheckState.Unchecked;
             }
             catch (Exception ex)
             {

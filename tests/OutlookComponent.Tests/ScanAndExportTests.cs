@@ -310,6 +310,51 @@ namespace OutlookComponent.Tests
         }
 
         /// <summary>
+        /// Lists the folder, ticks each row by a click on its tick box and clicks the header box;
+        /// then ticks all rows by the header, clears the first row, lists the folder again and
+        /// clicks the header box. Gives whether any row was ticked after the first header click and
+        /// whether every row had the header's state after the last; leaves rows and node unticked.
+        /// </summary>
+        private bool[] ClickRowsAndHeader(string p_strTree, string p_strFolder, string p_strList, int p_iRows, Control p_objView)
+        {
+            DataTable table = RunningProgram.ListFolder(Window, p_strTree, p_strFolder, p_strList, p_iRows);
+            SysDataGridView list = Find<SysDataGridView>(Window, p_strList);
+            CheckBox header = Field<CheckBox>(p_objView, "m_CkBox");
+            int column = list.Columns["Select All"].Index;
+            Action<int> clickRow = row =>
+            {
+                Rectangle cell = list.GetCellDisplayRectangle(column, row, false);
+                typeof(DataGridView).GetMethod("OnCellClick", ANY).Invoke(list, new object[] { new DataGridViewCellEventArgs(column, row) });
+                typeof(Control).GetMethod("OnMouseClick", ANY).Invoke(list, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0) });
+                Pump();
+            };
+            Action clickHeader = () =>
+            {
+                typeof(CheckBox).GetMethod("OnClick", ANY).Invoke(header, new object[] { EventArgs.Empty });
+                typeof(Control).GetMethod("OnMouseClick", ANY).Invoke(header, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 8, 8, 0) });
+                Pump();
+            };
+            try
+            {
+                for (int row = 0; row < p_iRows; row++)
+                    clickRow(row);
+                clickHeader();
+                bool anyTicked = table.Rows.Cast<DataRow>().Any(r => (bool)r["Select All"]);
+                clickHeader();
+                clickRow(0);
+                RunningProgram.ListFolder(Window, p_strTree, p_strFolder, p_strList, p_iRows);
+                clickHeader();
+                return new[] { anyTicked, table.Rows.Cast<DataRow>().All(r => (bool)r["Select All"] == header.Checked) };
+            }
+            finally
+            {
+                foreach (DataRow row in table.Rows)
+                    row["Select All"] = false;
+                Find<TreeView>(Window, p_strTree).SelectedNode.Checked = false;
+            }
+        }
+
+        /// <summary>
         /// Runs the body in the Calendar pane, then goes back to the Mail pane. The pane is entered
         /// and left with no calendar folder chosen, so that entering it lists nothing of its own
         /// while a test lists a folder there (each listing runs on a worker of its own).
@@ -659,6 +704,22 @@ namespace OutlookComponent.Tests
             Assert.Equal(new[] { true, true, true, true, true }, afterHeaderTick);
             Assert.Equal(new[] { true, true, true, true, true }, afterComingBack);
             Assert.Equal(new[] { false, false, true, false, false }, afterOneClick);
+        }
+
+        [Fact]
+        public void HeaderBox_AfterTheListChangedItsState_TicksOrClearsEveryRowInOneClick()
+        {
+            bool[] inbox = null, calendar = null;
+            m_objProgram.OnWindow(() =>
+            {
+                inbox = ClickRowsAndHeader("sysTreeView_Mails", "Inbox (10)", "sysDataGridViewContacts", 10, Descendant<MailsViewUserControl>(Window));
+                InCalendarPane(() => calendar = ClickRowsAndHeader("sysTreeView_Calendar", "Calendar (9)", "sysDataGridViewCalendar", 9, Descendant<CalendarsViewUserControl>(Window)));
+            });
+
+            // No row left ticked after the header click that followed ticking each row; every row
+            // with the header's state after the click that followed clearing one row.
+            Assert.Equal(new[] { false, true }, inbox);
+            Assert.Equal(new[] { false, true }, calendar);
         }
 
         [Fact]

@@ -155,7 +155,7 @@ namespace GalneVan.Widgets.BriroNex.ViewUserControls
             try
             {
                 this.CKBoxValue = p_Check;
-                this.m_CkBox.Checked = p_Check;
+                this.m_CkBox.CheckState = p_Check ? CheckState.Checked : CheckState.Unchecked;
             }
             catch ( Exception ex )
             {
@@ -267,7 +267,7 @@ namespace GalneVan.Widgets.BriroNex.ViewUserControls
                 m_CkBox.BackColor = Color.Transparent;
                 Point p = new Point( rect.Width / 2 - m_CkBox.Width / 2 + 1, rect.Height / 2 - m_CkBox.Height / 2 );
                 m_CkBox.Location = p;
-                m_CkBox.CheckedChanged += new EventHandler( m_CkBox_CheckedChanged );
+                m_CkBox.CheckStateChanged += new EventHandler( m_CkBox_CheckedChanged );
                 m_CkBox.MouseClick += new MouseEventHandler( m_CkBox_MouseClick );
                 sysDataGridViewJournals.Controls.Add( m_CkBox );
                 m_CkBox.Enabled = false;
@@ -371,7 +371,7 @@ namespace GalneVan.Widgets.BriroNex.ViewUserControls
                             }
                             else
                             {
-                                this.ProcessChkedChange = false;
+                                this.ProcessChkedChange = m_CkBox.CheckState == CheckState.Indeterminate;
                                 m_CkBox.CheckState = CheckState.Indeterminate;
                             }
                         }
