@@ -141,6 +141,29 @@ namespace OutlookComponent.Tests
             Pump();
         }
 
+        /// <summary>
+        /// A click on the row's tick box cell: the grid turns the value over, then the list looks
+        /// at the ticks of all its rows.
+        /// </summary>
+        internal static void ClickTickCell(DataGridView grid, int row)
+        {
+            int column = grid.Columns["Select All"].Index;
+            Rectangle cell = grid.GetCellDisplayRectangle(column, row, false);
+            typeof(DataGridView).GetMethod("OnCellClick", ANY).Invoke(grid, new object[] { new DataGridViewCellEventArgs(column, row) });
+            typeof(Control).GetMethod("OnMouseClick", ANY).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0) });
+            Pump();
+        }
+
+        /// <summary>
+        /// A click on a list's header tick box.
+        /// </summary>
+        internal static void ClickHeaderBox(CheckBox header)
+        {
+            typeof(CheckBox).GetMethod("OnClick", ANY).Invoke(header, new object[] { EventArgs.Empty });
+            typeof(Control).GetMethod("OnMouseClick", ANY).Invoke(header, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 8, 8, 0) });
+            Pump();
+        }
+
         internal static IEnumerable<TreeNode> AllNodes(TreeNodeCollection nodes)
         {
             return nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(AllNodes(n.Nodes)));
@@ -320,30 +343,16 @@ namespace OutlookComponent.Tests
             DataTable table = RunningProgram.ListFolder(Window, p_strTree, p_strFolder, p_strList, p_iRows);
             SysDataGridView list = Find<SysDataGridView>(Window, p_strList);
             CheckBox header = Field<CheckBox>(p_objView, "m_CkBox");
-            int column = list.Columns["Select All"].Index;
-            Action<int> clickRow = row =>
-            {
-                Rectangle cell = list.GetCellDisplayRectangle(column, row, false);
-                typeof(DataGridView).GetMethod("OnCellClick", ANY).Invoke(list, new object[] { new DataGridViewCellEventArgs(column, row) });
-                typeof(Control).GetMethod("OnMouseClick", ANY).Invoke(list, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0) });
-                Pump();
-            };
-            Action clickHeader = () =>
-            {
-                typeof(CheckBox).GetMethod("OnClick", ANY).Invoke(header, new object[] { EventArgs.Empty });
-                typeof(Control).GetMethod("OnMouseClick", ANY).Invoke(header, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 8, 8, 0) });
-                Pump();
-            };
             try
             {
                 for (int row = 0; row < p_iRows; row++)
-                    clickRow(row);
-                clickHeader();
+                    RunningProgram.ClickTickCell(list, row);
+                RunningProgram.ClickHeaderBox(header);
                 bool anyTicked = table.Rows.Cast<DataRow>().Any(r => (bool)r["Select All"]);
-                clickHeader();
-                clickRow(0);
+                RunningProgram.ClickHeaderBox(header);
+                RunningProgram.ClickTickCell(list, 0);
                 RunningProgram.ListFolder(Window, p_strTree, p_strFolder, p_strList, p_iRows);
-                clickHeader();
+                RunningProgram.ClickHeaderBox(header);
                 return new[] { anyTicked, table.Rows.Cast<DataRow>().All(r => (bool)r["Select All"] == header.Checked) };
             }
             finally
@@ -632,20 +641,10 @@ namespace OutlookComponent.Tests
                     RunningProgram.ListFolder(Window, "sysTreeView_Calendar", "Calendar (9)", "sysDataGridViewCalendar", 9);
                     DataGridView list = Find<SysDataGridView>(Window, "sysDataGridViewCalendar");
                     CheckBox header = Field<CheckBox>(Descendant<CalendarsViewUserControl>(Window), "m_CkBox");
-                    int column = list.Columns["Select All"].Index;
                     int row = Enumerable.Range(0, list.RowCount).Single(i => (string)list["Subject", i].Value == "just a regular meeting");
-                    Rectangle cell = list.GetCellDisplayRectangle(column, row, false);
-                    Action click = () =>
-                    {
-                        // A click on the tick box cell: the grid turns the value over, then the
-                        // list looks at the ticks of all its rows.
-                        typeof(DataGridView).GetMethod("OnCellClick", ANY).Invoke(list, new object[] { new DataGridViewCellEventArgs(column, row) });
-                        typeof(Control).GetMethod("OnMouseClick", ANY).Invoke(list, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0) });
-                        Pump();
-                    };
-                    click();
+                    RunningProgram.ClickTickCell(list, row);
                     CheckState ticked = header.CheckState;
-                    click();
+                    RunningProgram.ClickTickCell(list, row);
                     states = new[] { ticked, header.CheckState };
                 });
             });
@@ -666,12 +665,6 @@ namespace OutlookComponent.Tests
                 DataTable inbox = RunningProgram.ListFolder(Window, "sysTreeView_Mails", "Inbox (10)", "sysDataGridViewContacts", 10);
                 Func<bool[]> state = () => new[] { inboxNode.Checked, header.CheckState == CheckState.Checked, list.m_dtCacheSource == inbox,
                     inbox.Rows.Cast<DataRow>().All(r => (bool)r["Select All"]), inbox.Rows.Cast<DataRow>().Any(r => (bool)r["Select All"]) };
-                Action clickHeader = () =>
-                {
-                    typeof(CheckBox).GetMethod("OnClick", ANY).Invoke(header, new object[] { EventArgs.Empty });
-                    typeof(Control).GetMethod("OnMouseClick", ANY).Invoke(header, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 8, 8, 0) });
-                    Pump();
-                };
                 try
                 {
                     // A click on the tick box of the Inbox's node while Sent Items is listed.
@@ -680,14 +673,14 @@ namespace OutlookComponent.Tests
                     RunningProgram.WaitUntil(() => mails.SelectedNode == inboxNode && list.RowCount == 10, "the Inbox is listed");
                     Pump();
                     afterNodeTick = state();
-                    clickHeader();
+                    RunningProgram.ClickHeaderBox(header);
                     afterHeaderClear = state();
-                    clickHeader();
+                    RunningProgram.ClickHeaderBox(header);
                     afterHeaderTick = state();
                     RunningProgram.ListFolder(Window, "sysTreeView_Mails", "Sent Items (2)", "sysDataGridViewContacts", 2);
                     RunningProgram.ListFolder(Window, "sysTreeView_Mails", "Inbox (10)", "sysDataGridViewContacts", 10);
                     afterComingBack = state();
-                    clickHeader();
+                    RunningProgram.ClickHeaderBox(header);
                     afterOneClick = state();
                 }
                 finally
