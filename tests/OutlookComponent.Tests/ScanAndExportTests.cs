@@ -365,8 +365,9 @@ namespace OutlookComponent.Tests
 
         /// <summary>
         /// Runs the body in the Calendar pane, then goes back to the Mail pane. The pane is entered
-        /// and left with no calendar folder chosen, so that entering it lists nothing of its own
-        /// while a test lists a folder there (each listing runs on a worker of its own).
+        /// and left with no calendar folder chosen, and the Mail pane is entered again with no mail
+        /// folder chosen, so that entering a pane lists nothing of its own while a test lists a
+        /// folder there (each listing runs on a worker of its own).
         /// </summary>
         private void InCalendarPane(Action p_objBody)
         {
@@ -379,6 +380,7 @@ namespace OutlookComponent.Tests
             finally
             {
                 Find<TreeView>(Window, "sysTreeView_Calendar").SelectedNode = null;
+                Find<TreeView>(Window, "sysTreeView_Mails").SelectedNode = null;
                 Find<Button>(Window, "button_NavigationMail").PerformClick();
             }
         }
