@@ -67,14 +67,31 @@ namespace AttachmentPreview
 		#endregion
 		
 		/// <summary>
-		/// Disposes the designer container on explicit disposal only, then lets Form dispose its
-		/// child controls.
+		/// Disposes the designer container, the panel's background image and both viewers on
+		/// explicit disposal only, then lets Form dispose its remaining child controls.
 		/// </summary>
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && components != null)
 			{
 				components.Dispose();
+			}
+			if (disposing)
+			{
+				if (this.pnlBack != null && this.pnlBack.BackgroundImage != null)
+				{
+					Image _backImage = this.pnlBack.BackgroundImage;
+					this.pnlBack.BackgroundImage = null;
+					_backImage.Dispose();
+				}
+				if (this.PreviewBrowser != null)
+				{
+					this.PreviewBrowser.Dispose();
+				}
+				if (this.axFramerControl != null)
+				{
+					this.axFramerControl.Dispose();
+				}
 			}
 			base.Dispose(disposing);
 		}
@@ -108,6 +125,7 @@ namespace AttachmentPreview
 			this.PreviewBrowser.Name = "webBrowser_AttachmentPreview";
 			this.PreviewBrowser.Size = new System.Drawing.Size(794, 572);
 			this.PreviewBrowser.TabIndex = 0;
+			this.PreviewBrowser.Navigating += new System.Windows.Forms.WebBrowserNavigatingEventHandler(this.PreviewBrowser_Navigating);
             
 			// 
 			// pnlBack
@@ -789,6 +807,8 @@ namespace AttachmentPreview
 				{
 					PreviewSupport.NoPreviewImage.Logger.LogError(FormName, "GetOfficeComponentPath", ex);
 				}
+
+				if (RK != null && RK != Registry.CurrentUser) RK.Close();
 
 				RK = Registry.LocalMachine;
 

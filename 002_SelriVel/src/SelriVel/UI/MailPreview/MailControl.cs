@@ -844,6 +844,7 @@ namespace SelriVel.UI.MailPreview
             {
                 objShowAttachmentPreview = new AttachmentPreviewForm(p_strTitleText, p_strFilePath, m_PreviewAttachmentInControl,this.m_Attachmentbyte);
                 objShowAttachmentPreview.ShowDialog();
+                objShowAttachmentPreview.Dispose();
                 if (showDialog)
                 {
                     KillExcelWorkBookInstances();
@@ -1097,6 +1098,7 @@ namespace SelriVel.UI.MailPreview
                         {
                             objShowAttachmentPreview = new AttachmentPreviewForm(strLabelText, null, m_PreviewAttachmentInControl, null);
                             objShowAttachmentPreview.ShowDialog();
+                            objShowAttachmentPreview.Dispose();
                             return;
                         }
                         if (String.IsNullOrEmpty(m_strPreViewFolderPath))
