@@ -33,8 +33,9 @@ namespace TORTEZA.SysMessagingItems
 				if(null == objApptItem)
 					return false;
 				// The IPM class type is copied through the field, not a property. MessageClass
-				// reads and writes the separate m_IPMClass field, which this method does not set.
+				// reads and writes the separate m_IPMClass field, which is copied through the property.
 				m_objIPMClassType = objApptItem.m_objIPMClassType;
+				this.MessageClass = objApptItem.MessageClass;
 				this.Appointment_ID = objApptItem.Appointment_ID;
 				this._Reserved4 = objApptItem._Reserved4;
 				this._Reserved5 = objApptItem._Reserved5;
@@ -45,6 +46,8 @@ namespace TORTEZA.SysMessagingItems
 				// shared by both items.
 				if(null!=objApptItem.m_Attachments)
 					this.Attachments = (ArrayList)objApptItem.m_Attachments.Clone();
+				if(null!=objApptItem.m_Recipients)
+					this.Recipients = (ArrayList)objApptItem.m_Recipients.Clone();
 				this.AutoForwarded = objApptItem.AutoForwarded;
 				// Strings are immutable, so sharing the same string references between the two
 				// items is harmless.
@@ -1052,7 +1055,7 @@ namespace TORTEZA.SysMessagingItems
 
 		/// <summary>
 		/// This has no field of its own here. It reads and writes m_IPMClass, which is declared in
-		/// the base class, and Clone does not copy it.
+		/// the base class, and Clone copies it.
 		/// </summary>
 		public string MessageClass
 		{
@@ -1415,7 +1418,7 @@ namespace TORTEZA.SysMessagingItems
 		
 		/// <summary>
 		/// This exposes the base-class m_Recipients list directly, with no copy. Callers that
-		/// change the returned list change this item. Clone does not copy this list.
+		/// change the returned list change this item. Clone gives the target a shallow copy of this list.
 		/// </summary>
 		public ArrayList Recipients
 		{
