@@ -403,8 +403,8 @@ namespace TORTEZA.SysMessagingItems
         /// <returns></returns>
         public bool Clone(Attachment p_oAttachment)
         {
-            // bResult is never set to true, so this method always returns false, even when the
-            // copy succeeds; callers cannot use the result to check for success.
+            // bResult is set to true only when the copy succeeds, so callers can use the result
+            // to check for success.
             bool bResult = false;
             //Assing all the local properties to the incoming property
             try
@@ -443,6 +443,7 @@ namespace TORTEZA.SysMessagingItems
                 m_dtExceptionStartTime = p_oAttachment.m_dtExceptionStartTime;
                 m_lFlags = p_oAttachment.m_lFlags;
                 m_bEmbedded = p_oAttachment.m_bEmbedded;
+                bResult = true;
             }
             catch (Exception)
             {
