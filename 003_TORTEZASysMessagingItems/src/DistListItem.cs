@@ -1331,6 +1331,7 @@ namespace TORTEZA.SysMessagingItems
 				// This reads m_IPMClass from the source, which is also the field the MessageClass
 				// property reads and writes.
 				this.m_MessageClass = loGMItem.m_IPMClass;
+				this.m_IPMClass = loGMItem.m_IPMClass;
 				this.m_Mileage = loGMItem.m_Mileage;
 				this.m_Modified = loGMItem.m_Modified;
 				this.m_NoAging = loGMItem.m_NoAging;
