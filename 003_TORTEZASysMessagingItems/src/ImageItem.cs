@@ -3059,6 +3059,10 @@ namespace TORTEZA.SysMessagingItems
             }
             finally
             {
+                if (_Image != null)
+                {
+                    _Image.Dispose();
+                }
                 _Image = null;
                 ImageFilePath = null;
             }
@@ -3082,9 +3086,8 @@ namespace TORTEZA.SysMessagingItems
                     // "a.jpg". With no backslash, LastIndexOf returns -1 and the whole path
                     // becomes the name.
                     this.Name = ImageFilePath.Substring(ImageFilePath.LastIndexOf('\\') + 1);
-                    // With no backslash, Substring(0, -1) throws. The exception is logged, and
-                    // Size and SizeOnDisk below are then never set.
-                    this.FolderPath = ImageFilePath.Substring(0, ImageFilePath.LastIndexOf('\\'));
+                    // With no backslash, the folder path is empty.
+                    this.FolderPath = ImageFilePath.Substring(0, Math.Max(0, ImageFilePath.LastIndexOf('\\')));
                     this.Size = _FileInfo.Length;
                     // No cluster rounding is done, so the size on disk is reported as the exact
                     // byte length.
@@ -3141,6 +3144,10 @@ namespace TORTEZA.SysMessagingItems
             finally
             {
                 ImageContents = null;
+                if (_Image != null)
+                {
+                    _Image.Dispose();
+                }
                 _Image = null;
             }
 
@@ -3550,7 +3557,7 @@ namespace TORTEZA.SysMessagingItems
             }
             finally
             {
-                if (_MemoryStream != null)
+                if (_MemoryStream != null && _Image == null)
                 {
                     _MemoryStream.Close();
                     _MemoryStream = null;
@@ -3853,10 +3860,7 @@ namespace TORTEZA.SysMessagingItems
             {
                 if (val != null && val.Length > 0)
                 {
-                    for (int index = 0; index < val.Length; index++)
-                    {
-                        _FocalPlaneXResolution = _FocalPlaneXResolution + index;
-                    }
+                    _FocalPlaneXResolution = Convert.ToString((double)BitConverter.ToUInt32(val, 0) / (double)BitConverter.ToUInt32(val, 4));
                 }
             }
             catch (Exception ex)
@@ -3878,10 +3882,7 @@ namespace TORTEZA.SysMessagingItems
             {
                 if (val != null && val.Length > 0)
                 {
-                    for (int index = 0; index < val.Length; index++)
-                    {
-                        _FocalPlaneYResolution = _FocalPlaneYResolution + index;
-                    }
+                    _FocalPlaneYResolution = Convert.ToString((double)BitConverter.ToUInt32(val, 0) / (double)BitConverter.ToUInt32(val, 4));
                 }
             }
             catch (Exception ex)
@@ -4194,8 +4195,8 @@ namespace TORTEZA.SysMessagingItems
         }
 
         /// <summary>
-        /// Both halves are read as unsigned, so the text shows the raw 32-bit words, e.g. 1/3 gives
-        /// "1 / 3".
+        /// Both halves are read as signed 32-bit words, e.g. 1/3 gives "1 / 3" and -1/3 gives
+        /// "-1 / 3".
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string GetExposureBiasValue(byte[] exposureBiasValue)
@@ -4203,9 +4204,9 @@ namespace TORTEZA.SysMessagingItems
             string _ExposureBiasValue = null;
             try
             {
-                uint[] uiExposureBiasValue = new uint[2];
-                uiExposureBiasValue[0] = BitConverter.ToUInt32(exposureBiasValue, 0);
-                uiExposureBiasValue[1] = BitConverter.ToUInt32(exposureBiasValue, 4);
+                int[] uiExposureBiasValue = new int[2];
+                uiExposureBiasValue[0] = BitConverter.ToInt32(exposureBiasValue, 0);
+                uiExposureBiasValue[1] = BitConverter.ToInt32(exposureBiasValue, 4);
 
                 _ExposureBiasValue = uiExposureBiasValue[0] + " / " + uiExposureBiasValue[1];
             }
@@ -4847,7 +4848,7 @@ namespace TORTEZA.SysMessagingItems
             object _Value = null;
             try
             {
-                _Value = BitConverter.ToInt16(propertyItem.Value, 0);
+                _Value = BitConverter.ToUInt16(propertyItem.Value, 0);
 
                 switch (propertyItem.Id.ToString())
                 {
@@ -4908,7 +4909,10 @@ namespace TORTEZA.SysMessagingItems
                         _ImageBean.Sharpness = this.GetSharpness(_Value.ToString());
                         break;
                     case "41996":
-                        _ImageBean.SubjectDistance = this.GetSubjectDistanceRange(_Value.ToString());
+                        if (_ImageBean.SubjectDistance == null)
+                        {
+                            _ImageBean.SubjectDistance = this.GetSubjectDistanceRange(_Value.ToString());
+                        }
                         break;
                     case "30":
                         _ImageBean.GPSDifferential = this.GetGPSDifferential(_Value.ToString());
@@ -4994,13 +4998,12 @@ namespace TORTEZA.SysMessagingItems
                     case "342":
                         _ImageBean.TransferRange = Convert.ToString(_Value);
                         break;
-                    // Values above 32767 arrive as negative Int16, and the conversion keeps that
-                    // negative value.
+                    // Values are read unsigned, so values above 32767 keep their true size.
                     case "265":
-                        _ImageBean.CellHeight = Convert.ToInt16(_Value);
+                        _ImageBean.CellHeight = Convert.ToInt32(_Value);
                         break;
                     case "264":
-                        _ImageBean.CellWidth = Convert.ToInt16(_Value);
+                        _ImageBean.CellWidth = Convert.ToInt32(_Value);
                         break;
                 }
             }
@@ -5958,11 +5961,11 @@ namespace TORTEZA.SysMessagingItems
                         break;
 
                     case (int)PropertyTagId.FileSource:
-                        _ImageBean.FileSource = this.GetExifFileSource(Convert.ToString(_val));
+                        _ImageBean.FileSource = this.GetExifFileSource(Convert.ToString(_val[0]));
                         break;
 
                     case (int)PropertyTagId.SceneType:
-                        _ImageBean.SceneType = this.GetExifSceneType(Convert.ToString(_val));
+                        _ImageBean.SceneType = this.GetExifSceneType(Convert.ToString(_val[0]));
                         break;
 
                     case (int)PropertyTagId.UserComment:
