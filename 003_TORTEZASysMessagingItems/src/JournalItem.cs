@@ -1553,9 +1553,10 @@ namespace TORTEZA.SysMessagingItems
 				this .m_InternetCodepage	=	dest.InternetCodepage ;
 				this .m_LastModificationTime	=	dest.LastModificationTime ;
 				// The value read is the source's base m_IPMClass, because that is what its
-				// MessageClass property returns. It is stored in this object's m_MessageClass, so
-				// this object's own MessageClass property does not see the copied value.
+				// MessageClass property returns. It is stored in this object's m_MessageClass and
+				// also through this object's own MessageClass property, so the copy reports it.
 				this .m_MessageClass	=	dest.MessageClass ;
+				this .MessageClass	=	dest.MessageClass ;
 				this .m_Mileage	=	dest.Mileage ;
 				this .m_Modified	=	dest.Modified ;
 				this .m_NoAging	=	dest.NoAging ;
