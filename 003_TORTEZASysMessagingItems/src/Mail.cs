@@ -955,6 +955,7 @@ namespace TORTEZA.SysMessagingItems
 				m_IPMClass = objMail.m_IPMClass;
 				m_IsDeleted = objMail.m_IsDeleted;
 				m_LastModificationTime = objMail.m_LastModificationTime;
+				m_MD5 = objMail.m_MD5;
 				m_Mileage = objMail.m_Mileage;
 				m_Modified = objMail.m_Modified;
 				
