@@ -59,6 +59,15 @@ namespace TORTEZA.SysMessagingItems
         }
 
 
+        /// <summary>
+        /// method GetHashCode: hash of the two key values, consistent with Equals
+        /// </summary>
+        public override int GetHashCode()
+        {
+            int h = m_strReaderID == null ? 0 : m_strReaderID.GetHashCode();
+            return unchecked(h * 31 + (m_strMailboxID == null ? 0 : m_strMailboxID.GetHashCode()));
+        }
+
         public string GetUniqueID()
         {
             string s = string.Empty;
