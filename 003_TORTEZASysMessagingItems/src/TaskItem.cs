@@ -1538,10 +1538,11 @@ namespace TORTEZA.SysMessagingItems
 				this.m_ActualWork = ccopy.ActualWork;
 				this.m_AlternateRecipientAllowed = ccopy.AlternateRecipientAllowed;
 			
-				// When the source has no attachment list, this item keeps whatever list it already
-				// had instead of being set to null.
+				// When the source has no attachment list, this item's list is set to null as well.
 				if(!(null == ccopy.m_Attachments))
 					this.m_Attachments = (ArrayList)ccopy.m_Attachments.Clone();
+				else
+					this.m_Attachments = null;
 
 				this.m_AutoForwarded = ccopy.AutoForwarded;
 				this.m_BCC = ccopy.BCC;
@@ -1635,6 +1636,8 @@ namespace TORTEZA.SysMessagingItems
 				this.m_UnRead = ccopy.UnRead;
 				this.m_VotingOptions = ccopy.VotingOptions;
 				this.m_VotingResponse = ccopy.VotingResponse;
+				this.m_RecurrenceType = ccopy.RecurrenceType;
+				this.m_RecurrenceState = ccopy.RecurrenceState;
 				this.m_ReminderMinutesBeforeStart = ccopy.ReminderMinutesBeforeStart;
 				this.m_Private = ccopy.Private;
 				this.m_CommonStart = ccopy.CommonStart;
