@@ -61,6 +61,7 @@ namespace Office2007Renderer
             Region _new = _old.Clone();
             _new.Intersect(path);
             _g.Clip = _new;
+            _new.Dispose();
         }
         public UseClipping(Graphics g, Region region)
         {
@@ -69,10 +70,12 @@ namespace Office2007Renderer
             Region _new = _old.Clone();
             _new.Intersect(region);
             _g.Clip = _new;
+            _new.Dispose();
         }
         public void Dispose()
         {
             _g.Clip = _old;
+            _old.Dispose();
         }
     }
 }
