@@ -395,6 +395,8 @@ namespace RalneLio.Tools.OutlookComponent
                         LogObj.LogError(CLASS_NAME, "ReadAppSettings", e);
                     }
                 }
+
+                bRetVal = Directory.Exists(strAppDir) && Directory.Exists(UserInput.TempFolderPath);
             }
             catch (Exception e)
             {
@@ -544,6 +546,9 @@ namespace RalneLio.Tools.OutlookComponent
                     p_ExpInfo.ShortFolderPath = p_ExpInfo.DestFolderPath;
                     p_ExpInfo.NameConv = ExpOptView.NameConv;
                 }
+
+                ExpOptView.Dispose();
+                ExpOptView = null;
 
                 // ExportItem stays unset when no single item is passed.
                 if (p_Item != null)
