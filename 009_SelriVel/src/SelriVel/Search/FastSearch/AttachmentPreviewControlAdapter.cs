@@ -76,6 +76,7 @@ namespace SelriVel.Search.FastSearch
             }
             catch (Exception ex)
             {
+                m_objLoggerException.LogError("AttachmentPreviewControlAdapter", "m_objAttachmentPreviewTabControl_OnRequestItem", ex.Message + ex.StackTrace);
             }
             return null;
         }
