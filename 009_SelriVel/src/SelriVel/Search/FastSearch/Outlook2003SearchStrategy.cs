@@ -45,6 +45,8 @@ namespace SelriVel.Search.FastSearch
                 Microsoft.Office.Interop.Outlook.Search objSearch = null;
 
                 m_objOutlookApp = p_objOutlookApp;
+                m_objOutlookApp.AdvancedSearchComplete -= f_objOutlookApplication_AdvancedSearchComplete;
+                m_objOutlookApp.AdvancedSearchComplete += f_objOutlookApplication_AdvancedSearchComplete;
                
                 strScope = "'" + mf.FolderPath + "'";
 
@@ -108,7 +110,10 @@ namespace SelriVel.Search.FastSearch
                                     break;
                                 }
                                     
-                                objMailItems = (objSearchResults[index] as MailItem);
+                                object objResultItem = objSearchResults[index];
+                                objMailItems = (objResultItem as MailItem);
+                                if (null == objMailItems && null != objResultItem)
+                                    Marshal.ReleaseComObject(objResultItem);
 
                                 if (null != objMailItems)
                                 {
@@ -124,7 +129,9 @@ namespace SelriVel.Search.FastSearch
                                     m.To = objMailItems.To;
                                     m.Body = objMailItems.Body;
                                     m.SenderEmailAddress = objMailItems.SenderEmailAddress;
-                                    (m as GenericMessageItem).AttachmentCount = objMailItems.Attachments.Count;
+                                    Microsoft.Office.Interop.Outlook.Attachments objAttachments = objMailItems.Attachments;
+                                    (m as GenericMessageItem).AttachmentCount = objAttachments.Count;
+                                    Marshal.ReleaseComObject(objAttachments);
                                     Marshal.ReleaseComObject(objMailItems);
                                     objMailItems = null;
                                 }
@@ -135,6 +142,7 @@ namespace SelriVel.Search.FastSearch
             }
             catch (System.Exception Ex)
             {
+                m_objLoggerObject.LogError("Outlook2003SearchStrategy", " f_objOutlookApplication_AdvancedSearchComplete()", Ex.Message + "-STACK TRACE-" + Ex.StackTrace);
             }
             finally
             {
