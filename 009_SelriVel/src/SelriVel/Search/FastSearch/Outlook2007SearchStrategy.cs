@@ -179,7 +179,7 @@ namespace SelriVel.Search.FastSearch
 
                 f_objEventArgs = new ExplorationFinishEventArgs();
 
-                foreach (Microsoft.Office.Interop.Outlook.MAPIFolder objSubMAPIFolder in objSearchInputInformation.m_objMapiSearchFolder.Folders)
+                foreach (Microsoft.Office.Interop.Outlook.MAPIFolder objSubMAPIFolder in GetFoldersRecursive(objSearchInputInformation.m_objMapiSearchFolder, new List<Microsoft.Office.Interop.Outlook.MAPIFolder> { objSearchInputInformation.m_objMapiSearchFolder }))
                 {
                     if (m_objSearchStopped)
                     {
@@ -200,6 +200,9 @@ namespace SelriVel.Search.FastSearch
                         f_objEventArgs.SEARCH_COMPLETED = true;
                         f_objEventArgs.GENERIC_SYS_MESSEGING_ITEM = null;
                         OnFinish(f_objEventArgs);
+                        f_objEventArgs.SEARCH_COMPLETED = false;
+                        m_objLoggerObject.LogError("Outlook2007SearchStrategy", strMethodName, exeption.Message + "-STACK TRACE-" + exeption.StackTrace);
+                        continue;
                     }
                     while (!objCurrentFolderTable.EndOfTable)
                     {
@@ -218,11 +221,20 @@ namespace SelriVel.Search.FastSearch
                                 if (objectItem is MailItem)
                                     objGenericMessage = (Microsoft.Office.Interop.Outlook.MailItem)objectItem;
                                 else
+                                {
+                                    if (null != objectItem)
+                                        Marshal.ReleaseComObject(objectItem);
                                     continue;
+                                }
                             }
                             catch (System.Exception)
                             {
                                 continue;
+                            }
+                            finally
+                            {
+                                if (null != outlookrow)
+                                    Marshal.ReleaseComObject(outlookrow);
                             }
                             if (null != objGenericMessage)
                             {
@@ -240,7 +252,7 @@ namespace SelriVel.Search.FastSearch
                                 Marshal.ReleaseComObject(objGenericMessage);
                             }
                         }
-                        catch (System.Runtime.InteropServices.COMException exception)
+                        catch (System.Exception exception)
                         {
                             m_objLoggerObject.LogError("Outlook2007SearchStrategy", strMethodName, exception.Message + "-STACK TRACE-" + exception.StackTrace);
                         }
@@ -252,7 +264,13 @@ namespace SelriVel.Search.FastSearch
             }
             catch (System.Exception objex)
             {
-
+                m_objLoggerObject.LogError("Outlook2007SearchStrategy", strMethodName, objex.Message + "-STACK TRACE-" + objex.StackTrace);
+                if (null != f_objEventArgs)
+                {
+                    f_objEventArgs.SEARCH_COMPLETED = true;
+                    f_objEventArgs.GENERIC_SYS_MESSEGING_ITEM = null;
+                    OnFinish(f_objEventArgs);
+                }
             }
         }
 
@@ -417,6 +435,8 @@ namespace SelriVel.Search.FastSearch
                                             f_objEventArgs.GENERIC_SYS_MESSEGING_ITEM = m_objOutlookToSysMessagingItemConverter.GetSysMessagingGenericItemFromOutlookItem(f_GetParams, objContacts, f_FolderIDCurrent);
                                             OnFinish(f_objEventArgs);
                                         }
+                                        Marshal.ReleaseComObject(objContacts);
+                                        objContacts = null;
                                     }
                                 }
                                 if (CheckSearchStatus())
@@ -500,6 +520,16 @@ namespace SelriVel.Search.FastSearch
                 m_objLoggerObject.LogError("Outlook2007SearchStrategy", "CheckSearchStatus()", ex.Message + "-STACK TRACE-" + ex.StackTrace);
             }
             return blnSearchStatus;
+        }
+
+        private List<Microsoft.Office.Interop.Outlook.MAPIFolder> GetFoldersRecursive(Microsoft.Office.Interop.Outlook.MAPIFolder p_objFolder, List<Microsoft.Office.Interop.Outlook.MAPIFolder> p_lstFolders)
+        {
+            foreach (Microsoft.Office.Interop.Outlook.MAPIFolder objChild in p_objFolder.Folders)
+            {
+                p_lstFolders.Add(objChild);
+                GetFoldersRecursive(objChild, p_lstFolders);
+            }
+            return p_lstFolders;
         }
         #endregion
     }
