@@ -19,6 +19,7 @@ namespace SelriVel.Search.FastSearch
 		private Attachment GetSysAttachmentFromOutlookAttachmentObject(Microsoft.Office.Interop.Outlook.Attachment f_objAttachment)
 		{
 			Attachment objOutAttachment = null;
+			string tmpFileName = null;
 			try
 			{
 				objOutAttachment = new Attachment();
@@ -29,7 +30,7 @@ namespace SelriVel.Search.FastSearch
 				if (string.IsNullOrEmpty(strTmpName) || strTmpName.Trim('.', ' ').Length == 0)
 					strTmpName = Guid.NewGuid().ToString();
 
-				string tmpFileName = Common.m_objFastSearchInputParams.m_strAppDestinationPath + "\\"
+				tmpFileName = Common.m_objFastSearchInputParams.m_strAppDestinationPath + "\\"
 					+ strTmpName;
 
 				objOutAttachment.FileName = f_objAttachment.FileName;
@@ -41,6 +42,15 @@ namespace SelriVel.Search.FastSearch
 			}
 			catch (Exception)
 			{
+				objOutAttachment = null;
+				try
+				{
+					if (tmpFileName != null)
+						File.Delete(tmpFileName);
+				}
+				catch (Exception)
+				{
+				}
 			}
 			return objOutAttachment;
 		}
@@ -76,7 +86,7 @@ namespace SelriVel.Search.FastSearch
 				else if (p_objOutlookItem is Microsoft.Office.Interop.Outlook.NoteItem)
 				{
 					objFolder = (Microsoft.Office.Interop.Outlook.MAPIFolder)(((Microsoft.Office.Interop.Outlook._NoteItem)(Microsoft.Office.Interop.Outlook.NoteItem)p_objOutlookItem).Parent);
-					objSysFolderID = new FolderID(p_strReaderID, objFolder.StoreID, objFolder.EntryID, FolderType.EmailType);
+					objSysFolderID = new FolderID(p_strReaderID, objFolder.StoreID, objFolder.EntryID, FolderType.StickyType);
 				}
 				else if (p_objOutlookItem is Microsoft.Office.Interop.Outlook.JournalItem)
 				{
@@ -514,6 +524,7 @@ namespace SelriVel.Search.FastSearch
 			}
 			catch (Exception e)
 			{
+				objSysMailItem = null;
 			}
 			return objSysMailItem;
 		}
@@ -631,7 +642,7 @@ namespace SelriVel.Search.FastSearch
 				m_objSysContactItem.AssistantTelephoneNumber = f_objContactItem.AssistantTelephoneNumber;
 				((GenericMessageItem)m_objSysContactItem).Attachments = GetAttachmentFromOutlookItem(p_objGetparams, f_objContactItem, p_strFolderID);
 				((GenericMessageItem)m_objSysContactItem).Recipients = AddRecipient(f_objContactItem);
-				m_objSysContactItem.AutoForwarded = f_objContactItem.AutoResolvedWinner;
+				m_objSysContactItem.AutoForwarded = false;
 				m_objSysContactItem.BillingInformation = f_objContactItem.BillingInformation;
 				m_objSysContactItem.Birthday = f_objContactItem.Birthday;
 				m_objSysContactItem.Body = f_objContactItem.Body;
@@ -689,7 +700,7 @@ namespace SelriVel.Search.FastSearch
 				m_objSysContactItem.HomeAddress = f_objContactItem.HomeAddress;
 				m_objSysContactItem.HomeAddressCity = f_objContactItem.HomeAddressCity;
 				m_objSysContactItem.HomeAddressCountry = f_objContactItem.HomeAddressCountry;
-				m_objSysContactItem.HomeAddressCountryCode = f_objContactItem.HomeAddressPostalCode;
+				m_objSysContactItem.HomeAddressCountryCode = string.Empty;
 				m_objSysContactItem.HomeAddressPostalCode = f_objContactItem.HomeAddressPostalCode;
 				m_objSysContactItem.HomeAddressPostOfficeBox = f_objContactItem.HomeAddressPostOfficeBox;
 				m_objSysContactItem.HomeAddressState = f_objContactItem.HomeAddressState;
