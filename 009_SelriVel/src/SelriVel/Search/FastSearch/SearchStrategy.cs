@@ -161,6 +161,8 @@ namespace SelriVel.Search.FastSearch
 
                         if (objFil.Conjuntion.Equals(ISearch.Conjuntions.AND))            // AND case
                         {
+                            int intAndDaslLen = (strAndDASLSearchQuery ?? "").Length;
+                            int intAndJetLen = (strAndJETSearchQuery ?? "").Length;
                             switch (objFil.Operand1.ToUpper())//Filter Operand
                             {
                                 case "SUBJECT":
@@ -200,6 +202,10 @@ namespace SelriVel.Search.FastSearch
 
                                     break;
                             }
+                            if (intAndDaslLen > 0 && strAndDASLSearchQuery.Length > intAndDaslLen)
+                                strAndDASLSearchQuery = strAndDASLSearchQuery.Insert(intAndDaslLen, " AND ");
+                            if (intAndJetLen > 0 && strAndJETSearchQuery.Length > intAndJetLen)
+                                strAndJETSearchQuery = strAndJETSearchQuery.Insert(intAndJetLen, " AND ");
                         }
                         else                                             //OR , CONTAINS cases
                         {
@@ -264,6 +270,10 @@ namespace SelriVel.Search.FastSearch
                     }
                 }
 
+                if (!string.IsNullOrEmpty(p_strSearchDASLQuery) && !string.IsNullOrEmpty(strAndDASLSearchQuery) && !p_strSearchDASLQuery.EndsWith(" "))
+                    p_strSearchDASLQuery = p_strSearchDASLQuery + " AND ";
+                if (!string.IsNullOrEmpty(p_strSearchJETQueryy) && !string.IsNullOrEmpty(strAndJETSearchQuery) && !p_strSearchJETQueryy.EndsWith(" "))
+                    p_strSearchJETQueryy = p_strSearchJETQueryy + " AND ";
                 p_strSearchDASLQuery = p_strSearchDASLQuery + strAndDASLSearchQuery;
                 p_strSearchJETQueryy = p_strSearchJETQueryy + strAndJETSearchQuery;
             }
