@@ -153,7 +153,18 @@ namespace GalneVan.Widgets.BriroNex
                         attachLabel.BackColor = AttachmentToolStrip.BackColor;
 
                     attachLabel.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
-                    attachLabel.Image = GetIcon(Value, Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + "\\Icons\\").ToBitmap();
+                    try
+                    {
+                        using (Icon objIcon = GetIcon(Value, Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + "\\Icons\\"))
+                        {
+                            if (objIcon != null)
+                                attachLabel.Image = objIcon.ToBitmap();
+                        }
+                    }
+                    catch (Exception IconEx)
+                    {
+                        MainUserControl.LogError(CLASS_NAME, "AddAttachment", IconEx);
+                    }
                     attachLabel.TextImageRelation = TextImageRelation.ImageBeforeText;
                     attachLabel.Text = Value;
                     attachLabel.AutoSize = true;
@@ -320,13 +331,15 @@ namespace GalneVan.Widgets.BriroNex
 
                 hImgSmall = Helper.SHGetFileInfo(p_strDir + "Archiving" + ext, 0, out shfi, (uint)Marshal.SizeOf(shfi), flags);
             }
-            catch (Exception)
+            catch (Exception Ex)
             {
+                MainUserControl.LogError(CLASS_NAME, "GetIcon", Ex);
             }
 
             try
             {
-                objIcon = Icon.FromHandle(shfi.hIcon);
+                using (Icon objShellIcon = Icon.FromHandle(shfi.hIcon))
+                    objIcon = (Icon)objShellIcon.Clone();
                 return objIcon;
 
             }
@@ -334,6 +347,10 @@ namespace GalneVan.Widgets.BriroNex
             {
                 objIcon = null;
                 return null;
+            }
+            finally
+            {
+                Helper.DestroyIcon(shfi.hIcon);
             }
         }
         #endregion

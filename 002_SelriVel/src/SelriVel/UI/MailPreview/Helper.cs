@@ -1,7 +1,8 @@
 /*
  * Gets the small icon the shell shows for a file, for the attachment lists. It asks shell32's
  * SHGetFileInfo where there is one; where there is none (or it finds no icon) it hands back a
- * plain icon, so an attachment is always listed with an icon.
+ * plain icon, so an attachment is always listed with an icon. DestroyIcon gives the shell's
+ * handles back.
  */
 using System;
 using System.Drawing;
@@ -70,12 +71,24 @@ namespace SelriVel.UI.MailPreview
             return result;
         }
 
+        /// <summary>
+        /// Gives back an icon handle that SHGetFileInfo had from the shell; the plain icon's stays.
+        /// </summary>
+        public static void DestroyIcon(IntPtr p_hIcon)
+        {
+            if (p_hIcon != IntPtr.Zero && p_hIcon != m_PlainIcon.Handle)
+                UserDestroyIcon(p_hIcon);
+        }
+
         #endregion
 
         #region Imports
 
         [DllImport("shell32.dll", EntryPoint = "SHGetFileInfo", CharSet = CharSet.Auto)]
         private static extern IntPtr ShellGetFileInfo(string pszPath, uint dwFileAttributes, ref SHFILEINFO psfi, uint cbFileInfo, uint uFlags);
+
+        [DllImport("user32.dll", EntryPoint = "DestroyIcon")]
+        private static extern bool UserDestroyIcon(IntPtr hIcon);
 
         #endregion
     }
