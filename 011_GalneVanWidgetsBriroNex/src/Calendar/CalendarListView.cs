@@ -76,7 +76,7 @@ namespace GalneVan.Widgets.BriroNex.Calendar
             }
             set
             {
-                if (m_SelectedCalendarDT != null)
+                if (value != null)
                     m_SelectedCalendarDT = value;
                 else
                     m_SelectedCalendarDT = DataStore.GetEmptyCalendarFieldsDT();
@@ -84,7 +84,7 @@ namespace GalneVan.Widgets.BriroNex.Calendar
         }
 
         /// <summary>
-        /// This will have the AllCalendarDataTable. If m_objAllCalendarDT is null then assigning eemptyCalendarFieldsDT.
+        /// This will have the AllCalendarDataTable. If the assigned value is null then assigning eemptyCalendarFieldsDT.
         /// </summary>
         internal System.Data.DataTable AllCalendarDataTable
         {
@@ -95,7 +95,7 @@ namespace GalneVan.Widgets.BriroNex.Calendar
 
             set
             {
-                if (m_objAllCalendarDT != null)
+                if (value != null)
                     m_objAllCalendarDT = value;
                 else
                     m_objAllCalendarDT = DataStore.GetEmptyCalendarFieldsDT();
@@ -387,8 +387,7 @@ namespace GalneVan.Widgets.BriroNex.Calendar
                     EnableDisableTopCKBox(false);
                     if (m_SelectedCalendarDT != null && m_SelectedCalendarDT.Rows.Count > 0)
                     {
-                        Thread objThread = new Thread(CheckAllCheckBox);
-                        objThread.Start();
+                        this.BeginInvoke(new UpdateUI(CheckAllCheckBox));
                     }
                 }
                 else
