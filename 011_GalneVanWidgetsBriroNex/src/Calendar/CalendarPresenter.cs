@@ -77,7 +77,7 @@ namespace GalneVan.Widgets.BriroNex.Calendar
             catch (Exception Ex)
             {
                 MainUserControl.LogError(CLASS_NAME, strFunctionName, Ex);
-
+                objDRCalendar = null;
             }
             return objDRCalendar;
         }
