@@ -400,7 +400,7 @@ namespace GalneVan.Widgets.BriroNex.Contacts
                     // Create a delegate that points to the same method.
                     UpdateUI myMethod = InitValues;
                     // Invoke the method on the UI thread.
-                    Invoke(myMethod, new[] {p_objDataROw});
+                    result = (bool) Invoke(myMethod, new[] {p_objDataROw});
                 }
                 else
                 {
