@@ -50,6 +50,11 @@ namespace GalneVan.Widgets.BriroNex.Contacts
 		private bool IsCntrlCountIncrease = true;
 
 		/// <summary>
+		/// True while AddORInitControls is filling the cards, so scrolling waits for the pass to end.
+		/// </summary>
+		private bool IsAddingCards = false;
+
+		/// <summary>
 		/// Inclusive row range currently drawn; it starts at 0 through DefaultContactCount - 1 and
 		/// keeps that width as it moves.
 		/// </summary>
@@ -189,6 +194,7 @@ namespace GalneVan.Widgets.BriroNex.Contacts
 					frmContact.AssignValues(p_objContact, HighLightTokens);
 					frmContact.ChangeLanguage(ResourceMapper.SelectedLanguage);
 					frmContact.ShowDialog();
+					frmContact.Dispose();
 				}
 			}
 			catch (Exception exp)
@@ -203,7 +209,7 @@ namespace GalneVan.Widgets.BriroNex.Contacts
 			string strFuncName = "ScrollDown";
 			try
 			{
-				if (SelectedContactDT == null)
+				if (SelectedContactDT == null || IsAddingCards)
 					return;
 
 				if (IsCntrlCountIncrease)
@@ -228,7 +234,7 @@ namespace GalneVan.Widgets.BriroNex.Contacts
 
 			try
 			{
-				if (SelectedContactDT == null)
+				if (SelectedContactDT == null || IsAddingCards)
 					return;
 
 				StartPoint = StartPoint - MessageClass.PageSize;
@@ -261,6 +267,7 @@ namespace GalneVan.Widgets.BriroNex.Contacts
 
 			try
 			{
+				IsAddingCards = true;
 				if (p_objCurrentDT != null)
 				{
 					// localCount indexes the cards separately from i, which indexes the rows, so
@@ -312,7 +319,11 @@ namespace GalneVan.Widgets.BriroNex.Contacts
 						for (int i = MessageClass.DefaultContactCount - 1; i >= localCount; i--)
 						{
 							if (i < flowLayoutContactBase.Controls.Count)
+							{
+								Control ctlCard = flowLayoutContactBase.Controls[i];
 								flowLayoutContactBase.Controls.RemoveAt(i);
+								ctlCard.Dispose();
+							}
 						}
 					}
 				}
@@ -329,6 +340,10 @@ namespace GalneVan.Widgets.BriroNex.Contacts
 			catch (Exception exp)
 			{
 				MainUserControl.LogError(CLASS_NAME, strFuncName, exp);
+			}
+			finally
+			{
+				IsAddingCards = false;
 			}
 		}
 
