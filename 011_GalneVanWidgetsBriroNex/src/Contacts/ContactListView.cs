@@ -78,7 +78,7 @@ namespace GalneVan.Widgets.BriroNex.Contacts
             }
             set
             {
-                if (m_objAllContactDT != null)
+                if (value != null)
                     m_objAllContactDT = value;
                 else
                     m_objAllContactDT = DataStore.GetEmptyContactsFieldsDT();
@@ -183,6 +183,7 @@ namespace GalneVan.Widgets.BriroNex.Contacts
             this.sysDataGridContactView.VirtualMode = true;
             this.sysDataGridContactView.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.sysDataGridContactView_CellMouseClick);
             this.sysDataGridContactView.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.sysDataGridContactView_CellClick);
+            this.sysDataGridContactView.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.sysDataGridContactView_CellDoubleClick);
             this.sysDataGridContactView.Resize += new System.EventHandler(this.sysDataGridContactView_Resize);
             this.sysDataGridContactView.MouseEnter += new System.EventHandler(this.sysDataGridContactView_MouseEnter);
             // 
@@ -438,6 +439,11 @@ namespace GalneVan.Widgets.BriroNex.Contacts
             int iRefreshCount = 0;
             try
             {
+                if (this.InvokeRequired)
+                {
+                    this.Invoke(new UpdateUI(CheckAllCheckBox));
+                    return;
+                }
                 for (int iLoop = 0; iLoop < m_SelectedContactDT.Rows.Count; iLoop++)
                 {
                     m_SelectedContactDT.Rows[iLoop]["CheckBox"] = m_chkBox.Checked;
@@ -1058,7 +1064,10 @@ namespace GalneVan.Widgets.BriroNex.Contacts
                 {
                     strUniqueID = objID.GetUniqueID();
                     objRows = m_objAllContactDT.Select("UniqueContactID = '" + EscapeFilterValue(strUniqueID) + "'");
-                    objRows[0].Delete();
+                    if (objRows.Length > 0)
+                        objRows[0].Delete();
+                    foreach (DataRow objSelRow in m_SelectedContactDT.Select("UniqueContactID = '" + EscapeFilterValue(strUniqueID) + "'"))
+                        m_SelectedContactDT.Rows.Remove(objSelRow);
                 }
                 UpdateGrid();
                 RefreshDataGridView();
