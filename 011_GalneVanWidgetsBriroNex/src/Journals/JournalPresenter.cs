@@ -47,8 +47,9 @@ namespace GalneVan.Widgets.BriroNex.Journals
                 string strDuration = "";
                 if (JournalObj.Duration > 59)
                 {
-                    JournalObj.Duration = (JournalObj.Duration / 60);
-                    strDuration = JournalObj.Duration + " hours";
+                    strDuration = (JournalObj.Duration / 60) + " hours";
+                    if ((JournalObj.Duration % 60) > 0)
+                        strDuration += " " + (JournalObj.Duration % 60) + " minutes";
                 }
                 else
                 {
