@@ -137,7 +137,8 @@ namespace GalneVan.Widgets.BriroNex
 
 			try
 			{
-				DisposeMembers();
+				if (disposing)
+					DisposeMembers();
 			}
 			catch (Exception exp)
 			{ LogError(CLASS_NAME, "  Dispose", exp); }
