@@ -379,7 +379,8 @@ namespace GalneVan.Widgets.BriroNex
 
                 if (e.Button == MouseButtons.Right)
                 {
-                    sysDataGridViewNotes.SelectedRows[0].Selected = false;
+                    if (sysDataGridViewNotes.SelectedRows.Count > 0)
+                        sysDataGridViewNotes.SelectedRows[0].Selected = false;
                     sysDataGridViewNotes.Rows[l_RowIndex].Selected = true;
                     if (null != evt_RightClick)
                         evt_RightClick(sysDataGridViewNotes["Tag", l_RowIndex].Value, l_RowIndex, l_ColumnIndex);
