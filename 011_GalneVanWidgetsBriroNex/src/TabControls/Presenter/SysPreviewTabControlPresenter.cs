@@ -87,6 +87,7 @@ namespace GalneVan.Widgets.BriroNex.TabControls.Presenter
             }
             finally
             {
+                DeletePreviouslyCreatedFile(m_previouslyCreatedFiles);
                 m_previouslyCreatedFiles = null;
                 p_objObjectToView = null;
             }
