@@ -409,7 +409,8 @@ namespace GalneVan.Widgets.BriroNex.TabControls
         /// <param name="disposing"></param>
         protected override void Dispose(bool disposing)
         {
-            DisposeMembers();
+            if (disposing)
+                DisposeMembers();
 
             if (disposing && (components != null))
             {
