@@ -190,10 +190,13 @@ namespace GalneVan.Widgets.BriroNex.TabControls
         #region protected
         protected override void Dispose(bool disposing)
         {
-            // These run whatever the disposing flag is: the tabs first, then the child controls,
+            // These run only when disposing explicitly: the tabs first, then the child controls,
             // then the base.
-            DisposeTabs();
-            DisposeAll(this.Controls);
+            if (disposing)
+            {
+                DisposeTabs();
+                DisposeAll(this.Controls);
+            }
             base.Dispose(disposing);
         }
 
