@@ -419,9 +419,9 @@ namespace GalneVan.Widgets.BriroNex.TabControls
                 log4net.Config.XmlConfigurator.Configure();
                 InitializeComponent();
                 this.Dock = DockStyle.Fill;
-                // The field is assigned directly, so the ObjTabControlPresenter setter and its
-                // RegisterEvents_Presenter call do not run here.
-                m_objTabControlPresenter = new SysPreviewTabControlPresenter();
+                // Assigned through the ObjTabControlPresenter setter, so its
+                // RegisterEvents_Presenter call runs here.
+                ObjTabControlPresenter = new SysPreviewTabControlPresenter();
                 // The properties view gets its own presenter, separate from the tab control
                 // presenter.
                 m_mailPropertiesView.ObjViewPresenter = new MailPropertyViewPresenter();
@@ -905,8 +905,8 @@ namespace GalneVan.Widgets.BriroNex.TabControls
         /// <summary>
         /// Showing a tab adds a new page keyed by the view's Name, titles it with the resource
         /// display name and moves the view into it; a page already present is not added twice.
-        /// Hiding only sets the stored IsVisible flag, which GetTabVisiblity reports, and leaves
-        /// the page collection as it is.
+        /// Hiding clears the stored IsVisible flag, which GetTabVisiblity reports, and removes the
+        /// page from the control.
         /// </summary>
         protected void SetTabVisiblity(string p_tabName, bool p_visible)
         {
@@ -952,6 +952,7 @@ namespace GalneVan.Widgets.BriroNex.TabControls
                         {
                             objTabInfo.IsVisible = false;
                         }
+                        m_tabControl.TabPages.RemoveByKey(objTabInfo.TabPageKey);
                     }
                 }
             }
