@@ -103,7 +103,7 @@ namespace GalneVan.Widgets.BriroNex.TabPages.Presenter
                     // Home mobile
                     name = ResourceFetcher.GetString("CONTACTPROPERTYDETAILS_DISPNAME_HOMEMOBILE");
                     category = ResourceFetcher.GetString("CONTACTPROPERTYDETAILS_CATEGORY_HOME");
-                    description = ResourceFetcher.GetString("CONTACTPROPERTYDETAILS_DISPNAME_HOMECITY");
+                    description = ResourceFetcher.GetString("CONTACTPROPERTYDETAILS_DISPNAME_HOMEMOBILE");
 
                     ctmProp = new CustomProperty(name, Convert.ToString(contactItem.MobileTelephoneNumber), true, true, category, description);
                     prplist.Add(ctmProp);
