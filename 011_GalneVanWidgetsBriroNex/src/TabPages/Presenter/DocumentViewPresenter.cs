@@ -143,16 +143,16 @@ namespace GalneVan.Widgets.BriroNex.TabPages.Presenter
 
 
                             //Populating Attachment View
-                            sysDGV.Rows.Add();
-                            sysDGV.Rows[cnt].Cells[MessageClass.constants.AttachmentsDTCols.SELECT_ALL].Value = false;
-                            sysDGV.Rows[cnt].Cells[MessageClass.constants.AttachmentsDTCols.ATTACHMENT_ICON].Value = imgIcon;
-                            sysDGV.Rows[cnt].Cells[MessageClass.constants.AttachmentsDTCols.ATTACHMENT_NAME].Value = strAttFileName;
-                            sysDGV.Rows[cnt].Cells[MessageClass.constants.AttachmentsDTCols.MAIL_SUBJECT].Value = strSubject;
-                            sysDGV.Rows[cnt].Cells[MessageClass.constants.AttachmentsDTCols.EXTENSION].Value = strExtension;
-                            sysDGV.Rows[cnt].Cells[MessageClass.constants.AttachmentsDTCols.SOURCE_FILE_NAME].Value = "";
-                            sysDGV.Rows[cnt].Cells[MessageClass.constants.AttachmentsDTCols.ATTACHMENT_SIZE].Value = ((iAttSize / 1024) == 0 ? 1 : iAttSize / 1024);
-                            sysDGV.Rows[cnt].Cells[MessageClass.constants.AttachmentsDTCols.Mail_ID_CLASS_OBJECT].Value = att.Attachment_ID.m_objItemID;
-                            sysDGV.Rows[cnt].Cells[MessageClass.constants.AttachmentsDTCols.ATTACHMENT_ID_CLASS_OBJECT].Value = att.Attachment_ID;
+                            int iRow = sysDGV.Rows.Add();
+                            sysDGV.Rows[iRow].Cells[MessageClass.constants.AttachmentsDTCols.SELECT_ALL].Value = false;
+                            sysDGV.Rows[iRow].Cells[MessageClass.constants.AttachmentsDTCols.ATTACHMENT_ICON].Value = imgIcon;
+                            sysDGV.Rows[iRow].Cells[MessageClass.constants.AttachmentsDTCols.ATTACHMENT_NAME].Value = strAttFileName;
+                            sysDGV.Rows[iRow].Cells[MessageClass.constants.AttachmentsDTCols.MAIL_SUBJECT].Value = strSubject;
+                            sysDGV.Rows[iRow].Cells[MessageClass.constants.AttachmentsDTCols.EXTENSION].Value = strExtension;
+                            sysDGV.Rows[iRow].Cells[MessageClass.constants.AttachmentsDTCols.SOURCE_FILE_NAME].Value = "";
+                            sysDGV.Rows[iRow].Cells[MessageClass.constants.AttachmentsDTCols.ATTACHMENT_SIZE].Value = ((iAttSize / 1024) == 0 ? 1 : iAttSize / 1024);
+                            sysDGV.Rows[iRow].Cells[MessageClass.constants.AttachmentsDTCols.Mail_ID_CLASS_OBJECT].Value = att.Attachment_ID.m_objItemID;
+                            sysDGV.Rows[iRow].Cells[MessageClass.constants.AttachmentsDTCols.ATTACHMENT_ID_CLASS_OBJECT].Value = att.Attachment_ID;
 
                             att = null;
                         }
