@@ -279,7 +279,14 @@ namespace GalneVan.Widgets.BriroNex.TabPages.Presenter
                     encodingObj = System.Text.Encoding.GetEncoding("utf-8");
                 else
                 {
-                    encodingObj = System.Text.Encoding.GetEncoding(charset);
+                    try
+                    {
+                        encodingObj = System.Text.Encoding.GetEncoding(charset.Trim());
+                    }
+                    catch (ArgumentException)
+                    {
+                        encodingObj = System.Text.Encoding.GetEncoding("utf-8");
+                    }
                 }
             }
             return encodingObj;
