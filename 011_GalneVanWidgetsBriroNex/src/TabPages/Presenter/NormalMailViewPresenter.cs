@@ -92,14 +92,15 @@ namespace GalneVan.Widgets.BriroNex.TabPages.Presenter
                     // The RTF is loaded into a throwaway RichTextBox only to test whether it
                     // renders any visible text; RTF markup that shows no text is skipped so the
                     // plain body can be used instead.
-                    RichTextBox richTextBox = new RichTextBox();
-                    richTextBox.Rtf = mailItem.RTFBody;
-                    if (false == string.IsNullOrEmpty(richTextBox.Text))
+                    using (RichTextBox richTextBox = new RichTextBox())
                     {
-                        strBody = mailItem.RTFBody;
-                        viewDetails.AddBodyDetails(strBody, MailControl.BodyType.RTF, GetToken(highlightTokens, "Body"));
+                        richTextBox.Rtf = mailItem.RTFBody;
+                        if (false == string.IsNullOrEmpty(richTextBox.Text))
+                        {
+                            strBody = mailItem.RTFBody;
+                            viewDetails.AddBodyDetails(strBody, MailControl.BodyType.RTF, GetToken(highlightTokens, "Body"));
+                        }
                     }
-                    richTextBox = null;
                 }
 
                 if ((false == string.IsNullOrEmpty(mailItem.Body)) && (true == string.IsNullOrEmpty(strBody)))
