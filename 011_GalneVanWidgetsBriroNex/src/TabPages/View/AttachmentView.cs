@@ -107,6 +107,7 @@ namespace GalneVan.Widgets.BriroNex.TabPages.View
                 // The argument must be a SysDataGridView with the AttachmentsDTCols columns; any
                 // other object or a missing column throws and is logged before the grid is added
                 // to the panel.
+                SysDataGridView previousGrid = m_objAttachGridView;
                 m_objAttachGridView = (SysDataGridView)p_viewDetails;
                 m_objAttachGridView.Dock = DockStyle.Fill;
                 m_objAttachGridView.BorderStyle = BorderStyle.None;
@@ -121,6 +122,11 @@ namespace GalneVan.Widgets.BriroNex.TabPages.View
                 m_objAttachGridView.CellClick += new DataGridViewCellEventHandler(m_objAttachGridView_CellClick);
                 // Cleared first so only the newest grid is shown.
                 m_nonFlickerSplitContainer.Panel1.Controls.Clear();
+                if (null != previousGrid && !ReferenceEquals(previousGrid, m_objAttachGridView))
+                {
+                    previousGrid.CellClick -= new DataGridViewCellEventHandler(m_objAttachGridView_CellClick);
+                    previousGrid.Dispose();
+                }
                 m_nonFlickerSplitContainer.Panel1.Controls.Add(m_objAttachGridView);
                 m_nonFlickerSplitContainer.Visible = true;
                 // Processes pending window messages so the container and grid lay out and paint
