@@ -521,7 +521,7 @@ namespace GalneVan.Widgets.BriroNex.TabPages.View
                         else if (!String.IsNullOrEmpty(((Mail)p_viewDetails).
                             m_strEMLFilePath) && File.Exists(((Mail)p_viewDetails).m_strEMLFilePath))
                         {
-                            // A load failure is swallowed here; header stays null, and the
+                            // A load failure is logged here; header stays null, and the
                             // empty-header branch below reports the failure.
                             try
                             {
@@ -533,6 +533,7 @@ namespace GalneVan.Widgets.BriroNex.TabPages.View
                             }
                             catch (Exception ex)
                             {
+                                MainUserControl.LogError(CLASS_NAME, "LoadViewDetails", ex);
                             }
 
                         }
@@ -723,6 +724,7 @@ namespace GalneVan.Widgets.BriroNex.TabPages.View
                     // Removes the previous map control from the panel so that each load shows only
                     // the newest map; with the map off, the panel is never touched.
                     if (this.panel_MAP.Controls.Count > 0) this.panel_MAP.Controls.Clear();
+                    if (mapControl != null) { mapControl.Dispose(); mapControl = null; }
                 }
             }
             catch (Exception ex)
