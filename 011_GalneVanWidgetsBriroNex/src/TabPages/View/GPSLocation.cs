@@ -129,7 +129,10 @@ namespace GalneVan.Widgets.BriroNex.TabPages.View
                            return false;
                         }
                         else
+                        {
                         GenerateMap(jItem);
+                            if (mapControl == null) { SetNoPreviewAvailbleImage(); return false; }
+                        }
                     }
                     else
                     {
@@ -152,7 +155,10 @@ namespace GalneVan.Widgets.BriroNex.TabPages.View
                             return false;
                         }
                         else
+                        {
                         GenerateMap(jItem);
+                            if (mapControl == null) { SetNoPreviewAvailbleImage(); return false; }
+                        }
                     }
                     else
                     {
@@ -329,9 +335,16 @@ namespace GalneVan.Widgets.BriroNex.TabPages.View
         {
             try
             {
+                // The previous map control is removed and disposed even when maps are off.
+                if (mapControl != null)
+                {
+                    panel_MAP.Controls.Remove(mapControl);
+                    mapControl.Dispose();
+                    mapControl = null;
+                }
                 if (MessageClass.ShowMAPContrl)
                 {
-                    // Removes the previous map control from the panel; when maps are off nothing
+                    // Removes any other controls from the panel; when maps are off nothing else
                     // is removed, because HideMAP has hidden the panel.
                     if (panel_MAP.Controls.Count > 0) panel_MAP.Controls.Clear();
                 }
@@ -479,8 +492,8 @@ namespace GalneVan.Widgets.BriroNex.TabPages.View
 
             try
             {
-                // If either coordinate fails to parse, the exception is logged and this entry is
-                // still returned, without its marker point set.
+                // If either coordinate fails to parse, the exception is logged and rethrown, so
+                // no map is built.
                 _MapEntry = new MapControl.Classes.MapEntry();
 
                 double lat = ParseLatLonValue(p_JpegImageProperties.GPSLatitude);
@@ -496,6 +509,7 @@ namespace GalneVan.Widgets.BriroNex.TabPages.View
             catch (Exception ex)
             {
                 MainUserControl.LogError(CLASS_NAME, " GernerateMarkers ", ex);
+                throw;
             }
             MainUserControl.LogInfo(CLASS_NAME, " GernerateMarkers ", "---OUT GernerateMarkers");
 
@@ -535,7 +549,12 @@ namespace GalneVan.Widgets.BriroNex.TabPages.View
 
             // Minutes and seconds become fractions of a degree; for 51° 30' 26.4" the result is 51
             // + 30/60 + 26.4/3600 = 51.507333.
-            double result = deg + min / 60.0 + sec / 3600.0;
+            double result = Math.Abs(deg) + min / 60.0 + sec / 3600.0;
+
+            // A leading minus sign or an S or W letter marks the southern or western hemisphere.
+            string pos = match.Groups["pos"].Value;
+            if (match.Groups["deg"].Value.StartsWith("-") || pos.Contains("S") || pos.Contains("W"))
+                result = -result;
 
 
             return result;
