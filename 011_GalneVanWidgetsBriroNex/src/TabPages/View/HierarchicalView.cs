@@ -96,7 +96,7 @@ namespace GalneVan.Widgets.BriroNex.TabPages.View
                 }
 
                 //Add all Nodes in Tree View
-                AddAllNodesToTreeView(_FolderStructure);
+                _Return = AddAllNodesToTreeView(_FolderStructure);
             }
             catch (Exception ex)
             {
