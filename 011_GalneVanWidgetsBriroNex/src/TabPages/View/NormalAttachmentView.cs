@@ -257,6 +257,7 @@ namespace GalneVan.Widgets.BriroNex.TabPages.View
                         m_webBrowserControl.ScriptErrorsSuppressed = true;
                     }
                 }
+                result = true;
             }
 
             catch (System.Exception ex)
@@ -312,7 +313,9 @@ namespace GalneVan.Widgets.BriroNex.TabPages.View
 
                     // Clearing the field is what the null checks in LoadViewDetails and
                     // ResetControl rely on to treat the framer as gone.
+                    AxDSOFramer.AxFramerControl framer = m_axFramerOfficePreview;
                     m_axFramerOfficePreview = null;
+                    framer.Dispose();
 
 
                 }
@@ -457,11 +460,13 @@ namespace GalneVan.Widgets.BriroNex.TabPages.View
                 // Waiting for exit means registration has finished before the constructor moves on
                 // to InitializeComponent.
                 AttachmentPlacementProcess.WaitForExit();
+                if (AttachmentPlacementProcess.ExitCode != 0)
+                    MainUserControl.LogError(CLASS_NAME, "Registar_Dll", new Exception("regsvr32 exited with " + AttachmentPlacementProcess.ExitCode));
                 AttachmentPlacementProcess.Close();
             }
             catch (System.Exception ex)
             {
-
+                MainUserControl.LogError(CLASS_NAME, "Registar_Dll", ex);
             }
         }
 
