@@ -523,8 +523,7 @@ namespace GalneVan.Widgets.BriroNex.TabPages.View
                 if (this.InvokeRequired)
                 {
                     delegate_LoadView inputStart = new delegate_LoadView(ObjViewPresenter_OnLoadViewDetails);
-                    this.Invoke(inputStart, new object[] { p_viewDetails });
-                    return false;
+                    return (Boolean)this.Invoke(inputStart, new object[] { p_viewDetails });
                 }
                 else
                 {
