@@ -424,7 +424,8 @@ namespace GalneVan.Widgets.BriroNex.ViewUserControls
 
                 if ( e.Button == MouseButtons.Right )
                 {
-                    sysDataGridViewJournals.SelectedRows[0].Selected = false;
+                    if ( sysDataGridViewJournals.SelectedRows.Count > 0 )
+                        sysDataGridViewJournals.SelectedRows[0].Selected = false;
                     this.sysDataGridViewJournals.Rows[ RowIndex ].Selected = true;
                     if ( null != del_R_Click )
                         this.del_R_Click( this.sysDataGridViewJournals[ "Tag", RowIndex ].Value, RowIndex, ColumnIndex );
@@ -499,6 +500,9 @@ namespace GalneVan.Widgets.BriroNex.ViewUserControls
         {
             try
             {
+                if ( sysDataGridViewJournals.Rows.Count == 0 )
+                    return;
+
                 object obj = sysDataGridViewJournals.Rows[0].Cells[ "Tag" ].Value;
                 if ( obj != null && this.get_JournalObject != null )
                 {
