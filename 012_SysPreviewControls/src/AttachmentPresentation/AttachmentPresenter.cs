@@ -145,8 +145,11 @@ namespace AttachmentPresentation
 					else _itemAttachments.BackColor = p_ToolStripView.BackColor;
 					_itemAttachments.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
 
-					_itemAttachments.Image = (System.Drawing.Image)IconFromFile(p_strName,
-						Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Icons\\").ToBitmap();
+					using (Icon l_icon = IconFromFile(p_strName,
+						Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Icons\\"))
+					{
+						_itemAttachments.Image = (System.Drawing.Image)l_icon.ToBitmap();
+					}
 
 					_itemAttachments.TextImageRelation = TextImageRelation.ImageBeforeText;
 					_itemAttachments.Text = p_strName;
@@ -307,13 +310,20 @@ namespace AttachmentPresentation
 			{
 				// Helper.SHGetFileInfo gives a plain icon where the shell gives none, so hIcon is
 				// set and the attachment is listed with an icon.
-				res = System.Drawing.Icon.FromHandle(shinfo.hIcon);
+				using (Icon l_tmpIcon = System.Drawing.Icon.FromHandle(shinfo.hIcon))
+				{
+					res = (Icon)l_tmpIcon.Clone();
+				}
 				return res;
 			}
 			catch
 			{
 				res = null;
 				return null;
+			}
+			finally
+			{
+				Helper.DestroyIcon(shinfo.hIcon);
 			}
 		}
 		#endregion
