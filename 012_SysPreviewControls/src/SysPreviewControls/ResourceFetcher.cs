@@ -72,7 +72,7 @@ namespace SysPreviewControls
         #region Try GET  FIELDs Value
 
         /// <summary>
-        /// Returns the string value of a public field on ResourceKeys with the given name, or an
+        /// Returns the string value of a public or internal field on ResourceKeys with the given name, or an
         /// empty string when there is no such field or anything throws.
         /// </summary>
         protected static string tryGetFieldValue(string p_fieldName)
@@ -82,12 +82,13 @@ namespace SysPreviewControls
 
             try
             {
-                // GetField with default binding flags finds only public fields, so the internal
-                // const keys are not returned here and the result stays empty.
+                // GetField searches public and non-public fields, so the internal
+                // const keys are returned here.
                 clsResourceConstants = new ResourceKeys();
 
                 //Get The Field
-                FieldInfo fieldInfo = clsResourceConstants.GetType().GetField(p_fieldName);
+                FieldInfo fieldInfo = clsResourceConstants.GetType().GetField(p_fieldName,
+                    BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance);
                 //Continue if we have got Column Details
                 if (fieldInfo != null && string.Equals(p_fieldName, fieldInfo.Name, StringComparison.OrdinalIgnoreCase))
                 {
