@@ -101,6 +101,8 @@ namespace SysPreviewControls.UserControls.Journal
                 if (objJournal.Duration > 59)
                 {
                     strDuration = (objJournal.Duration / 60) + " hours";
+                    if (objJournal.Duration % 60 != 0)
+                        strDuration += " " + (objJournal.Duration % 60) + " minutes";
                 }
                 else
                 {
