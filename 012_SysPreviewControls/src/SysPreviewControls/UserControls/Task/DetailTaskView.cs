@@ -4,6 +4,7 @@ namespace SysPreviewControls.UserControls.Task
 
     using System;
     using System.Drawing;
+    using System.Globalization;
     using System.Windows.Forms;
     using Logger;
     using TORTEZA.SysMessagingItems;
@@ -317,21 +318,22 @@ namespace SysPreviewControls.UserControls.Task
 
                         this.dateTimePicker_ReminderDate.CustomFormat = "ddd M'/'d'/'yyyy";
 
-                        // AM or PM is chosen by searching the culture-formatted ToString output
-                        // for "am". The text is built from Hour, which runs 0 to 23, and an
-                        // unpadded Minute. For example, 14:05 gives "14:5 PM".
-                        if (objTask.ReminderTime.ToString().ToLower().Contains("am"))
+                        // AM or PM is chosen from the hour. The text uses a 12-hour hour and
+                        // two-digit minutes. For example, 14:05 gives "2:05 PM".
+                        if (objTask.ReminderTime.Hour < 12)
                             this.comboBox_ReminderTime.SelectedText = 
-                                objTask.ReminderTime.Hour + ":" + objTask.ReminderTime.Minute + " AM";                        
+                                objTask.ReminderTime.ToString("h:mm", CultureInfo.InvariantCulture) + " AM";                        
                         else
 
                             this.comboBox_ReminderTime.SelectedText =
-                                objTask.ReminderTime.Hour + ":" + objTask.ReminderTime.Minute + " PM";
+                                objTask.ReminderTime.ToString("h:mm", CultureInfo.InvariantCulture) + " PM";
+                        this.reminder2TxtBox.Text = objTask.ReminderTime.ToString("h:mm tt", CultureInfo.InvariantCulture);
 
                         // DateTime.MinValue means no reminder date, so the picker keeps the value
                         // ClearValues gave it.
                         if (DateTime.MinValue != objTask.ReminderTime)
                             this.dateTimePicker_ReminderDate.Value = objTask.ReminderTime;
+                        this.reminderTxtBox.Text = this.dateTimePicker_ReminderDate.Text;
                     }
                     else
                     {
@@ -516,8 +518,10 @@ namespace SysPreviewControls.UserControls.Task
                 }
 
                 int iHrs;
-                // This builds 48 half-hour slots in display order. First come 1:00 PM to 11:30 PM,
+                // This builds 48 half-hour slots in display order. First come 12:00 PM to 11:30 PM,
                 // then 12:00 AM and 12:30 AM, then 1:00 AM to 11:30 AM from the second loop.
+                this.comboBox_ReminderTime.Items.Add("12:00 PM");
+                this.comboBox_ReminderTime.Items.Add("12:30 PM");
                 for (iHrs = 1; iHrs <= 12; iHrs++)
                 {
                     if (iHrs != 12)
@@ -705,6 +709,8 @@ namespace SysPreviewControls.UserControls.Task
                     this.percentCompTxtBox.Text = string.Empty;
                     this.checkBox_Reminder.Checked = false;
                     EnableOrDisableReminder(false);
+                    this.reminderTxtBox.Text = string.Empty;
+                    this.reminder2TxtBox.Text = string.Empty;
 
                     // Only the selected text is cleared, so the filled list of reminder slots is
                     // kept.
