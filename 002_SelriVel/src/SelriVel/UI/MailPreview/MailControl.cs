@@ -1255,13 +1255,18 @@ namespace SelriVel.UI.MailPreview
             }
             try
             {
-                finalIcon = System.Drawing.Icon.FromHandle(shinfo.hIcon);
+                using (Icon objShellIcon = System.Drawing.Icon.FromHandle(shinfo.hIcon))
+                    finalIcon = (Icon)objShellIcon.Clone();
                 return finalIcon;
             }
             catch
             {
                 finalIcon = null;
                 return finalIcon;
+            }
+            finally
+            {
+                Helper.DestroyIcon(shinfo.hIcon);
             }
         }
 
