@@ -253,6 +253,7 @@ namespace GalneVan.Widgets.BriroNex.TabPages.Presenter
             catch (Exception ex)
             {
                 MainUserControl.LogError(CLASS_NAME, "m_bgworkerLoadView_DoWork", ex);
+                m_LoadViewDetails(null);
             }
         }
 
