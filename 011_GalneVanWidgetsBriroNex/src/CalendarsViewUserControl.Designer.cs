@@ -24,7 +24,8 @@ namespace GalneVan.Widgets.BriroNex
 	}
 			try
 			{
-				DisposeMembers();
+				if (disposing)
+					DisposeMembers();
 			}
 			catch (Exception ex)
 			{

@@ -519,7 +519,8 @@ namespace GalneVan.Widgets.BriroNex
 
             try
             {
-                DisposeMembers();
+                if (disposing)
+                    DisposeMembers();
             }
             catch (Exception Exp)
             {

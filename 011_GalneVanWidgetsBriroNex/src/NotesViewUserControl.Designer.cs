@@ -23,7 +23,8 @@ namespace GalneVan.Widgets.BriroNex
             }
             try
             {
-                DisposeMembers();
+                if (disposing)
+                    DisposeMembers();
             }
             catch (Exception xcp)
             {

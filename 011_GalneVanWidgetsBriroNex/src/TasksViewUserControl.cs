@@ -116,7 +116,8 @@ namespace GalneVan.Widgets.BriroNex
 
             try
             {
-                DisposeMembers();
+                if (disposing)
+                    DisposeMembers();
             }
             catch (Exception Ex)
             {

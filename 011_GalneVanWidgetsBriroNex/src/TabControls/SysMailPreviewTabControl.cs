@@ -367,8 +367,11 @@ namespace GalneVan.Widgets.BriroNex.TabControls
             {
                 components.Dispose();
             }
-            DisposeTabs();
-            DisposeAll(this.Controls);
+            if (disposing)
+            {
+                DisposeTabs();
+                DisposeAll(this.Controls);
+            }
             
             base.Dispose(disposing);
         }

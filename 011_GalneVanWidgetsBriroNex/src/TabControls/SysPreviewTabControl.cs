@@ -129,9 +129,10 @@ namespace GalneVan.Widgets.BriroNex.TabControls
             }
             try
             {
-                // DisposeTabs runs whatever the disposing flag is, and its errors are logged so
+                // DisposeTabs runs only when disposing explicitly, and its errors are logged so
                 // base.Dispose still runs.
-                DisposeTabs();
+                if (disposing)
+                    DisposeTabs();
             }
             catch (System.Exception err)
             {

@@ -20,7 +20,8 @@ namespace GalneVan.Widgets.BriroNex.ViewUserControls
 
             try
             {
-                DisposeMembers();
+                if ( disposing )
+                    DisposeMembers();
             }
             catch ( System.Exception ex )
             {

@@ -69,7 +69,8 @@ namespace GalneVan.Widgets.BriroNex.TabPages.View
             {
                 // Runs whether or not disposing is true, and any error in it is logged so
                 // base.Dispose is still reached.
-                DisposeMembers();
+                if (disposing)
+                    DisposeMembers();
 
             }
             catch (Exception ex)

@@ -204,7 +204,8 @@ namespace GalneVan.Widgets.BriroNex.TabPages.View
             {
                 // Wrapped so that a failure in DisposeMembers is logged and base.Dispose still
                 // runs.
-                DisposeMembers();
+                if (disposing)
+                    DisposeMembers();
             }
             catch (Exception ex)
             {

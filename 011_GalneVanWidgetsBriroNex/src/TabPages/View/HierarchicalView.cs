@@ -230,7 +230,8 @@ namespace GalneVan.Widgets.BriroNex.TabPages.View
 
             try
             {
-                DisposeMembers();
+                if (disposing)
+                    DisposeMembers();
             }
             catch (Exception ex)
             {

@@ -80,7 +80,8 @@ namespace GalneVan.Widgets.BriroNex.TabPages.View
             {
                 // The text box is disposed through DisposeMembers, whose errors are caught and
                 // logged, so a failure there does not stop base.Dispose.
-                DisposeMembers();
+                if (disposing)
+                    DisposeMembers();
             }
             catch (Exception ex)
             {

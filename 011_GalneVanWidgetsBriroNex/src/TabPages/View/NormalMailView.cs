@@ -330,7 +330,8 @@ namespace GalneVan.Widgets.BriroNex.TabPages.View
 
             try
             {                
-                this.DisposeMembers();
+                if (disposing)
+                    this.DisposeMembers();
             }
             catch (Exception ex)
             {

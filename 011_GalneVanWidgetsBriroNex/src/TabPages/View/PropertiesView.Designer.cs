@@ -21,7 +21,8 @@ namespace GalneVan.Widgets.BriroNex.TabPages.View
 
             try
             {
-                DisposeMembers();
+                if (disposing)
+                    DisposeMembers();
             }
             catch (System.Exception ObjException)
             {

@@ -113,7 +113,8 @@ namespace GalneVan.Widgets.BriroNex.TabPages.View
             try
             {
                 //Call the user defined Dispose method to abondon the memory.
-                DisposeMembers();
+                if (disposing)
+                    DisposeMembers();
             }
             catch (Exception ex)
             {
