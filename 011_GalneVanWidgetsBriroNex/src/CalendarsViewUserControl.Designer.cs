@@ -577,7 +577,8 @@ namespace GalneVan.Widgets.BriroNex
 		int colIndex = this.sysDataGridViewCalendar.HitTest(e.X, e.Y).ColumnIndex;
 		if (e.Button == System.Windows.Forms.MouseButtons.Right)
 		{
-		this.sysDataGridViewCalendar.SelectedRows[0].Selected = false;
+		if (this.sysDataGridViewCalendar.SelectedRows.Count > 0)
+			this.sysDataGridViewCalendar.SelectedRows[0].Selected = false;
 		this.sysDataGridViewCalendar.Rows[rowIndex].Selected = true;
 		if (null != evt_RightClick)
 		{
@@ -648,6 +649,8 @@ namespace GalneVan.Widgets.BriroNex
 		{
 			try
 			{
+				if (this.sysDataGridViewCalendar.Rows.Count == 0)
+					return;
 				object obj = this.sysDataGridViewCalendar.Rows[0].Cells["Tag"].Value;
 				if ((obj != null) && this.eGetCalendarObject != null)
 				{

@@ -414,7 +414,8 @@ namespace GalneVan.Widgets.BriroNex
 
                 if (e.Button == MouseButtons.Right)
                 {
-                    sysDataGridViewContacts.SelectedRows[0].Selected = false;
+                    if (sysDataGridViewContacts.SelectedRows.Count > 0)
+                        sysDataGridViewContacts.SelectedRows[0].Selected = false;
                     sysDataGridViewContacts.Rows[iRowIndex].Selected = true;
 
                     if (null != evt_RightClick)
@@ -491,6 +492,8 @@ namespace GalneVan.Widgets.BriroNex
         {
             try
             {
+                if (sysDataGridViewContacts.Rows.Count == 0)
+                    return;
                 object Cidx = sysDataGridViewContacts.Rows[0].Cells["Tag"].Value;
                 if (Cidx != null && null != eGetContactObject)
                     eGetContactObject(Cidx);

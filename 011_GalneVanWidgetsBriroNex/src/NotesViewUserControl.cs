@@ -467,6 +467,8 @@ namespace GalneVan.Widgets.BriroNex
         {
             try
             {
+                if (sysDataGridViewNotes.Rows.Count == 0)
+                    return;
                 Object l_contactObj =  sysDataGridViewNotes.Rows[0].Cells["Tag"].Value;
                 if (l_contactObj != null && null != eGetNoteObject)
                     eGetNoteObject(l_contactObj);

@@ -457,7 +457,8 @@ namespace GalneVan.Widgets.BriroNex
 
                 if (e.Button == MouseButtons.Right)
                 {
-                    sysDataGridViewTasks.SelectedRows[0].Selected = false;
+                    if (sysDataGridViewTasks.SelectedRows.Count > 0)
+                        sysDataGridViewTasks.SelectedRows[0].Selected = false;
                     sysDataGridViewTasks.Rows[rIndex].Selected = true;
 
                     if (null != evt_RightClick)
@@ -527,6 +528,8 @@ namespace GalneVan.Widgets.BriroNex
         {
             try
             {
+                if (sysDataGridViewTasks.Rows.Count == 0)
+                    return;
                 Object m_TaskObj = sysDataGridViewTasks.Rows[0].Cells["Tag"].Value;
 
                 if (m_TaskObj != null && eGetTaskObject != null)
