@@ -836,8 +836,8 @@ namespace TORTEZA.SysMessagingItems
 			set { _ManagerName = value;}
 		}
 		/// <summary>
-		/// Stored in the base class field m_IPMClass, not in a field of this class. Neither Clone
-		/// nor Dispose below touches it.
+		/// Stored in the base class field m_IPMClass, not in a field of this class. Clone below
+		/// copies it; Dispose does not touch it.
 		/// </summary>
 		public string MessageClass
 		{
@@ -1390,10 +1390,12 @@ namespace TORTEZA.SysMessagingItems
 				_AssistantTelephoneNumber = o.AssistantTelephoneNumber;
 				// m_objIPMClassType is copied directly from the base class state of the source.
 				m_objIPMClassType = o.m_objIPMClassType;
+				m_IPMClass = o.m_IPMClass;
 				// ArrayList.Clone makes a shallow copy: this item gets a new list holding the same
-				// attachment objects. If the source has no attachment list, this item keeps
-				// whatever list it already had instead of being cleared.
+				// attachment objects. If the source has no attachment list, this item's list is
+				// set to null as well.
 				if (null != o.m_Attachments) m_Attachments = (ArrayList)o.m_Attachments.Clone();
+				else m_Attachments = null;
 				_AutoForwarded = o.AutoForwarded;
 				_BCC = o.BCC;
 				_BillingInformation = o.BillingInformation;

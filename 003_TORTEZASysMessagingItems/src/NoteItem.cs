@@ -1077,8 +1077,8 @@ namespace TORTEZA.SysMessagingItems
         }
         /// <summary>
         /// Overwrites this instance with the values of another NoteItem and returns true when done.
-        /// The copy is shallow apart from the attachment list, and MessageClass is not copied here,
-        /// so the copy keeps its own value unless another step sets it.
+        /// The copy is shallow apart from the attachment list, and MessageClass is copied here
+        /// too, so the copy reports the source's value.
         /// </summary>
         public override bool Clone(object source)
         {
@@ -1095,6 +1095,7 @@ namespace TORTEZA.SysMessagingItems
                 // The class-type object is copied by reference, so both messages refer to the same
                 // instance afterwards.
                 this.m_objIPMClassType = Source.m_objIPMClassType;
+                this.m_IPMClass = Source.m_IPMClass;
                 // Note_ID is copied by reference, not duplicated, so source and copy share one
                 // NoteID object; disposing either one nulls only its own field and leaves the
                 // shared object alone.
@@ -1105,11 +1106,12 @@ namespace TORTEZA.SysMessagingItems
                 this._reserved4 = Source._reserved4;
                 this._reserved5 = Source._reserved5;
                 this._AlternateRecipientAllowed = Source.AlternateRecipientAllowed;
-				// The attachment list is only replaced when the source has one; if the source list
-				// is null, this instance keeps whatever attachments it already held rather than
-				// being cleared.
+				// The attachment list is replaced by a copy of the source's; if the source list
+				// is null, this instance's list is set to null as well.
 				if(!(null==Source.m_Attachments))
 					 m_Attachments =  (System.Collections.ArrayList) Source.m_Attachments.Clone();
+				else
+					 m_Attachments = null;
                 this._AutoForwarded = Source.AutoForwarded;
                 this._BCC = Source.BCC;
                 this._BillingInformation = Source.BillingInformation;
@@ -1191,8 +1193,8 @@ namespace TORTEZA.SysMessagingItems
                 this._TaskMode = Source.TaskMode;
                 this._Priority = Source.Priority;
                 // HasAttachment is copied as a stored flag and is not recomputed from the
-                // attachment list above, so the two can disagree, for example when the source list
-                // was null and this instance kept its old one.
+                // attachment list above, so the two can disagree, for example when the source's
+                // own flag does not match its list.
                 this._HasAttachment = Source.HasAttachment;
                 return true;}
             catch (Exception ex){
