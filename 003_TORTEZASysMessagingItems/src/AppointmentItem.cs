@@ -46,8 +46,12 @@ namespace TORTEZA.SysMessagingItems
 				// shared by both items.
 				if(null!=objApptItem.m_Attachments)
 					this.Attachments = (ArrayList)objApptItem.m_Attachments.Clone();
+				else
+					this.Attachments = null;
 				if(null!=objApptItem.m_Recipients)
 					this.Recipients = (ArrayList)objApptItem.m_Recipients.Clone();
+				else
+					this.Recipients = null;
 				this.AutoForwarded = objApptItem.AutoForwarded;
 				// Strings are immutable, so sharing the same string references between the two
 				// items is harmless.

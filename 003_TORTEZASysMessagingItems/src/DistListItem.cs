@@ -1290,9 +1290,11 @@ namespace TORTEZA.SysMessagingItems
 				this.m_AlternateRecipientAllowed = loGMItem.m_AlternateRecipientAllowed;
 				// ArrayList.Clone is shallow. The target gets its own list, but the elements are
 				// the same object references as in the source. When the source list is null, the
-				// target's existing list is kept rather than cleared.
+				// target's list is set to null as well.
 				if (null != loGMItem.m_Attachments)
 					this.m_Attachments = (ArrayList)loGMItem.m_Attachments.Clone();
+				else
+					this.m_Attachments = null;
 				this.m_AutoForwarded = loGMItem.m_AutoForwarded;
 				this.m_BCC = loGMItem.m_BCC;
 				this.m_BillingInformation = loGMItem.m_BillingInformation;
@@ -1328,6 +1330,8 @@ namespace TORTEZA.SysMessagingItems
 				// is copied as a plain value and is never recomputed from the list.
 				if (null != loGMItem.m_Members)
 					this.m_Members = (ArrayList)loGMItem.m_Members.Clone();
+				else
+					this.m_Members = null;
 				// This reads m_IPMClass from the source, which is also the field the MessageClass
 				// property reads and writes.
 				this.m_MessageClass = loGMItem.m_IPMClass;
@@ -1336,9 +1340,11 @@ namespace TORTEZA.SysMessagingItems
 				this.m_Modified = loGMItem.m_Modified;
 				this.m_NoAging = loGMItem.m_NoAging;
 				// This follows the same shallow-copy and null rule as Members. A null source list
-				// leaves the target's OneOffMembers as it was.
+				// sets the target's OneOffMembers to null as well.
 				if (null != loGMItem.m_OneOffMembers)
 					this.m_OneOffMembers = (ArrayList)loGMItem.m_OneOffMembers.Clone();
+				else
+					this.m_OneOffMembers = null;
 				this.m_OriginatorDeliveryReportReq = loGMItem.m_OriginatorDeliveryReportReq;
 				this.m_OutlookInternalVersion = loGMItem.m_OutlookInternalVersion;
 				this.m_OutlookVersion = loGMItem.m_OutlookVersion;

@@ -1513,10 +1513,11 @@ namespace TORTEZA.SysMessagingItems
 				this .m_AlternateRecipientAllowed	=	dest.AlternateRecipientAllowed ;
 				// ArrayList.Clone makes a new list that holds the same element references, so
 				// attachments are shared with the source, not duplicated. When the source list is
-				// null, this object keeps whatever list it already had rather than being set to
-				// null.
+				// null, this object's list is set to null as well.
 				if ( null != dest.m_Attachments )
 				this .m_Attachments	=	(System.Collections.ArrayList)dest.m_Attachments.Clone () ;
+				else
+				this .m_Attachments	=	null ;
 				this .m_AutoForwarded	=	dest.AutoForwarded ;
 				this .m_BCC	=	dest.BCC ;
 				this .m_BillingInformation	=	dest.BillingInformation ;
@@ -1611,8 +1612,8 @@ namespace TORTEZA.SysMessagingItems
 				this .m_TypeDescription	=	dest.TypeDescription ;
 				this .m_LogFlags	=	dest.LogFlags ;
 				this .m_Priority	=	dest.Priority ;
-				// true means every listed field was assigned. Attachments are the exception, and
-				// keep their old value when the source has none.
+				// true means every listed field was assigned, attachments included, which are set
+				// to null when the source has none.
 				return	true ;
 			}
 			catch ( Exception ex )

@@ -903,9 +903,8 @@ namespace TORTEZA.SysMessagingItems
 				m__Reserved5 = objMail.m__Reserved5;
 				m_AlternateRecipientAllowed = objMail.m_AlternateRecipientAllowed;
 				
-				// When the source has no attachment list, this branch is skipped. The target then
-				// keeps whatever attachments and AttachmentCount it already had, rather than being
-				// cleared.
+				// When the source has no attachment list, the target's list is set to null and
+				// its AttachmentCount to 0.
 				if(objMail.m_Attachments!=null)
 				{
 					Attachment objMailAttachment = new Attachment();
@@ -915,6 +914,11 @@ namespace TORTEZA.SysMessagingItems
 					// The count comes from the source list, not from the returned list. For a
 					// source with 3 attachments, AttachmentCount becomes 3.
 					AttachmentCount = objMail.m_Attachments.Count;
+				}
+				else
+				{
+					m_Attachments = null;
+					AttachmentCount = 0;
 				}
 
 				m_AutoForwarded = objMail.m_AutoForwarded;
@@ -959,10 +963,12 @@ namespace TORTEZA.SysMessagingItems
 				m_Mileage = objMail.m_Mileage;
 				m_Modified = objMail.m_Modified;
 				
-				// Copied only when present. A null source collection leaves the target's existing
-				// collection untouched, and the same holds for the recipients below.
+				// Copied only when present. A null source collection sets the target's collection
+				// to null as well, and the same holds for the recipients below.
 				if(objMail.m_msgAttachments != null)
 					m_msgAttachments = objMail.m_msgAttachments.Clone();	
+				else
+					m_msgAttachments = null;
 			
 				// The inherited message id is assigned directly, so the copy carries the same id
 				// as its source.
@@ -970,6 +976,8 @@ namespace TORTEZA.SysMessagingItems
 				
 				if(objMail.m_msgRecipients != null)
 					m_msgRecipients = objMail.m_msgRecipients.Clone();
+				else
+					m_msgRecipients = null;
 				
 				m_NextSendAcct = objMail.m_NextSendAcct;
 				m_NoAging = objMail.m_NoAging;
@@ -1003,6 +1011,8 @@ namespace TORTEZA.SysMessagingItems
 				// editing a recipient shows up in both.
 				if(objMail.m_Recipients!=null)
 					m_Recipients = (ArrayList) objMail.m_Recipients.Clone();
+				else
+					m_Recipients = null;
 			
 				m_RecipientReassignmentProhibited = objMail.m_RecipientReassignmentProhibited;
 				m_ReminderOverrideDefault = objMail.m_ReminderOverrideDefault;
