@@ -196,6 +196,15 @@ namespace TORTEZA.SysMessagingItems
         }
 
         /// <summary>
+        /// GetHashCode: hash of the folder and the mail id, consistent with Equals
+        /// </summary>
+        public override int GetHashCode()
+        {
+            int h = m_objFolderID == null ? 0 : m_objFolderID.GetHashCode();
+            return unchecked(h * 31 + (m_strMailID == null ? 0 : m_strMailID.GetHashCode()));
+        }
+
+        /// <summary>
         /// Gets the mail's unique ID.
         /// </summary>
         /// <returns>The unique ID of the mail in the format [1:2:3:4:5]</returns>
