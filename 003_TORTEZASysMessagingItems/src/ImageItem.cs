@@ -3817,9 +3817,9 @@ namespace TORTEZA.SysMessagingItems
             string _ShutterSpeed = null;
             try
             {
-                uint[] uiShutterSpeed = new uint[2];
-                uiShutterSpeed[0] = BitConverter.ToUInt32(shutterSpeedVal, 0);
-                uiShutterSpeed[1] = BitConverter.ToUInt32(shutterSpeedVal, 4);
+                int[] uiShutterSpeed = new int[2];
+                uiShutterSpeed[0] = BitConverter.ToInt32(shutterSpeedVal, 0);
+                uiShutterSpeed[1] = BitConverter.ToInt32(shutterSpeedVal, 4);
                 _ShutterSpeed = Convert.ToString(((double)(uiShutterSpeed[0]) / (double)(uiShutterSpeed[1])));
                 _ShutterSpeed = SSV_AV + " " + SSV_EQUAL + " " + _ShutterSpeed + " " + SSV_APEX;
             }
@@ -4226,9 +4226,9 @@ namespace TORTEZA.SysMessagingItems
             string _BrightnessValue = null;
             try
             {
-                uint[] uiBrightnessValue = new uint[2];
-                uiBrightnessValue[0] = BitConverter.ToUInt32(aperture, 0);
-                uiBrightnessValue[1] = BitConverter.ToUInt32(aperture, 4);
+                int[] uiBrightnessValue = new int[2];
+                uiBrightnessValue[0] = BitConverter.ToInt32(aperture, 0);
+                uiBrightnessValue[1] = BitConverter.ToInt32(aperture, 4);
 
                 _BrightnessValue = uiBrightnessValue[0] + " / " + uiBrightnessValue[1];
             }
