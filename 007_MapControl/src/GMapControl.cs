@@ -595,6 +595,7 @@ namespace MapControl
 
                 GMapOverlay MarkerMapOverlay = new GMapOverlay();
                 SysGMapControl.Overlays.Add(MarkerMapOverlay);
+                retVal = true;
 
             }
             catch (Exception e)
@@ -771,6 +772,7 @@ namespace MapControl
                         RouteMapOverlay.Routes[index].Tag = (GMapRouteTag)destroutePoints;
                     }
                 }
+                retVal = true;
             }
             catch (Exception e)
             {
