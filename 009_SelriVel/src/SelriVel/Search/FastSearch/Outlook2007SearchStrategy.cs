@@ -99,6 +99,10 @@ namespace SelriVel.Search.FastSearch
                 m_objCurrentSearchStoreID = null;
 
                 m_objOutlookApplication = objSearchInputInformation.m_objOutlookApp;
+                m_objOutlookApplication.AdvancedSearchComplete -= f_objOutlookApplication_AdvancedSearchComplete;
+                m_objOutlookApplication.AdvancedSearchComplete += f_objOutlookApplication_AdvancedSearchComplete;
+                m_objOutlookApplication.AdvancedSearchStopped -= f_objOutlookApplication_AdvancedSearchStopped;
+                m_objOutlookApplication.AdvancedSearchStopped += f_objOutlookApplication_AdvancedSearchStopped;
                 m_objOutlookNamespace = objSearchInputInformation.m_objOutlookNamespace;
 
                 strFullFolderNames = "'" + objSearchInputInformation.m_objMapiSearchFolder.FullFolderPath + "'";
