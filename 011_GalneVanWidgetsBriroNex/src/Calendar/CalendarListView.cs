@@ -194,7 +194,8 @@ namespace GalneVan.Widgets.BriroNex.Calendar
             {
                 objCalendarRow = CalendarDataTable.NewRow();
                 m_objPresent.GetCalendarRow(p_objCalendar, ref objCalendarRow, AttachmentImageList);
-                CalendarDataTable.Rows.Add(objCalendarRow);
+                if (objCalendarRow != null)
+                    CalendarDataTable.Rows.Add(objCalendarRow);
                 SetDefaultCellStyle();
             }
             catch (Exception ex)

@@ -142,6 +142,7 @@ namespace GalneVan.Widgets.BriroNex.Calendar
             catch (Exception Ex)
             {
                 MainUserControl.LogError(CLASS_NAME, strFunctionName, Ex);
+                p_CalendarRow = null;
             }
             finally
             {
