@@ -63,7 +63,7 @@ namespace GalneVan.Widgets.BriroNex.Contacts
             }
             set
             {
-                if (m_SelectedContactDT != null)
+                if (value != null)
                     m_SelectedContactDT = value;
                 else
                     m_SelectedContactDT = DataStore.GetEmptyContactsFieldsDT();
@@ -275,6 +275,7 @@ namespace GalneVan.Widgets.BriroNex.Contacts
                     }
                     objDetailContact.AssignValues(objContact, objHighlightTokens);
                     objDetailContact.ShowDialog();
+                    objDetailContact.Dispose();
                 }
             }
             catch (Exception ex)
