@@ -131,16 +131,16 @@ namespace GalneVan.Widgets.BriroNex.TabPages.Presenter
                             if (m_objExtWithCategory.ContainsKey(extension.ToLower()))
                                 CategoryImageByteArray = GetCategoryIconImage(m_objExtWithCategory[extension.ToLower()]);
 
-                           sysDGV.Rows.Add();
-                           sysDGV.Rows[i].Cells[MessageClass.constants.AttachmentsDTCols.SELECT_ALL].Value = false;
-                           sysDGV.Rows[i].Cells[MessageClass.constants.AttachmentsDTCols.ATTACHMENT_ICON].Value = CategoryImageByteArray == null ? null : new System.Drawing.ImageConverter().ConvertFrom(CategoryImageByteArray); // Mono's image cell takes no bytes
-                           sysDGV.Rows[i].Cells[MessageClass.constants.AttachmentsDTCols.ATTACHMENT_NAME].Value = AttachmentName;
-                           sysDGV.Rows[i].Cells[MessageClass.constants.AttachmentsDTCols.MAIL_SUBJECT].Value = MailHeaderID;
-                           sysDGV.Rows[i].Cells[MessageClass.constants.AttachmentsDTCols.EXTENSION].Value = extension;
-                           sysDGV.Rows[i].Cells[MessageClass.constants.AttachmentsDTCols.SOURCE_FILE_NAME].Value = "";
-                           sysDGV.Rows[i].Cells[MessageClass.constants.AttachmentsDTCols.ATTACHMENT_SIZE].Value = (AttachmentTotalSize / 1024) == 0 ? 1 : (AttachmentTotalSize / 1024);
-                           sysDGV.Rows[i].Cells[MessageClass.constants.AttachmentsDTCols.Mail_ID_CLASS_OBJECT].Value = objAttachment.Attachment_ID.m_objItemID;
-                           sysDGV.Rows[i].Cells[MessageClass.constants.AttachmentsDTCols.ATTACHMENT_ID_CLASS_OBJECT].Value = objAttachment.Attachment_ID;
+                           int iRow = sysDGV.Rows.Add();
+                           sysDGV.Rows[iRow].Cells[MessageClass.constants.AttachmentsDTCols.SELECT_ALL].Value = false;
+                           sysDGV.Rows[iRow].Cells[MessageClass.constants.AttachmentsDTCols.ATTACHMENT_ICON].Value = CategoryImageByteArray == null ? null : new System.Drawing.ImageConverter().ConvertFrom(CategoryImageByteArray); // Mono's image cell takes no bytes
+                           sysDGV.Rows[iRow].Cells[MessageClass.constants.AttachmentsDTCols.ATTACHMENT_NAME].Value = AttachmentName;
+                           sysDGV.Rows[iRow].Cells[MessageClass.constants.AttachmentsDTCols.MAIL_SUBJECT].Value = MailHeaderID;
+                           sysDGV.Rows[iRow].Cells[MessageClass.constants.AttachmentsDTCols.EXTENSION].Value = extension;
+                           sysDGV.Rows[iRow].Cells[MessageClass.constants.AttachmentsDTCols.SOURCE_FILE_NAME].Value = "";
+                           sysDGV.Rows[iRow].Cells[MessageClass.constants.AttachmentsDTCols.ATTACHMENT_SIZE].Value = (AttachmentTotalSize / 1024) == 0 ? 1 : (AttachmentTotalSize / 1024);
+                           sysDGV.Rows[iRow].Cells[MessageClass.constants.AttachmentsDTCols.Mail_ID_CLASS_OBJECT].Value = objAttachment.Attachment_ID.m_objItemID;
+                           sysDGV.Rows[iRow].Cells[MessageClass.constants.AttachmentsDTCols.ATTACHMENT_ID_CLASS_OBJECT].Value = objAttachment.Attachment_ID;
                             
                             objAttachment = null;
                         }
