@@ -58,7 +58,16 @@ namespace GalneVan.Widgets.BriroNex.TabPages.Presenter
                 if (MetaTagCharSet.Contains("unicode") || MetaTagCharSet.Trim() == "")
                     objEncoding = System.Text.Encoding.GetEncoding("utf-8");
                 else
-                    objEncoding = System.Text.Encoding.GetEncoding(MetaTagCharSet);
+                {
+                    try
+                    {
+                        objEncoding = System.Text.Encoding.GetEncoding(MetaTagCharSet.Trim());
+                    }
+                    catch (ArgumentException)
+                    {
+                        objEncoding = System.Text.Encoding.GetEncoding("utf-8");
+                    }
+                }
 
 
             }
