@@ -235,7 +235,7 @@ namespace SysPreviewControls.UserControls.Task
                         strHour = "12";
 
                     //Get the minutes part from the datetime
-                    string strMinute = p_datStartDate.Minute.ToString();
+                    string strMinute = p_datStartDate.Minute.ToString("00");
                     //If minutes part is 0, pad it to 00
                     if (strMinute == "0")
                         strMinute = "00";
@@ -251,7 +251,7 @@ namespace SysPreviewControls.UserControls.Task
                     if (intHour > 12)
                         intHour -= 12;
                     string strHour = intHour.ToString();
-                    string strMinute = p_datStartDate.Minute.ToString();
+                    string strMinute = p_datStartDate.Minute.ToString("00");
                     if (strMinute == "0")
                         strMinute = "00";
                     p_comboBox.Text = strHour + ":" + strMinute + " PM";
