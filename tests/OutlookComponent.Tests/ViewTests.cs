@@ -206,6 +206,9 @@ namespace OutlookComponent.Tests
                 Assert.Equal("9:00 AM", Text(view, "comboBox_StartTime"));
                 Assert.Equal("10:30 AM", Text(view, "comboBox_EndTime"));
                 Assert.Equal("Agenda", Text(view, "richTextBox_msg"));
+                appointment.End = new DateTime(2024, 5, 1, 14, 5, 0);
+                view.AssignValues(appointment);
+                Assert.Equal("2:05 PM", Text(view, "comboBox_EndTime"));
 
                 view.ClearValues();
                 foreach (string box in new[] { "textBox_Subject", "txtBox_Location", "txtBox_StartTime", "txtBox_EndDate", "richTextBox_msg" })
@@ -223,6 +226,8 @@ namespace OutlookComponent.Tests
                 task.Subject = "Send report";
                 task.Status = Status.WaitingOnSomeone;
                 task.DueDate = new DateTime(2024, 6, 2);
+                task.ReminderSet = true;
+                task.ReminderTime = new DateTime(2024, 6, 1, 14, 5, 0);
                 Attachment attachment = new Attachment();
                 attachment.FileName = "report.pdf";
                 task.Attachments = new ArrayList { attachment };
@@ -232,10 +237,12 @@ namespace OutlookComponent.Tests
                 Assert.Equal("Send report", Text(view, "textBox_Subject"));
                 Assert.Equal("Waiting for someone else", Text(view, "status_TxtBox"));
                 Assert.Contains("6/2/2024", Text(view, "dueDateTxtBox"));
+                Assert.Contains("6/1/2024", Text(view, "reminderTxtBox"));
+                Assert.Equal("2:05 PM", Text(view, "reminder2TxtBox"));
                 Assert.Equal(new[] { "report.pdf" }, attachments.Items.Cast<ToolStripItem>().Select(i => i.Text).ToArray());
 
                 view.ClearValues();
-                foreach (string box in new[] { "textBox_Subject", "status_TxtBox", "dueDateTxtBox" })
+                foreach (string box in new[] { "textBox_Subject", "status_TxtBox", "dueDateTxtBox", "reminderTxtBox", "reminder2TxtBox" })
                     Assert.Equal("", Text(view, box));
                 Assert.Empty(attachments.Items);
             }
@@ -281,6 +288,9 @@ namespace OutlookComponent.Tests
                 Assert.Equal("Talked about the budget", Text(view, "richTextBoxBody"));
                 Assert.Equal(new[] { "minutes.txt" }, attachments.Items.Cast<ToolStripItem>().Select(i => i.Text).ToArray());
                 Assert.NotNull(attachments.Items[0].Image);
+                journal.Duration = 90;
+                view.AssignValues(journal);
+                Assert.Equal("1 hours 30 minutes", Text(view, "rchTxt_Duration"));
 
                 view.ClearValues();
                 foreach (string box in new[] { "rchTxt_Type", "rchTxt_Subject", "rchTxt_Duration", "richTextBoxBody" })
