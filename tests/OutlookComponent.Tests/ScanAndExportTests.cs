@@ -1,5 +1,5 @@
 /*
- * Tests of the scan and the export as the program joins them (issues 7 and 8): the main window
+ * Tests of the scan and the export as the program joins them: the main window
  * (OutlookStyleUIView) is shown, so that its presenter hands it to ViewManager; files are added
  * with its Add File command (the add-file dialog, then the presenter's worker running
  * ViewManager.Scan behind the scan progress dialog) and exported with its Export command (the
