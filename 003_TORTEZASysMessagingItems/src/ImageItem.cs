@@ -3817,10 +3817,10 @@ namespace TORTEZA.SysMessagingItems
             string _ShutterSpeed = null;
             try
             {
-                int[] uiShutterSpeed = new int[2];
-                uiShutterSpeed[0] = BitConverter.ToInt32(shutterSpeedVal, 0);
-                uiShutterSpeed[1] = BitConverter.ToInt32(shutterSpeedVal, 4);
-                _ShutterSpeed = Convert.ToString(((double)(uiShutterSpeed[0]) / (double)(uiShutterSpeed[1])));
+                int[] iShutterSpeed = new int[2];
+                iShutterSpeed[0] = BitConverter.ToInt32(shutterSpeedVal, 0);
+                iShutterSpeed[1] = BitConverter.ToInt32(shutterSpeedVal, 4);
+                _ShutterSpeed = Convert.ToString(((double)(iShutterSpeed[0]) / (double)(iShutterSpeed[1])));
                 _ShutterSpeed = SSV_AV + " " + SSV_EQUAL + " " + _ShutterSpeed + " " + SSV_APEX;
             }
             catch (Exception ex)
@@ -4204,11 +4204,11 @@ namespace TORTEZA.SysMessagingItems
             string _ExposureBiasValue = null;
             try
             {
-                int[] uiExposureBiasValue = new int[2];
-                uiExposureBiasValue[0] = BitConverter.ToInt32(exposureBiasValue, 0);
-                uiExposureBiasValue[1] = BitConverter.ToInt32(exposureBiasValue, 4);
+                int[] iExposureBiasValue = new int[2];
+                iExposureBiasValue[0] = BitConverter.ToInt32(exposureBiasValue, 0);
+                iExposureBiasValue[1] = BitConverter.ToInt32(exposureBiasValue, 4);
 
-                _ExposureBiasValue = uiExposureBiasValue[0] + " / " + uiExposureBiasValue[1];
+                _ExposureBiasValue = iExposureBiasValue[0] + " / " + iExposureBiasValue[1];
             }
             catch (Exception ex)
             {
@@ -4226,11 +4226,11 @@ namespace TORTEZA.SysMessagingItems
             string _BrightnessValue = null;
             try
             {
-                int[] uiBrightnessValue = new int[2];
-                uiBrightnessValue[0] = BitConverter.ToInt32(aperture, 0);
-                uiBrightnessValue[1] = BitConverter.ToInt32(aperture, 4);
+                int[] iBrightnessValue = new int[2];
+                iBrightnessValue[0] = BitConverter.ToInt32(aperture, 0);
+                iBrightnessValue[1] = BitConverter.ToInt32(aperture, 4);
 
-                _BrightnessValue = uiBrightnessValue[0] + " / " + uiBrightnessValue[1];
+                _BrightnessValue = iBrightnessValue[0] + " / " + iBrightnessValue[1];
             }
             catch (Exception ex)
             {
