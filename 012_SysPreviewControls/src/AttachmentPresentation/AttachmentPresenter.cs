@@ -148,7 +148,7 @@ namespace AttachmentPresentation
 					using (Icon l_icon = IconFromFile(p_strName,
 						Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Icons\\"))
 					{
-						_itemAttachments.Image = (System.Drawing.Image)l_icon.ToBitmap();
+						_itemAttachments.Image = l_icon.ToBitmap();
 					}
 
 					_itemAttachments.TextImageRelation = TextImageRelation.ImageBeforeText;
