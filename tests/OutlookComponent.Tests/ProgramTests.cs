@@ -1,5 +1,5 @@
 /*
- * Tests of the program's start (part 008): the main window with its panes, menus and tool strip
+ * Tests of the program's start: the main window with its panes, menus and tool strip
  * labelled from the string table and the licence status read at start (unlicensed here, so the
  * export command shows the demo notice first); the add-file dialog's refusals; the tables of the
  * list views; and the licence request of the activation window, which reaches an SMTP listener

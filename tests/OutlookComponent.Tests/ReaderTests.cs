@@ -28,7 +28,7 @@ namespace OutlookComponent.Tests
         private static IReader2 OpenReader(string mailbox)
         {
             XmlDocument list = new XmlDocument();
-            list.LoadXml(new FileProtection().DecryptXMLFile(Path.Combine(RepoRoot(), "008_RalneLio", "Data", "ReaderList.xml")));
+            list.LoadXml(new FileProtection().DecryptXMLFile(Path.Combine(RepoRoot(), "src", "Data", "ReaderList.xml")));
             XmlElement entry = list.GetElementsByTagName("Reader").Cast<XmlElement>()
                 .First(e => e.GetAttribute("Extensions").Contains(Path.GetExtension(mailbox)));
             string dll = Path.Combine(Path.GetDirectoryName(typeof(TORTEZA.ReaderManager.ReaderManager).Assembly.Location), entry.GetAttribute("Dll"));
