@@ -310,20 +310,13 @@ namespace AttachmentPresentation
 			{
 				// Helper.SHGetFileInfo gives a plain icon where the shell gives none, so hIcon is
 				// set and the attachment is listed with an icon.
-				using (Icon l_tmpIcon = System.Drawing.Icon.FromHandle(shinfo.hIcon))
-				{
-					res = (Icon)l_tmpIcon.Clone();
-				}
+				res = Helper.TakeIcon(shinfo.hIcon);
 				return res;
 			}
 			catch
 			{
 				res = null;
 				return null;
-			}
-			finally
-			{
-				Helper.DestroyIcon(shinfo.hIcon);
 			}
 		}
 		#endregion

@@ -338,8 +338,7 @@ namespace GalneVan.Widgets.BriroNex
 
             try
             {
-                using (Icon objShellIcon = Icon.FromHandle(shfi.hIcon))
-                    objIcon = (Icon)objShellIcon.Clone();
+                objIcon = Helper.TakeIcon(shfi.hIcon);
                 return objIcon;
 
             }
@@ -347,10 +346,6 @@ namespace GalneVan.Widgets.BriroNex
             {
                 objIcon = null;
                 return null;
-            }
-            finally
-            {
-                Helper.DestroyIcon(shfi.hIcon);
             }
         }
         #endregion

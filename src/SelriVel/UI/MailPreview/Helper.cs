@@ -1,8 +1,8 @@
 /*
  * Gets the small icon the shell shows for a file, for the attachment lists. It asks shell32's
  * SHGetFileInfo where there is one; where there is none (or it finds no icon) it hands back a
- * plain icon, so an attachment is always listed with an icon. DestroyIcon gives the shell's
- * handles back.
+ * plain icon, so an attachment is always listed with an icon. TakeIcon copies such an icon and
+ * gives the shell's handle back.
  */
 using System;
 using System.Drawing;
@@ -72,12 +72,21 @@ namespace SelriVel.UI.MailPreview
         }
 
         /// <summary>
-        /// Gives back an icon handle that SHGetFileInfo had from the shell; the plain icon's stays.
+        /// Returns a copy of the icon whose handle SHGetFileInfo gave, and gives that handle back
+        /// to the shell; the plain icon's handle stays.
         /// </summary>
-        public static void DestroyIcon(IntPtr p_hIcon)
+        public static Icon TakeIcon(IntPtr p_hIcon)
         {
-            if (p_hIcon != IntPtr.Zero && p_hIcon != m_PlainIcon.Handle)
-                UserDestroyIcon(p_hIcon);
+            try
+            {
+                using (Icon objShellIcon = Icon.FromHandle(p_hIcon))
+                    return (Icon)objShellIcon.Clone();
+            }
+            finally
+            {
+                if (p_hIcon != IntPtr.Zero && p_hIcon != m_PlainIcon.Handle)
+                    UserDestroyIcon(p_hIcon);
+            }
         }
 
         #endregion

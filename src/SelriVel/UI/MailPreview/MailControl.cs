@@ -1255,18 +1255,13 @@ namespace SelriVel.UI.MailPreview
             }
             try
             {
-                using (Icon objShellIcon = System.Drawing.Icon.FromHandle(shinfo.hIcon))
-                    finalIcon = (Icon)objShellIcon.Clone();
+                finalIcon = Helper.TakeIcon(shinfo.hIcon);
                 return finalIcon;
             }
             catch
             {
                 finalIcon = null;
                 return finalIcon;
-            }
-            finally
-            {
-                Helper.DestroyIcon(shinfo.hIcon);
             }
         }
 
