@@ -892,7 +892,7 @@ namespace SelriVel.UI.MailPreview
                     foreach (Microsoft.Office.Interop.Excel.Workbook eachWorkBook in workBooks)
                     {
                         string strFilePath = eachWorkBook.FullName;
-                        string filePath = strFilePath.Substring(0, strFilePath.LastIndexOf("\\"));
+                        string filePath = strFilePath.Substring(0, Math.Max(0, strFilePath.LastIndexOf("\\")));
                         if (filePath.Equals(m_strPreViewFolderPath))
                         {
                             eachWorkBook.Close(true, missing, missing);
@@ -1009,7 +1009,7 @@ namespace SelriVel.UI.MailPreview
             {
                 if (p_strAttachmentNames != null && p_strAttachmentNames.Length > 0)
                 {
-                    ToolStrip strip = new ToolStrip();
+                    ToolStrip strip = toolStripAttachmentsList;
                     ToolStripLabel label = null;
                     strip.AutoSize = true;
                     strip.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
@@ -1026,6 +1026,7 @@ namespace SelriVel.UI.MailPreview
                                     label.Image = GetFileIcon(p_strAttachmentNames[i], Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Icons\\").ToBitmap();
                                     label.TextImageRelation = TextImageRelation.ImageBeforeText;
                                     label.Text = p_strAttachmentNames[i];
+                                    label.Tag = p_strAttachmentNames[i];
                                     label.AutoSize = true;
                                     label.DoubleClickEnabled = true;
                                     label.DoubleClick += new EventHandler(AttachmentLabel_DoubleClick);
@@ -1306,6 +1307,7 @@ namespace SelriVel.UI.MailPreview
                 this.mailTag = MailTag;
                 if (m_attachmentTheme == AttachmentUITheme.ListView)
                 {
+                    toolStripAttachmentsList.Items.Clear();
                     FillAttachmentListView(AttachmentNames);
                 }
             }
