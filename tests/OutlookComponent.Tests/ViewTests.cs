@@ -165,6 +165,18 @@ namespace OutlookComponent.Tests
                 Assert.Equal("", Text(view, "TBNumbers"));
                 Assert.Equal("", Text(view, "TbxAddress"));
                 Assert.Equal("", Text(view, "TBMailSummary"));
+
+                // With search tokens, a contact with no birthday after one with a birthday shows
+                // none.
+                contact.Birthday = new DateTime(1980, 5, 1);
+                view.AssignValues(contact, null);
+                Assert.NotEqual("", Text(view, "TbxBirthDate"));
+                HighlightTokens token = new HighlightTokens();
+                token.value = "Lee";
+                token.objColor = Color.Yellow;
+                view.AssignValues(new ContactItem { FullName = "Bob Lee" }, new System.Collections.Generic.Dictionary<string, HighlightTokens[]> { { "", new[] { token } } });
+                Assert.Equal("Bob Lee", Text(view, "TbxName"));
+                Assert.Equal("", Text(view, "TbxBirthDate"));
             }
         }
 
@@ -329,6 +341,12 @@ namespace OutlookComponent.Tests
                 Assert.Equal("att-2", attachments.Items[1].Tag);
                 // There is no shell icon here; each name still comes with the plain icon.
                 Assert.All(attachments.Items.Cast<ToolStripItem>(), i => Assert.NotNull(i.Image));
+
+                // AssignValues for one mail, then another: only the last one's attachments are
+                // listed, each named for the data request.
+                control.AssignValues("ann@example.com", "bob@example.com", "", "First", "", "", new[] { "a.txt" }, null);
+                control.AssignValues("ann@example.com", "bob@example.com", "", "Second", "", "", new[] { "b.txt" }, null);
+                Assert.Equal("b.txt", attachments.Items.Cast<ToolStripItem>().Single().Tag);
             }
         }
 

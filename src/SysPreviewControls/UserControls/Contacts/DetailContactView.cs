@@ -468,7 +468,7 @@ namespace SysPreviewControls.UserControls.Contacts
 
         /// <summary>
         /// Entry point for a contact with search tokens. A null or empty token dictionary falls
-        /// back to the plain fill. Unlike that path, this one does not call ClearValues first.
+        /// back to the plain fill. Both paths start from ClearValues.
         /// </summary>
         public bool AssignValues(object p_objContact, Dictionary<string, HighlightTokens[]> p_HighlightTokens)
         {
@@ -486,6 +486,7 @@ namespace SysPreviewControls.UserControls.Contacts
 
                 // Stored before the branch, so the combo handlers can reach the tokens. In the
                 // fallback path, ClearValues resets the field to null again.
+                ClearValues();
                 this.m_dictHighlightTokens = p_HighlightTokens;
 
                 if (p_HighlightTokens == null || p_HighlightTokens.Count == 0)
@@ -874,7 +875,7 @@ namespace SysPreviewControls.UserControls.Contacts
         }
 
         /// <summary>
-        /// An unset date (DateTime.MinValue) is not written, so the box keeps its earlier content.
+        /// An unset date (DateTime.MinValue) is not written, so the box stays as ClearValues left it.
         /// </summary>
         private void SetBirthday(Dictionary<string, HighlightTokens[]> p_HighlightTokens, DateTime dtBirthday)
         {
