@@ -66,6 +66,24 @@ namespace OutlookComponent.Tests
         }
 
         [Fact]
+        public void DisposingTheCloneOfAnAppointmentOrTask_LeavesTheSourcesRecurrence()
+        {
+            AppointmentItem appointment = new AppointmentItem();
+            appointment.RecurrenceObject = new Recurrence { RepeatDates = "1;2" };
+            AppointmentItem appointmentCopy = new AppointmentItem();
+            appointmentCopy.Clone(appointment);
+            appointmentCopy.Dispose();
+            Assert.Equal("1;2", appointment.RecurrenceObject.RepeatDates);
+
+            TaskItem task = new TaskItem();
+            task.ObjectRecurrence = new Recurrence { RepeatDates = "3" };
+            TaskItem taskCopy = new TaskItem();
+            taskCopy.Clone(task);
+            taskCopy.Dispose();
+            Assert.Equal("3", task.ObjectRecurrence.RepeatDates);
+        }
+
+        [Fact]
         public void GetImageItem_ReadsCameraAndGpsTagsFromAJpeg()
         {
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".jpg");

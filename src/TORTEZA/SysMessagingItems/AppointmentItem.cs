@@ -95,9 +95,8 @@ namespace TORTEZA.SysMessagingItems
 				this.IsOnlineMeeting = objApptItem.IsOnlineMeeting;
 				this.IsPrivate = objApptItem.IsPrivate;
 				this.IsRecurring = objApptItem.IsRecurring;
-				// The Recurrence object is assigned by reference, not copied. After Clone both
-				// items point to the same instance, and Dispose on either one calls Dispose on
-				// that shared instance.
+				// The Recurrence object is assigned by reference, not copied, so both items
+				// point to the same instance; Dispose only drops an item's reference to it.
 				this.RecurrenceObject = objApptItem.RecurrenceObject;
 				this.LastModificationTime = objApptItem.LastModificationTime;
 				this.Location = objApptItem.Location;
@@ -212,11 +211,10 @@ namespace TORTEZA.SysMessagingItems
 			base.Dispose ();
 			if(this!=null)
 			{
-				// Because Clone shares the Recurrence instance, disposing it here also affects any
-				// item cloned from this one, or any item this one was cloned from. The reference
-				// itself stays set after Dispose.
+				// Clone shares the Recurrence instance, so Dispose only drops this item's
+				// reference to it, as for Appointment_ID.
 				if (this.RecurrenceObject!=null)
-					this.RecurrenceObject.Dispose();
+					this.RecurrenceObject=null;
 				// Only reference-typed fields are set to null. Value-typed fields such as the
 				// DateTime, int and bool fields keep their values after Dispose, so their getters
 				// still return the old data.

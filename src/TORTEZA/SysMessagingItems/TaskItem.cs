@@ -1532,8 +1532,8 @@ namespace TORTEZA.SysMessagingItems
 				this.m_Reserved4 = ccopy.m_Reserved4;
 
 				this.m_Reserved5 = ccopy.m_Reserved5;
-				// The Recurrence object is shared rather than copied, and Dispose on either item
-				// disposes it for both.
+				// The Recurrence object is shared rather than copied; Dispose only drops an item's
+				// reference to it.
 				this.m_ObjectRecurrence = ccopy.ObjectRecurrence;
 				this.m_ActualWork = ccopy.ActualWork;
 				this.m_AlternateRecipientAllowed = ccopy.AlternateRecipientAllowed;
@@ -1679,9 +1679,9 @@ namespace TORTEZA.SysMessagingItems
 			if(this != null)
 			{
 				// The recurrence object may also be held by items cloned from or into this one,
-				// and disposing it here affects them too.
+				// so only this item's reference to it is dropped.
 				if(null != this.m_ObjectRecurrence) 
-					this.m_ObjectRecurrence.Dispose();
+					this.m_ObjectRecurrence = null;
 
 				// Only reference fields are cleared; ints, bools and DateTimes keep their values
 				// after Dispose.
