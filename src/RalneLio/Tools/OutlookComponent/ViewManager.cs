@@ -2867,6 +2867,7 @@ namespace RalneLio.Tools.OutlookComponent
                 switch (FolderObj.m_FolderType)
                 {
                     case FolderType.EMAIL_FOLDER:
+                    case FolderType.OTHER_FOLDER:
                         MailID objMailID = (MailID)objGenerItemID;
                         ExportMail(objMailID, FolderObj, p_ExpInfoObj);
                         break;
@@ -2875,6 +2876,12 @@ namespace RalneLio.Tools.OutlookComponent
                         ExportCalender(objAppointID, FolderObj, p_ExpInfoObj);
                         break;
                     case FolderType.CONTACT_FOLDER:
+                        // A distribution list goes to the writer through its found-handler.
+                        if (objGenerItemID is DistributionListID)
+                        {
+                            p_IReaderObj_eventDistListFound(ObjReader.GetDistributionList(new GetParams { EnumMode = Mode.ALL }, (DistributionListID)objGenerItemID));
+                            break;
+                        }
                         ContactID objContactID = (ContactID)objGenerItemID;
                         ExportContact(objContactID, FolderObj, p_ExpInfoObj);
                         break;
@@ -3006,6 +3013,11 @@ namespace RalneLio.Tools.OutlookComponent
                                         ExportMail(objMail, FoldObj, p_ExpInfoObj); //to export
                                         break;
                                     case FolderType.CONTACT_FOLDER:
+                                        if (dr["Tag"] is DistributionListID)
+                                        {
+                                            p_IReaderObj_eventDistListFound(ObjReader.GetDistributionList(ParamObj, (DistributionListID)dr["Tag"]));
+                                            break;
+                                        }
                                         ContactID objContactID = null;
                                         objContactID = (ContactID)dr["Tag"];
                                         if (objContactID == null) continue;
@@ -3114,6 +3126,11 @@ namespace RalneLio.Tools.OutlookComponent
                                         ExportCalender((AppointmentID)FoldIDDT.Rows[itk]["Tag"], FoldObj, p_ExpInfoObj);
                                         break;
                                     case FolderType.CONTACT_FOLDER:
+                                        if (FoldIDDT.Rows[itk]["Tag"] is DistributionListID)
+                                        {
+                                            p_IReaderObj_eventDistListFound(ObjReader.GetDistributionList(new GetParams { EnumMode = Mode.ALL }, (DistributionListID)FoldIDDT.Rows[itk]["Tag"]));
+                                            break;
+                                        }
                                         ExportContact((ContactID)FoldIDDT.Rows[itk]["Tag"], FoldObj, p_ExpInfoObj);
                                         break;
                                     case FolderType.NOTES_FOLDER:
