@@ -52,10 +52,12 @@ namespace SelriVel.Search.FastSearch
 
                 if (p_objOutlookNamespace.Session.DefaultStore.IsInstantSearchEnabled)
                 {
-                    if (!string.IsNullOrEmpty(string.Empty))
+                    string strDASLQuery, strJETQuery;
+                    ProcessQueryBuilderToFindSearchQuery(p_objQueryBuilder, out strDASLQuery, out strJETQuery);
+                    if (!string.IsNullOrEmpty(strDASLQuery))
                     {
                         advancedSearchTag = System.Guid.NewGuid().ToString();
-                        objSearch = p_objOutlookApp.AdvancedSearch(strScope, "urn:schemas:mailheader:subject LIKE '%QA%'", true, advancedSearchTag);
+                        objSearch = p_objOutlookApp.AdvancedSearch(strScope, strDASLQuery, true, advancedSearchTag);
                         int count = objSearch.Results.Count;
                     }
                 }
