@@ -234,11 +234,8 @@ namespace SysPreviewControls.UserControls.Task
                     if (strHour == "0")
                         strHour = "12";
 
-                    //Get the minutes part from the datetime
+                    //Get the minutes part from the datetime, padded to two digits
                     string strMinute = p_datStartDate.Minute.ToString("00");
-                    //If minutes part is 0, pad it to 00
-                    if (strMinute == "0")
-                        strMinute = "00";
 
                     //Fill the value in the combobox
                     p_comboBox.Text = strHour + ":" + strMinute + " AM";
@@ -252,8 +249,6 @@ namespace SysPreviewControls.UserControls.Task
                         intHour -= 12;
                     string strHour = intHour.ToString();
                     string strMinute = p_datStartDate.Minute.ToString("00");
-                    if (strMinute == "0")
-                        strMinute = "00";
                     p_comboBox.Text = strHour + ":" + strMinute + " PM";
                 }
             }

@@ -318,16 +318,10 @@ namespace SysPreviewControls.UserControls.Task
 
                         this.dateTimePicker_ReminderDate.CustomFormat = "ddd M'/'d'/'yyyy";
 
-                        // AM or PM is chosen from the hour. The text uses a 12-hour hour and
-                        // two-digit minutes. For example, 14:05 gives "2:05 PM".
-                        if (objTask.ReminderTime.Hour < 12)
-                            this.comboBox_ReminderTime.SelectedText = 
-                                objTask.ReminderTime.ToString("h:mm", CultureInfo.InvariantCulture) + " AM";                        
-                        else
-
-                            this.comboBox_ReminderTime.SelectedText =
-                                objTask.ReminderTime.ToString("h:mm", CultureInfo.InvariantCulture) + " PM";
+                        // The text uses a 12-hour hour, two-digit minutes and AM or PM. For
+                        // example, 14:05 gives "2:05 PM".
                         this.reminder2TxtBox.Text = objTask.ReminderTime.ToString("h:mm tt", CultureInfo.InvariantCulture);
+                        this.comboBox_ReminderTime.SelectedText = this.reminder2TxtBox.Text;
 
                         // DateTime.MinValue means no reminder date, so the picker keeps the value
                         // ClearValues gave it.
