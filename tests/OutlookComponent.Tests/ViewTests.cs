@@ -343,7 +343,9 @@ namespace OutlookComponent.Tests
                 Assert.All(attachments.Items.Cast<ToolStripItem>(), i => Assert.NotNull(i.Image));
 
                 // AssignValues for one mail, then another: only the last one's attachments are
-                // listed, each named for the data request.
+                // listed, each named for the data request when double-clicking previews it (the
+                // mail view sets this for every MailControl; it may have run first).
+                control.ShowAttachmentPreview = MailControl.PreviewAttachment.yes;
                 control.AssignValues("ann@example.com", "bob@example.com", "", "First", "", "", new[] { "a.txt" }, null);
                 control.AssignValues("ann@example.com", "bob@example.com", "", "Second", "", "", new[] { "b.txt" }, null);
                 Assert.Equal("b.txt", attachments.Items.Cast<ToolStripItem>().Single().Tag);
